@@ -1,0 +1,10 @@
+namespace GarvaRel.Core.Android.Source.Security
+{
+    /// <summary>
+    /// Internal to this assembly.
+    /// </summary>
+    interface IDestroyable
+    {
+        void Destroy();
+    }
+}

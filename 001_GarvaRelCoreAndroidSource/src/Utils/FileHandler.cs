@@ -1,0 +1,11 @@
+namespace GarvaRel.Core.Android.Source.Utils
+{
+    using GarvaRel.Shared.FileManager;
+
+    public class FileHandler : IFileHandler
+    {
+        public void OnNewFile(string filePath)
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+using Java.Lang.Annotation;
+using Java.Lang;
+
+namespace Org.Mp4parser.Aspectj.Lang.Annotation
+{
+    /// <java-name>
+    /// org/mp4parser/aspectj/lang/annotation/DeclarePrecedence
+    /// </java-name>
+    [global::Android.Runtime.Register("org/mp4parser/aspectj/lang/annotation/DeclarePrecedence", "", "Org.Mp4parser.Aspectj.Lang.Annotation.IDeclarePrecedenceInvoker")]
+    public interface IDeclarePrecedence : global::Java.Lang.Annotation.IAnnotation
+    {
+        /// <java-name>
+        /// value
+        /// </java-name>
+        [global::Android.Runtime.Register("value", "()Ljava/lang/String;", "GetValueHandler:Org.Mp4parser.Aspectj.Lang.Annotation.IDeclarePrecedenceInvoker, Mp4ParserBinding")]
+        string Value();
+
+    }
+}

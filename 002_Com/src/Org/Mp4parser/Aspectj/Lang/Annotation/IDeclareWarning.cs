@@ -1,0 +1,22 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+using Java.Lang.Annotation;
+using Java.Lang;
+
+namespace Org.Mp4parser.Aspectj.Lang.Annotation
+{
+    /// <java-name>
+    /// org/mp4parser/aspectj/lang/annotation/DeclareWarning
+    /// </java-name>
+    [global::Android.Runtime.Register("org/mp4parser/aspectj/lang/annotation/DeclareWarning", "", "Org.Mp4parser.Aspectj.Lang.Annotation.IDeclareWarningInvoker")]
+    public interface IDeclareWarning : global::Java.Lang.Annotation.IAnnotation
+    {
+        /// <java-name>
+        /// value
+        /// </java-name>
+        [global::Android.Runtime.Register("value", "()Ljava/lang/String;", "GetValueHandler:Org.Mp4parser.Aspectj.Lang.Annotation.IDeclareWarningInvoker, Mp4ParserBinding")]
+        string Value();
+
+    }
+}

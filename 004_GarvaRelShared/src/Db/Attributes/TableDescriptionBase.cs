@@ -1,0 +1,6 @@
+using GarvaRel.Shared.ErrorManagement;
+using SQLite;
+
+namespace GarvaRel.Shared.Db.Attributes
+{
+}

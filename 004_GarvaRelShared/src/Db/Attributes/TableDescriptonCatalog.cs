@@ -1,0 +1,5 @@
+using SQLite;
+
+namespace GarvaRel.Shared.Db.Attributes
+{
+}

@@ -1,0 +1,5 @@
+using Android.Views;
+
+namespace GarvaRel.Droid.Utils
+{
+}

@@ -1,0 +1,10 @@
+namespace GarvaRel.Shared.JailbreakDetection
+{
+    /// <summary>
+    /// Synchronous check.
+    /// </summary>
+    public interface IJailbreakDetection
+    {
+        bool IsDeviceJailbroken();
+    }
+}

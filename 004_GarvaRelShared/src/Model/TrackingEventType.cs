@@ -1,0 +1,11 @@
+namespace GarvaRel.Shared.Model
+{
+    /// <summary>
+    /// Marks whether location tracking began or ended.
+    /// </summary>
+    public enum TrackingEventType
+    {
+        TrackingStarted,
+        TrackingStopped
+    }
+}

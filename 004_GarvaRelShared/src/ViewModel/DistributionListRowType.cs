@@ -1,0 +1,11 @@
+namespace GarvaRel.Shared.ViewModel
+{
+    /// <summary>
+    /// Row kinds in a distribution list view.
+    /// </summary>
+    public enum DistributionListRowType
+    {
+        ListEntry,
+        Header
+    }
+}
