@@ -10,7 +10,6 @@ using Res;
 using AndroidX.Core.Graphics;
 using GarvaRel.Core.Android.Source.FCM;
 using GarvaRel.Core.Android.Source.Screens;
-using GarvaRel.Core.Android.Source.Screens.BlackBerryCustomActivity;
 using GarvaRel.Core.Android.Source.Screens.Home;
 using GarvaRel.Core.Android.Source.Screens.Registration;
 using GarvaRel.Core.Android.Source.Screens.SwitchOrganization;

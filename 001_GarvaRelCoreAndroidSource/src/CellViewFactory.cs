@@ -14,28 +14,28 @@ namespace GarvaRel.Core.Android.Source
         {
             switch (eventType)
             {
-                case EventType.AHConnectedToOrg:
+                case EventType.ConnectedToOrganization:
                     return new ConnectedToOrgCellView(ctx);
 
-                case EventType.AHAlert:
+                case EventType.Alert:
                     return new AlertCellView(ctx);
 
-                case EventType.AHPublish:
+                case EventType.Publish:
                     return new PublishCellView(ctx);
 
-                case EventType.AHReport:
+                case EventType.Report:
                     return new ReportCellView(ctx);
 
-                case EventType.AHEmergency:
+                case EventType.Emergency:
                     return new EmergencyCellView(ctx);
 
-                case EventType.AHTracking:
+                case EventType.Tracking:
                     return new TrackingCellView(ctx);
 
-                case EventType.AHCheckin:
+                case EventType.Checkin:
                     return new CheckinCellView(ctx);
 
-                case EventType.AHCheckout:
+                case EventType.Checkout:
                     return new CheckoutCellView(ctx);
 
                 default:

@@ -17,10 +17,10 @@ namespace GarvaRel.Core.Android.Source
             Logger.Verbose($"{"BaseEventDetailView:"}{ev.Type.ToString()}");           
             switch (ev.Type)
             {
-                case EventType.AHAlert:
+                case EventType.Alert:
                     return new AlertDetailDataView(ctx, ev);
 
-                case EventType.AHPersonnelAccountability:
+                case EventType.PersonnelAccountabilityEvent:
                     // A personnel accountability event whose target is "opr" in any letter case
                     // gets the AO view; every other target gets the PA view. A null target or info
                     // throws here.
@@ -29,24 +29,24 @@ namespace GarvaRel.Core.Android.Source
                     else
                         return new PaAlertDetailDataView(ctx, ev as PersonnelAccountabilityEvent);
 
-                case EventType.AHCheckin:
+                case EventType.Checkin:
                     // The "as" casts yield null on a type mismatch instead of throwing, so a
                     // mislabelled event reaches the view constructor as null.
                     return new CheckInDetailsView(ctx, ev as CheckinEvent);
 
-                case EventType.AHCheckout:
+                case EventType.Checkout:
                     return new CheckOutDetailsView(ctx, ev as CheckoutEvent);
 
-                case EventType.AHEmergency:
+                case EventType.Emergency:
                     return new EmergencyDetailView(ctx, ev as EmergencyEvent);
 
-                case EventType.AHReport:
+                case EventType.Report:
                     return new ReportDetailsView(ctx, ev as ReportEvent);
 
-                case EventType.AHTracking:
+                case EventType.Tracking:
                     return new TrackMeDetailsView(ctx, ev as TrackingEvent);
 
-                case EventType.AHPublish:
+                case EventType.Publish:
                     return new PublishAlertDetailView(ctx,(ev as PublishEvent));
 
                 // Types with no detail view, such as connected-to-org, return null.

@@ -34,12 +34,12 @@ namespace GarvaRel.Core.Android.Source
 
         public override async Task<FileCopyStatus> CopyFileAsync(string sourceFilePath, string destFileName, Action refreshUI, Action initializeDownloading, Func<string, Task<int>> fileAlreadyExistAsync, string directoryUriString = null, string mediaMimeType = null)
         {
-            // With no folder chosen yet, the picker opens and the caller gets FileDownloadNeeded;
+            // With no folder chosen yet, the picker opens and the caller gets IN_PROGRESS;
             // the copy runs only on a later call made with the returned tree URI.
             if (string.IsNullOrEmpty(directoryUriString))
             {
                  LaunchDirectoryPickerActivity();
-                return FileCopyStatus.FileDownloadNeeded;
+                return FileCopyStatus.IN_PROGRESS;
             }
 
             var uri = Uri.Parse(directoryUriString);
@@ -61,7 +61,7 @@ namespace GarvaRel.Core.Android.Source
                 }
                 else
                 {
-                    return FileCopyStatus.FileOperationCanceled;
+                    return FileCopyStatus.CANCEL;
                 }
             }
             else
@@ -88,15 +88,15 @@ namespace GarvaRel.Core.Android.Source
                     using (Stream destinationFile = Application.Context.ContentResolver.OpenOutputStream(uri))
                     {
                         await sourceFile.CopyToAsync(destinationFile);
-                        return FileCopyStatus.Success;
+                        return FileCopyStatus.SUCCESS;
                     }
                 }
             }
             catch (Exception e)
             {
                 Logger.Error("Exception in copying file " + e.Message);
-                // Every failure, including write errors, is reported as FileNotFound.
-                return FileCopyStatus.FileNotFound;
+                // Every failure, including write errors, is reported as FAILURE.
+                return FileCopyStatus.FAILURE;
             }
         }
 

@@ -6,6 +6,7 @@ using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Text;
+using TextUtils = Android.Text.TextUtils;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using GarvaRel.Core.Android.Source.Interface;
@@ -17,7 +18,6 @@ using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using Java.Interop;
-using MessageBus;
 using Newtonsoft.Json;
 using Res;
 using System;
@@ -866,7 +866,7 @@ namespace GarvaRel.Core.Android.Source.FCM
                 case AlertPriority.High:
                 case AlertPriority.Severe:
                     return BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.ic_severity_high_large);
-                case AlertPriority.Medium:
+                case AlertPriority.Moderate:
                     return BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.ic_severity_medium_large);
                 case AlertPriority.Low:
                     return BitmapFactory.DecodeResource(context.Resources, Resource.Drawable.ic_severity_low_large);
@@ -942,20 +942,20 @@ namespace GarvaRel.Core.Android.Source.FCM
             }
 
             // Tracking alerts replace the server title with a local start or stop message.
-            // ScheduleState.NONE, which regular alerts get through the default parameter, keeps
+            // ScheduleState.None, which regular alerts get through the default parameter, keeps
             // the server title.
-            if (scheduleState == ScheduleState.NONE)
+            if (scheduleState == ScheduleState.None)
             {
                 editor.PutString(PushPrefsAlertTitle + "_" + vpsName + "_" + (numOfalerts + 1).ToString(), alertData.AlertMessageInfo.MessageTitle);
             }
             else
             {
                 var only = alertData.AlertMessageInfo.MessageTitle;
-                if (scheduleState == ScheduleState.START || scheduleState == ScheduleState.BS_RESTART)
+                if (scheduleState == ScheduleState.Start || scheduleState == ScheduleState.Update)
                 {
                     only = strings.sla_notification_msg_start;
                 }
-                else if (scheduleState == ScheduleState.STOP)
+                else if (scheduleState == ScheduleState.Delete)
                 {
                     only = strings.location_access_stopped_message;
                 }

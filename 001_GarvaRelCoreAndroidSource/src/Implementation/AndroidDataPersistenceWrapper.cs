@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
-using GarvaRel.Shared.Extensions;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Utils;
 using Newtonsoft.Json;

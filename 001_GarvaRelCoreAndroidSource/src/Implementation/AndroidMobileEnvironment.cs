@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GarvaRel.Core.Android.Source;
-using GarvaRel.Shared.Extensions;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Registration;
 using GarvaRel.Shared.Services;
+using AuthService = GarvaRel.Shared.Services.AuthService;
 using GarvaRel.Shared.Utils;
 using Plugin.CurrentActivity;
 using Xamarin.Essentials;

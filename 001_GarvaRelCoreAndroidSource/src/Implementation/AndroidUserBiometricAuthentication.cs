@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
 using Android.OS;
-using Android.SE.Omapi;
 using GarvaRel.Shared;
 using GarvaRel.Shared.BiometricAuthentication;
-using GarvaRel.Shared.Data;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Utils;

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Provider;
 using Android.Telephony;
 using GarvaRel.Core.Android.Source.Security;
-using GarvaRel.Shared.Extensions;
 using GarvaRel.Shared.JailbreakDetection;
 using Java.IO;
 

@@ -18,6 +18,7 @@ namespace MarshmallowPermission
         Location = 9,
         Collaboration = 10,
         BLE = 11,
-        Notification = 12
+        Notification = 12,
+        NoAction = 13
     }
 }

@@ -14,7 +14,6 @@ using GarvaRel.Shared.Media;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using Shared.Interface;
-using GarvaRel.Shared.Extensions;
 
 namespace GarvaRel.Core.Android.Source.Media
 {

@@ -5,7 +5,6 @@ using System;
 using Android.Graphics;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
-using GarvaRel.Shared.CustomPermissions;
 using System.Threading.Tasks;
 using Android.Content;
 using Plugin.Connectivity;
@@ -15,7 +14,6 @@ using Android.Content.PM;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Core.Android.Source.Screens.Registration;
 using GarvaRel.Core.Android.Source.Screens.PairedDevices;
-using GarvaRel.Core.Android.Source.Screens.Profile;
 using GarvaRel.Core.Android.Source.Screens.Diagnostics;
 using Shared.Utils;
 using GarvaRel.Shared;
@@ -304,7 +302,7 @@ namespace GarvaRel.Core.Android.Source.Screens
         {
             RemoveDiagnosticsButton(false);
             executeQueueOperation = false;
-            ChangeConfigurationManager.Instance.currentAppState = AppState.BackgroundActivityOrNotification;
+            ChangeConfigurationManager.Instance.currentAppState = AppState.Background;
             StopLoadingSpinner();
             UnRegisterNetorkStateWatcher();
             base.OnPause();
@@ -337,7 +335,7 @@ namespace GarvaRel.Core.Android.Source.Screens
             // Bluetooth state callbacks.
             PairedDeviceViewModel.Instance.UnsetBluetoothStateChange();
             PairedDeviceViewModel.Instance.SetBluetoothStateChange(DeviceBluetoothStateChange);
-            ChangeConfigurationManager.Instance.currentAppState = AppState.OpenedActivity;
+            ChangeConfigurationManager.Instance.currentAppState = AppState.Foreground;
             // The launcher screen never drains the configuration queue. Other screens reset the
             // in-progress flag and run the next queued operation.
             if (!GetType().Equals(DiContainer.Default.Resolve<IGarvaRelNotifierApplication>().LauncherActivity) && executeQueueOperation)
@@ -515,7 +513,7 @@ namespace GarvaRel.Core.Android.Source.Screens
             base.RunOnUiThread(action);
         }
 
-        public void SetUpActionBar(Toolbar toolbar, string title, bool showNavigationIcon, bool showCancelIcon = false)
+        public void SetUpActionBar(Toolbar toolbar, string title, bool showNavigationIcon = true, bool showCancelIcon = false)
         {
             SetSupportActionBar(toolbar);
             AndroidX.AppCompat.App.ActionBar actionBar = SupportActionBar;
@@ -564,7 +562,7 @@ namespace GarvaRel.Core.Android.Source.Screens
             }
         }
 
-        public void SetUpActionBarRobo(Toolbar toolbar, string title, string subTitle, bool showNavigationIcon, bool showCancelIcon = false)
+        public void SetUpActionBarRobo(Toolbar toolbar, string title, string subTitle, bool showNavigationIcon = true, bool showCancelIcon = false)
         {
             SetSupportActionBar(toolbar);
             AndroidX.AppCompat.App.ActionBar actionBar = SupportActionBar;

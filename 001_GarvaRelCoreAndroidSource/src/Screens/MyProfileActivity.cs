@@ -9,12 +9,10 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using GarvaRel.Core.Android.Source.Adapters;
-using GarvaRel.Core.Android.Source.Fragments;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
+using GarvaRel.Core.Android.Source.Screens.PublishAlert;
 using GarvaRel.Shared.ErrorManagement;
-using GarvaRel.Shared.Models;
 using GarvaRel.Shared.Utils;
 using Shared.Model.SelfService;
 using Newtonsoft.Json;
@@ -109,9 +107,9 @@ namespace GarvaRel.Core.Android.Source.Screens
 			var profileFieldType = profile.FieldType;
 			switch (profileFieldType)
 			{
-				case FieldType.Text:
-				case FieldType.Email:
-				case FieldType.Number:
+				case FieldType.TEXT:
+				case FieldType.EMAIL:
+				case FieldType.SMS:
 					var editText = view.FindViewById<AHEditText>(Resource.Id.editText);
 					var errorText = view.FindViewById<AHTextView>(Resource.Id.errorText);
 					var errorIndicatorLabel = view.FindViewById<AHTextView>(Resource.Id.errorIndicatorLabel);
@@ -135,7 +133,7 @@ namespace GarvaRel.Core.Android.Source.Screens
 						return false;
 					}
 					break;
-				case FieldType.Phone:
+				case FieldType.PHONE:
 					var editTextPhone = view.FindViewById<AHEditText>(Resource.Id.editText);
 					var extText = view.FindViewById<AHEditText>(Resource.Id.extText);
 					var errorTextPhone = view.FindViewById<AHTextView>(Resource.Id.errorText);
@@ -160,7 +158,7 @@ namespace GarvaRel.Core.Android.Source.Screens
 						return false;
 					}
 					break;
-				case FieldType.Picker:
+				case FieldType.PICKER:
 					var spinner = view.FindViewById<CustomSpinner>(Resource.Id.spinner);
 					var pickerErrorText = view.FindViewById<AHTextView>(Resource.Id.errorText);
 					var pickerErrorIndicatorLabel = view.FindViewById<AHTextView>(Resource.Id.errorIndicatorLabel);
@@ -268,9 +266,9 @@ namespace GarvaRel.Core.Android.Source.Screens
 				var profileFieldType = profile.FieldType;
 				switch (profileFieldType)
 				{
-					case FieldType.Text:
-					case FieldType.Email:
-					case FieldType.Number:
+					case FieldType.TEXT:
+					case FieldType.EMAIL:
+					case FieldType.SMS:
 						View viewText = LayoutInflater.Inflate(Resource.Layout.view_text_input, formContainer, false);
 						var displayLabel = viewText.FindViewById<AHTextView>(Resource.Id.displayLabel);
 						var editText = viewText.FindViewById<AHEditText>(Resource.Id.editText);
@@ -283,17 +281,17 @@ namespace GarvaRel.Core.Android.Source.Screens
 						editText.Enabled = profile.IsEditable;
 						if (!profile.IsEditable) { viewText.Alpha = 0.5f; }
 						editText.Tag = FieldTagPrefix + i;
-						if (profile.FieldType == FieldType.Number)
+						if (profile.FieldType == FieldType.SMS)
 						{
 							editText.InputType = InputTypes.ClassPhone;
 						}
-						else if (profile.FieldType == FieldType.Email)
+						else if (profile.FieldType == FieldType.EMAIL)
 						{
 							editText.InputType = InputTypes.TextVariationEmailAddress;
 						}
 						AddViewToFormContainer(viewText);
 						break;
-					case FieldType.Phone:
+					case FieldType.PHONE:
 						View viewPhone = LayoutInflater.Inflate(Resource.Layout.view_phone_input, formContainer, false);
 						var displayLabelPhone = viewPhone.FindViewById<AHTextView>(Resource.Id.displayLabel);
 						var extLabelPhone = viewPhone.FindViewById<AHTextView>(Resource.Id.extLabel);
@@ -317,7 +315,7 @@ namespace GarvaRel.Core.Android.Source.Screens
 						extText.Enabled = profile.IsEditable;
 						AddViewToFormContainer(viewPhone);
 						break;
-					case FieldType.Picker:
+					case FieldType.PICKER:
 						var viewPicker = LayoutInflater.Inflate(Resource.Layout.view_picker_input, formContainer, false);
 						var title = viewPicker.FindViewById<AHTextView>(Resource.Id.displayLabel);
 						var spinner = viewPicker.FindViewById<CustomSpinner>(Resource.Id.spinner);
@@ -573,9 +571,9 @@ namespace GarvaRel.Core.Android.Source.Screens
 					View view = fields[i];
 					switch (profile.FieldType)
 					{
-						case FieldType.Text:
-						case FieldType.Email:
-						case FieldType.Number:
+						case FieldType.TEXT:
+						case FieldType.EMAIL:
+						case FieldType.SMS:
 							var editText = view.FindViewById<AHEditText>(Resource.Id.editText);
 							var errorText = view.FindViewById<AHTextView>(Resource.Id.errorText);
 							var errorIndicatorLabel = view.FindViewById<AHTextView>(Resource.Id.errorIndicatorLabel);
@@ -593,7 +591,7 @@ namespace GarvaRel.Core.Android.Source.Screens
 								errorIndicatorLabel.Visibility = ViewStates.Visible;
 							}
 							break;
-						case FieldType.Phone:
+						case FieldType.PHONE:
 							var editTextPhone = view.FindViewById<AHEditText>(Resource.Id.editText);
 							var extText = view.FindViewById<AHEditText>(Resource.Id.extText);
 							var errorTextPhone = view.FindViewById<AHTextView>(Resource.Id.errorText);
@@ -620,7 +618,7 @@ namespace GarvaRel.Core.Android.Source.Screens
 								errorIndicatorLabelPhone.Visibility = ViewStates.Visible;
 							}
 							break;
-						case FieldType.Picker:
+						case FieldType.PICKER:
 							var spinner = view.FindViewById<CustomSpinner>(Resource.Id.spinner);
 							var pickerErrorText = view.FindViewById<AHTextView>(Resource.Id.errorText);
 							var pickerErrorIndicatorLabel = view.FindViewById<AHTextView>(Resource.Id.errorIndicatorLabel);
@@ -688,20 +686,20 @@ namespace GarvaRel.Core.Android.Source.Screens
 				var profileFieldType = profile.FieldType;
 				switch (profileFieldType)
 				{
-					case FieldType.Text:
-					case FieldType.Email:
-					case FieldType.Number:
+					case FieldType.TEXT:
+					case FieldType.EMAIL:
+					case FieldType.SMS:
 						var editText = view.FindViewById<AHEditText>(Resource.Id.editText);
 						var errorText = view.FindViewById<AHTextView>(Resource.Id.errorText);
 						state.Fields.Add(new WorkingFieldState(editText.Text, errorText.Text));
 						break;
-					case FieldType.Phone:
+					case FieldType.PHONE:
 						var editTextPhone = view.FindViewById<AHEditText>(Resource.Id.editText);
 						var extText = view.FindViewById<AHEditText>(Resource.Id.extText);
 						var errorTextPhone = view.FindViewById<AHTextView>(Resource.Id.errorText);
 						state.Fields.Add(new WorkingFieldState(editTextPhone.Text + '|' + extText.Text, errorTextPhone.Text));
 						break;
-					case FieldType.Picker:
+					case FieldType.PICKER:
 						var spinner = view.FindViewById<CustomSpinner>(Resource.Id.spinner);						
 						// SelectedItemPosition is an int, so ToString never returns null. The
 						// fallback never applies, and the saved error message for a picker is

@@ -14,6 +14,18 @@ namespace GarvaRel.Core.Android.Source.Screens
     public static class ViewExtensions
     {
         /// <summary>
+        /// Hands a view model what it needs from the view that shows it: dialogs, the UI thread,
+        /// a busy indicator (full screen unless one is given) and the location settings screen.
+        /// </summary>
+        public static void Register(this IView view, GarvaRel.Shared.ViewModel.ViewModel viewModel, IBusyIndicatorFactory busyIndicatorFactory = null)
+        {
+            viewModel.DialogCallback = view.ShowDialogAsync;
+            viewModel.RunOnUiThreadCallback = view.RunOnUiThread;
+            viewModel.BusyIndicatorFactory = busyIndicatorFactory ?? new FullScreenBusyIndicatorFactory(view);
+            viewModel.OpenLocationSettingsCallback = () => (view.ContextObject as BaseActivity)?.GoToDeviceLocationSettings();
+        }
+
+        /// <summary>
         /// Shows a dialog and returns the index of the tapped button, or 101 when it is closed
         /// through OnClose.
         /// </summary>

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
 using Android.Text;
+using TextUtils = Android.Text.TextUtils;
 using Android.Util;
 using GarvaRel.Shared;
 using GarvaRel.Shared.Utils;

@@ -115,7 +115,7 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 					{
 						AlertId = alertId,
 						Start = time,
-						Status = UserEventStatus.Complete
+						Status = UserEventStatus.Completed
 					};
 					PublishEvents.Add(publish);
 				}
@@ -134,9 +134,9 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 			// Stop.
 			if (code == TrackingTypeStart)
 			{
-				return TrackingEventType.Start;
+				return TrackingEventType.TrackingStarted;
 			}
-			return TrackingEventType.Stop;
+			return TrackingEventType.TrackingStopped;
 		}
 
 		private static UserEventStatus GetStatus(int statusCode)
@@ -147,16 +147,16 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 					return UserEventStatus.InProgress;
 
 				case StatusComplete:
-					return UserEventStatus.Complete;
+					return UserEventStatus.Completed;
 
 				// Both failure codes, and any unknown code below, become FailedPermanently, so no
 				// imported event is retried.
 				case StatusFailed:
 				case StatusFailedRetryable:
-					return UserEventStatus.FailedPermanently;
+					return UserEventStatus.Failed;
 
 				default:
-					return UserEventStatus.FailedPermanently;
+					return UserEventStatus.Failed;
 			}
 		}
 
@@ -207,8 +207,8 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 													ScheduledFinishTime = endTime,
 													TrackingEventType = GetTrackingEventType(trackingTypeCode),
 													Status = (string.IsNullOrEmpty(endEventId)) 
-														? GetTrackingEventType(trackingTypeCode) == TrackingEventType.Stop ? UserEventStatus.Complete : GetStatus(status) 
-														: UserEventStatus.Complete,
+														? GetTrackingEventType(trackingTypeCode) == TrackingEventType.TrackingStopped ? UserEventStatus.Completed : GetStatus(status) 
+														: UserEventStatus.Completed,
 													LastReportedLocationTime = loc.TimeStamp };
 					TrackingEvents.Add(tracking);
 				}
@@ -285,7 +285,7 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 		{
 			// Any type other than "video", in any letter case, is treated as an image; a null type
 			// throws.
-			return typeStr.ToLowerInvariant() == "video" ?  MediaType.Video : MediaType.Image;
+			return typeStr.ToLowerInvariant() == "video" ?  MediaType.Video : MediaType.Photo;
 		}
 
 		private static MediaStatus GetMediaStatus(Sqlite3Statement q, int index)
@@ -298,15 +298,15 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 				case 4:
 				case 5:
 				case 6:
-					return MediaStatus.FailedRetryable;
+					return MediaStatus.WaitingToSend;
 
 				case 2:
-					return MediaStatus.Complete;
+					return MediaStatus.Completed;
 
 				case 7:
-					return MediaStatus.FailedPermanently;
+					return MediaStatus.Failed;
 			}
-			return MediaStatus.FailedRetryable;
+			return MediaStatus.WaitingToSend;
 		}
 
 		private void CreateThumbnail(ReportMediaInfo mediaInfo)
@@ -333,7 +333,7 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 		{
 			Logger.Verbose("Importing text: " + message);
 			var mediaInfo = ReportMediaInfo.CreateTextInfo(message);
-			mediaInfo.Status = MediaStatus.Complete;
+			mediaInfo.Status = MediaStatus.Completed;
 			return mediaInfo;
 		}
 		
@@ -356,7 +356,7 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 
 			var status = GetMediaStatus(q, 5);
 
-			var mediaInfo = new ReportMediaInfo(MediaSource.PicsOrVideos, type, path, relativePath)
+			var mediaInfo = new ReportMediaInfo(MediaSource.Gallery, type, path, relativePath)
 			{ 
 				IsProcessed = true,
 				Status = status
@@ -457,7 +457,7 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 											RemoteId = message };
 					// Every imported emergency is marked Complete, whatever its old status.
 					var emergency = new EmergencyEvent(0, report, false)
-													{ Start = time, Status = UserEventStatus.Complete };
+													{ Start = time, Status = UserEventStatus.Completed };
 					EmergencyEvents.Add(emergency);
 				}
 			}

@@ -12,11 +12,9 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.Res;
 using AndroidX.Core.Content;
-using GarvaRel.Shared.Misc;
 using GarvaRel.Shared.Utils;
 using Java.Lang;
 using GarvaRel.Core.Android.Source.Screens;
-using GarvaRel.Shared.DataService;
 using GarvaRel.Core.Android.Source.Interface;
 using GarvaRel.Core.Android.Source.Views;
 
@@ -186,7 +184,7 @@ namespace GarvaRel.Core.Android.Source.Utils
 		/// on its first run. maxLines of 0 or less means show everything, adding the toggle text
 		/// past 5 lines.
 		/// </summary>
-		public static void MakeTextViewResizable(Context context, AHTextView tv, int maxLines, string expandText, bool viewMore)
+		public static void MakeTextViewResizable(this Context context, AHTextView tv, int maxLines, string expandText, bool viewMore)
 		{
 			tv.Tag = tv.Text;
 			var vto = tv.ViewTreeObserver;

@@ -197,7 +197,7 @@ namespace GarvaRel.Core.Android.Source.Utils
 					// convert, the exception is caught and logged, and no match means nothing
 					// opens.
 					var eventRelate = OrganizationConnection.Instance.Events.All
-                                                            .FindAll(e => e.Type == EventType.ALERT || e.Type == EventType.PUBLIC_ALERT).ToList()
+                                                            .FindAll(e => e.Type == EventType.Alert || e.Type == EventType.Alert).ToList()
                                                             .Where(a => a.Id == Convert.ToInt32(eventId)).FirstOrDefault();
 					if (eventRelate != null)
 					{
@@ -257,7 +257,7 @@ namespace GarvaRel.Core.Android.Source.Utils
 
 		public void OpenDetailView(Activity activity, IEvent ievent, bool fromPush = false)
 		{
-			Logger.Verbose($"OpenDetailView {ievent.Type.ToString()}_{EventType.ALERT.ToString()}");
+			Logger.Verbose($"OpenDetailView {ievent.Type.ToString()}_{EventType.Alert.ToString()}");
 			Intent intentPAMessageDetails = new Intent(activity, typeof(EventDetailsActivity));
 			intentPAMessageDetails.PutExtra("com.garvarel.panic.EXTRA_EVENT_ID", ievent.Id);
 			// The type is sent as its integer value, so the receiver must convert it back to

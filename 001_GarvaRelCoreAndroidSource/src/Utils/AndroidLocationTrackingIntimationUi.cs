@@ -6,10 +6,10 @@ using GarvaRel.Core.Android.Source.Screens;
 using GarvaRel.Shared;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Screens;
+using GarvaRel.Source.Utils;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
 using Res;
-using Shared.Screens;
 
 namespace GarvaRel.Core.Android.Source.Utils
 {
@@ -17,7 +17,7 @@ namespace GarvaRel.Core.Android.Source.Utils
     /// Applies admin location-tracking policy changes, prompting only while the app is in the
     /// foreground.
     /// </summary>
-    public class AndroidLocationTrackingIntimationUi : ILocationTrackingIntimationUi
+    public class AndroidLocationTrackingIntimationUi : ILocationTrackingIntimationUi, IView
     {
         public object ContextObject
         {

@@ -13,7 +13,7 @@ namespace GarvaRel.Core.Android.Source.Utils
     /// Bridges the authentication-failure and sign-in dialog view models to the current Android
     /// activity.
     /// </summary>
-    public class AndroidUserAuthenticationIntimationUi : IUserAuthenticationIntimationUi
+    public class AndroidUserAuthenticationIntimationUi : IUserAuthenticationIntimationUi, IView
     {
         private readonly UserAuthenticationViewModel viewModel;
 

@@ -18,7 +18,7 @@ namespace GarvaRel.Core.Android.Source.Utils
     /// Handles a rooted device: wipes local state, shows the security dialog, then ends the process
     /// when the user responds.
     /// </summary>
-    public class DeviceRootedIntimationUi : IJailbreakIntimationUi
+    public class DeviceRootedIntimationUi : IJailbreakIntimationUi, IView
     {
         private readonly JailbreakDetectionViewModel viewModel;
         public object ContextObject

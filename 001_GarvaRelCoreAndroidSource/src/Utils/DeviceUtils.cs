@@ -9,6 +9,7 @@ namespace GarvaRel.Core.Android.Source.Utils
     using global::Android.Graphics.Drawables;
     using global::Android.OS;
     using global::Android.Provider;
+    using Settings = global::Android.Provider.Settings;
     using GarvaRel.Shared.Utils;
     using NetUri = global::Android.Net.Uri;
 

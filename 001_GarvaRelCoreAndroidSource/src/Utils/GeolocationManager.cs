@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using PermissionStatus = Xamarin.Essentials.PermissionStatus;
 
 namespace GarvaRel.Core.Android.Source.Utils
 {

@@ -31,6 +31,16 @@ namespace GarvaRel.Core.Android.Source.Utils
         const int ImageCompressionLow = 50;
         const int ImageCompressionHigh = 90;
 
+        /// <summary>
+        /// A position in a video, in milliseconds, as the trim bar shows it: "m:ss", or "h:mm:ss"
+        /// from one hour on.
+        /// </summary>
+        public static string GetFormattedTime(this int milliseconds)
+        {
+            var time = TimeSpan.FromMilliseconds(milliseconds);
+            return time.TotalHours >= 1 ? time.ToString(@"h\:mm\:ss") : time.ToString(@"m\:ss");
+        }
+
 
         /// <summary>
         /// Returns the first column of the first row for one metadata field of a content URI.
@@ -122,7 +132,7 @@ namespace GarvaRel.Core.Android.Source.Utils
         {
             string imageName;
             string sourcePath;
-            if (type == MediaType.Image)
+            if (type == MediaType.Photo)
             {
                 imageName = Path.GetFileName(mediaFullPath);
                 sourcePath = mediaFullPath;
@@ -431,7 +441,7 @@ namespace GarvaRel.Core.Android.Source.Utils
         public static async Task<string> CompressNSaveImageAsync(string originalPath, string newPath)
         {
             var bm = await DecodeBitmapWithRotationAsync(originalPath, 500, 500);
-            var compressionLevel = OrganizationConnection.Instance.PrimaryOrganization.PhotoQuality == MediaQuality.HighQuality ?
+            var compressionLevel = OrganizationConnection.Instance.PrimaryOrganization.PhotoQuality == MediaQuality.High ?
                 ImageCompressionHigh : ImageCompressionLow;
             return await CompressNSaveImageAsync(bm, newPath, compressionLevel, Bitmap.CompressFormat.Jpeg);
         }

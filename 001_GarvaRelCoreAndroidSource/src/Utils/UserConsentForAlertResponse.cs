@@ -14,7 +14,7 @@ namespace GarvaRel.Core.Android.Source.Utils
     /// <summary>
     /// Bridges the consent dialog view model to the current Android activity.
     /// </summary>
-    public class UserConsentForAlertResponse : ISendLocationWithResponseUi
+    public class UserConsentForAlertResponse : ISendLocationWithResponseUi, IView
     {
         private readonly UserConsentDialogViewModel viewModel;
         public object ContextObject

@@ -16,17 +16,26 @@ namespace GarvaRel.Core.Android.Source.Utils
             return (int)(targetDp * scale + 0.5f);
         }
 
-        public static int GetDeviceWidth(Context context)
+        /// <summary>
+        /// Shows the screen's background image in the given view; no view (layout not set yet)
+        /// leaves the screen as it is.
+        /// </summary>
+        public static void ApplyThemeImage(int imageResource, global::Android.Widget.ImageView imageView)
+        {
+            imageView?.SetImageResource(imageResource);
+        }
+
+        public static int GetDeviceWidth(this Context context)
         {
             return context.Resources.DisplayMetrics.WidthPixels;
         }
 
-        public static int GetDeviceHeight(Context context)
+        public static int GetDeviceHeight(this Context context)
         {
             return context.Resources.DisplayMetrics.HeightPixels;
         }
 
-        public static float ConvertDpToPixel(Context context, float dp)
+        public static float ConvertDpToPixel(this Context context, float dp)
         {
             var metrics = context.Resources.DisplayMetrics;
             // 160 dpi is the baseline density. For example, 480 dpi gives a factor of 3.
@@ -40,7 +49,7 @@ namespace GarvaRel.Core.Android.Source.Utils
             return px / fPixels;
         }
 
-        public static void HideKeyboard(Context context, View view)
+        public static void HideKeyboard(this Context context, View view)
         {
             if (view == null)
             {
@@ -50,7 +59,7 @@ namespace GarvaRel.Core.Android.Source.Utils
             imm.HideSoftInputFromWindow(view.WindowToken, 0);
         }
 
-        public static void ShowKeyboard(Context context, View view)
+        public static void ShowKeyboard(this Context context, View view)
         {
             var imm = (InputMethodManager)context.GetSystemService(Context.InputMethodService);
             // Forced shows the keyboard even without a user-initiated focus.

@@ -41,7 +41,7 @@ namespace GarvaRel.Core.Android.Source.Utils
                         Logger.Info("XCoverKeyMapping :: XCover key pressed, initiate checkin/checkout event");
                         if (OrganizationConnection.Instance != null)
                         {
-                            OrganizationConnection.Instance.KnoxKeyDetector.PumpKeyEvent(KeyType.XCoverKey);
+                            OrganizationConnection.Instance.KnoxKeyDetector.PumpKeyEvent(KeyType.XCover);
                         }
                     }
                     else if (unManageReportType == 2 || manageReportType == 2)
@@ -56,7 +56,7 @@ namespace GarvaRel.Core.Android.Source.Utils
                         Logger.Info("XCoverKeyMapping :: Top key pressed, send emergency event");
                         if (OrganizationConnection.Instance != null)
                         {
-                            OrganizationConnection.Instance.KnoxKeyDetector.PumpKeyEvent(KeyType.TopKey);
+                            OrganizationConnection.Instance.KnoxKeyDetector.PumpKeyEvent(KeyType.Top);
                         }
                     }
                     else if (unManageReportType == 2 || manageReportType == 2)

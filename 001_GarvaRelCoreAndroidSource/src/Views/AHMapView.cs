@@ -184,13 +184,13 @@ namespace GarvaRel.Core.Android.Source.Views
             InitScreenMode();
 
             mapView = FindViewById<MapView>(Resource.Id.mapView);
-            // Polygon and circle events get 12 dp padding on every side, so the shapes stay clear
+            // Alert maps, which draw polygon and circle areas, get 12 dp padding on every side, so the shapes stay clear
             // of the edges.
-            if (EventType == Shared.Model.EventType.Polygon || EventType == Shared.Model.EventType.Circle)
+            if (EventType == Shared.Model.EventType.Alert)
             {
                 mapView.SetPadding((int)Context.ConvertDpToPixel(padding), (int)Context.ConvertDpToPixel(padding), (int)Context.ConvertDpToPixel(padding), (int)Context.ConvertDpToPixel(padding));
             }
-            else if(EventType == Shared.Model.EventType.Location|| EventType == Shared.Model.EventType.AffectedArea)
+            else if(EventType == Shared.Model.EventType.Checkin || EventType == Shared.Model.EventType.Checkout)
             {
                 int padding = (int)Context.ConvertDpToPixel(smallPadding);
                 mapView.SetPadding(padding, padding, padding, padding);

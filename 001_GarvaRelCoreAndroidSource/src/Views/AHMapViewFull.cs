@@ -214,7 +214,7 @@ namespace GarvaRel.Core.Android.Source.Views
 
 		void StopListening()
 		{
-			geolocator.StopListening(LocationUpdateType.Map);
+			geolocator.StopListening(LocationUpdateType.TrackMe);
 		}
 
 		void OnPositionChanged(object sender, PositionEventArgs e)
@@ -224,7 +224,7 @@ namespace GarvaRel.Core.Android.Source.Views
 
 		/// <summary>
 		/// Uses a separate GeolocatorWrapper from the field; StopListening goes through the field
-		/// with the same LocationUpdateType.Map.
+		/// with the same LocationUpdateType.TrackMe.
 		/// </summary>
 		public async Task StartGettingLocation(TimeSpan minTime, double minDistance)
 		{
@@ -238,7 +238,7 @@ namespace GarvaRel.Core.Android.Source.Views
 				return;
 			}
 
-			locator.StartListening(OnPositionChanged, LocationUpdateType.Map);
+			locator.StartListening(OnPositionChanged, LocationUpdateType.TrackMe);
 		}
 
 		async Task<Plugin.Geolocator.Abstractions.Position> OnGetPosition(TimeSpan span = default)

@@ -179,7 +179,7 @@ namespace GarvaRel.Core.Android.Source.Views
 							try
 							{
 								if (callInfo != null)
-									OnCallResponseSelected(context, callInfo.FormatConferenceCallString());
+									OnCallResponseSelected(context, ConferenceCallUtils.FormatConferenceCallString(callInfo));
 							}
 							catch (Exception ex)
 							{

@@ -104,7 +104,7 @@ namespace GarvaRel.Core.Android.Source.Views
 				return;
 			}
 
-			canvasSurfaceInPx = (int)ConvertDpToPixel(context, canvasSurfaceInDp);
+			canvasSurfaceInPx = (int)Utils.UtilsHelper.ConvertDpToPixel(context, canvasSurfaceInDp);
 
 			var ta = context.ObtainStyledAttributes(attrs, Resource.Styleable.RingProgressBar);
 

@@ -3,7 +3,6 @@ using Android.Content.Res;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using GarvaRel.Core.Android.Source.Helpers;
 using GarvaRel.Shared.Model.Iws;
 using GarvaRel.Shared.ViewModel;
 using AndroidX.Core.Widget;

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Util;
 
-using Res = GarvaRel.Shared.Resources;
 using GarvaRel.Core.Android.Source.Screens;
 using System;
 

@@ -1,15 +1,15 @@
 namespace GarvaRel.Core.Android.Source.Views
 {
-	using Android.Content;
-	using Android.Views;
-	using Android.Widget;
+	using global::Android.Content;
+	using global::Android.Views;
+	using global::Android.Widget;
 
 	using GarvaRel.Core.Android.Source.Views.ViewsAdapters;
 	using GarvaRel.Shared.Model;
 
 	using System;
 	using System.Threading.Tasks;
-	using Android.Util;
+	using global::Android.Util;
 
 	public class MediaGridView: GridView
 	{

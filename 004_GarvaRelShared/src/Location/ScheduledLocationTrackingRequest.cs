@@ -1,5 +1,6 @@
 using System;
 
+using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Network;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;

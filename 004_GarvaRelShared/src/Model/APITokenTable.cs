@@ -1,10 +1,9 @@
 namespace GarvaRel.Shared.Model
 {
     using SQLite;
-    using GarvaRel.Shared.Login;
     using GarvaRel.Shared.Utils;
     using GarvaRel.Shared.ErrorManagement;
-    using GarvaRel.Shared.ErrorManagement.ErrorHandler;
+    using static GarvaRel.Shared.ErrorManagement.ErrorHandler;
     using GarvaRel.Shared.Db;
 
     /// <summary>

@@ -2,9 +2,8 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.Model;
-using GarvaRel.Shared.Login;
 using GarvaRel.Shared.ErrorManagement;
-using GarvaRel.Shared.ErrorManagement.ErrorHandler;
+using static GarvaRel.Shared.ErrorManagement.ErrorHandler;
 using Res;
 
 namespace GarvaRel.Shared.Model

@@ -11,7 +11,7 @@ using GarvaRel.Shared.Location;
 using SQLite;
 using GarvaRel.Shared.Interface;
 using Plugin.Geolocator.Abstractions;
-using GarvaRel.Shared.ErrorManagement.ErrorHandler;
+using static GarvaRel.Shared.ErrorManagement.ErrorHandler;
 
 namespace GarvaRel.Shared.Model
 {

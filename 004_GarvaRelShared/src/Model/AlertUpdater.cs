@@ -1,6 +1,6 @@
-using GarvaRel.Shared.ErrorManagement.ErrorHandler;
+using GarvaRel.Shared.ErrorManagement;
+using static GarvaRel.Shared.ErrorManagement.ErrorHandler;
 using GarvaRel.Shared.Location;
-using GarvaRel.Shared.Login;
 using Plugin.Geolocator.Abstractions;
 using System;
 using System.Threading;

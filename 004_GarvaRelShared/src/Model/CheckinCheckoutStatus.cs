@@ -1,6 +1,5 @@
 using SQLite;
 using System.Linq.Expressions;
-using GarvaRel.Shared.IWSAPI.ExtendedDataTransfer;
 using GarvaRel.Shared.Db;
 using GarvaRel.Shared.Interface;
 

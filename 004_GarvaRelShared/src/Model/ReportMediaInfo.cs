@@ -105,6 +105,15 @@ namespace GarvaRel.Shared.Model
         [Ignore]
         public IMediaTask ProcessingTask { get; set; }
 
+        /// <summary>
+        /// Creates the processing task of this item and runs it to its end.
+        /// </summary>
+        public async System.Threading.Tasks.Task InitMediaTask(CancellationToken token = default(CancellationToken))
+        {
+            ProcessingTask = DiContainer.Default.Resolve<IMediaTaskFactory>().Create(this);
+            await ProcessingTask.Start(token);
+        }
+
         public void Initialize( MediaSource source )
         {
             // On iOS every new media item starts marked as processed.

@@ -1,5 +1,4 @@
 using GarvaRel.Shared.Location;
-using GarvaRel.Shared.Logging;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using System.Threading;

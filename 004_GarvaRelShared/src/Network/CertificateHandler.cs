@@ -52,7 +52,7 @@ namespace GarvaRel.Shared.Network
         private static bool CheckPinnedPublicKey(X509Certificate certificate)
         {
             var pssPublicKey = Settings.Instance.PssPublicKey;
-            var publicKey = Base64Encode(certificate.GetPublicKey());
+            var publicKey = certificate.GetPublicKey().Base64Encode();
 
             if (pssPublicKey == null)
             {

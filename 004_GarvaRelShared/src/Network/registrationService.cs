@@ -64,7 +64,7 @@ namespace GarvaRel.Shared.Network
 			server = new PssServer("", headers); 
 		}
 
-		public async Task<string> RegisterWithEmail(string email, string udid, CancellationToken token)
+		public async Task<string> RegisterWithEmail(string email, string udid, CancellationToken token = default(CancellationToken))
 		{
 			var req = new RemoteEmailRegistration { email = email, udid = udid };
 			// An orgId of -1 keeps every registration call on the default server instead of a
@@ -81,7 +81,7 @@ namespace GarvaRel.Shared.Network
 			return res.Result.EmailRegistrationKey;
 		}
 
-		public async Task<CheckOnEmail> VerifyEmail(string email, string registrationKey, CancellationToken token)
+		public async Task<CheckOnEmail> VerifyEmail(string email, string registrationKey, CancellationToken token = default(CancellationToken))
 		{
 			// The email goes into the path Base64-encoded, so characters like '@' or '/' do not
 			// break the route template.

@@ -1,6 +1,5 @@
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Logging;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Network;
 using GarvaRel.Shared.Network.DataTransfer;

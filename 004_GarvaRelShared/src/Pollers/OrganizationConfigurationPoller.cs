@@ -1,11 +1,9 @@
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Logging;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Network;
 using GarvaRel.Shared.Network.DataTransfer;
 using GarvaRel.Shared.Utils;
-using GarvaRel.Shared.Utils.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Threading;

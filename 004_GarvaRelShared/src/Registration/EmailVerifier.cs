@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Network;

@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
+using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Network;

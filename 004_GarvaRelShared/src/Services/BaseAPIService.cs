@@ -185,7 +185,7 @@ namespace GarvaRel.Shared.Services
 		/// Same dispatch as ProcessRequestForPublishSDK, but for calls taking up to five string
 		/// arguments that answer with IWSAPIErrorUnauthorized.
 		/// </summary>
-		public async Task<RemoteIWSAPIResponse<TResult>> ProcessAPIRequest<TResult>(int orgId, Func<string, string, string, string, string, CancellationToken, Task<RemoteIWSAPIResponse<TResult>>> request, Func<Error, Task<bool>> executeOnError, string arg1, string arg2, string arg3 = null, string arg4 = null, string arg5 = null, CancellationToken cancellationToken = default(CancellationToken))
+		public async Task<RemoteIWSAPIResponse<TResult>> ProcessAPIRequest<TResult>(int orgId, Func<string, string, string, string, string, CancellationToken, Task<RemoteIWSAPIResponse<TResult>>> request, Func<Error, Task<bool>> executeOnError, string arg1, string arg2 = null, string arg3 = null, string arg4 = null, string arg5 = null, CancellationToken cancellationToken = default(CancellationToken))
 		{
 			// Make sure we don't break for getting APIs with OrgId as an argument
 			if (!OrganizationConnection.Configurations.TryGetValue(orgId, out Organization val))

@@ -98,7 +98,7 @@ namespace GarvaRel.Shared.Services
 
         private Func<TrackingEvent, bool> TrackingEventsFilter()
         {
-            return a => a.TrackingEventType == TrackingEventType.Self && a.Status == UserEventStatus.InProgress;
+            return a => a.TrackingEventType == TrackingEventType.TrackingStarted && a.Status == UserEventStatus.InProgress;
         }
 
         public async Task MarkAlertAsReadAsync(PersonnelAccountabilityEvent ev)
@@ -642,7 +642,7 @@ namespace GarvaRel.Shared.Services
             {
                 // The log string is built only when verbose logging is enabled, which avoids the
                 // cost of formatting it otherwise.
-                if ((int)Logger.MinimalSeverityForLogging >= (int)Severity.Verbose)
+                if ((int)Logger.MinimalSeverityForLogging >= (int)Logger.Severity.Verbose)
                 {
                     var pa = alert as PersonnelAccountabilityEvent;
                     var logString = $"Updating alert status [{alert.Status}] => [{newAlert.Status}], " + // old to new

@@ -16,7 +16,7 @@ namespace GarvaRel.Shared.UserTasks
         /// One overload calls back with no argument, the other passes a bool to the update
         /// callback.
         /// </summary>
-        Task ExecuteAsync(Func<Task> updateEvent, CancellationToken token = default(CancellationToken));
-        Task ExecuteAsync(Func<bool, Task> updateEvent, CancellationToken token = default(CancellationToken));
+        Task ExecuteAsync(Func<Task> updateEvent, CancellationToken token = default(CancellationToken)) => ExecuteAsync(shouldRemove => updateEvent(), token);
+        Task ExecuteAsync(Func<bool, Task> updateEvent, CancellationToken token = default(CancellationToken)) => ExecuteAsync(() => updateEvent(false), token);
     }
 }

@@ -1,7 +1,6 @@
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using System.Threading.Tasks;
-using GarvaRel.Shared.Model.Exceptions;
 using Shared.Interface;
 using static Res.strings;
 using GarvaRel.Shared.ErrorManagement;

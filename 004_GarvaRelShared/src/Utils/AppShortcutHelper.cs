@@ -32,7 +32,7 @@ namespace GarvaRel.Shared.Utils
             {
                 foreach (OrganizationRelatedEvent alert in OrganizationConnection.Instance.Events.All)
                 {
-                    if (alert.Type == EventType.HighPriorityAlert)
+                    if (alert.Type == EventType.Alert)
                     {
                         Alert highAlert = (Alert)alert;
                         if (!highAlert.HasEnded)

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using GarvaRel.Shared.JailbreakDetection;
 using GarvaRel.Shared.Model;
-using GarvaRel.Shared.Utils.SendLocationWithResponse;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Source.Utils;
 using Shared.Interface;

@@ -255,7 +255,7 @@ namespace GarvaRel.Shared.Utils
                 {
                     Logger.Info("service object is null");
                 }
-                var result = await service.UnregisterDeviceAddressAsync(token, orgId).ConfigureAwait(true);
+                await service.UnregisterDeviceAddressAsync(token, orgId).ConfigureAwait(true);
                 try
                 {
                     // A failure here is only logged, so the in-memory teardown below still runs.
@@ -686,7 +686,7 @@ namespace GarvaRel.Shared.Utils
         {
             // Logout is offered for password authentication, or for fallback mode, and only when
             // an access token is present.
-            if (PrimaryOrganization.UserAuthMethod == UserAuthenticationMethod.PASSWORD || PrimaryOrganization.IsUserAuthenticationInFallbackMode)
+            if (PrimaryOrganization.UserAuthMethod == UserAuthenticationMethod.USERNAME_PASSWORD || PrimaryOrganization.IsUserAuthenticationInFallbackMode)
             {
                 IsLogOutFeatureEnabled = await APIContext.Instance.IsAuthenticationAccessTokenAvailable(PrimaryOrganization.Id,PrimaryOrganization.Code);
 
@@ -705,7 +705,7 @@ namespace GarvaRel.Shared.Utils
         private async void OnTwoClickDetection(KeyType keyType)
         {
             Logger.Info("##### Get call to OnTwoClickDetection Action #####");
-            if (keyType == KeyType.Bottom)
+            if (keyType == KeyType.XCover)
             {
                 // Bottom key switches between check-in and checkout. It is ignored while the
                 // security dialog is shown.

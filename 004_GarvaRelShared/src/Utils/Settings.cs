@@ -4,7 +4,6 @@ using System.IO.IsolatedStorage;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json;
-using Res.Strings;
 using Shared.Interface;
 using Xamarin.Essentials;
 

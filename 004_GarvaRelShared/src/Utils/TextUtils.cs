@@ -20,7 +20,7 @@ namespace GarvaRel.Shared.Utils
 		/// </summary>
 		/// <returns><c>true</c>, if email length was validated, <c>false</c> otherwise.</returns>
 		/// <param name="email">Email.</param>
-		public static bool ValidateEmailLength(string email)
+		public static bool ValidateEmailLength(this string email)
 		{
 			// email must not be null; 254 characters still passes.
 			if (email.Length > MaxEmailLength)
@@ -35,7 +35,7 @@ namespace GarvaRel.Shared.Utils
 		/// </summary>
 		/// <returns><c>true</c>, if email was validated, <c>false</c> otherwise.</returns>
 		/// <param name="email">Email.</param>
-		public static bool ValidateEmail(string email)
+		public static bool ValidateEmail(this string email)
 		{
 			return regex.IsMatch (email);
 		}
@@ -65,7 +65,7 @@ namespace GarvaRel.Shared.Utils
         /// Returns the first three- or four-part numeric run found anywhere, so "v2.10.3-beta"
         /// gives "2.10.3"; null when none is found.
         /// </summary>
-        public static string ParseSemVer(string version)
+        public static string ParseSemVer(this string version)
         {
             var match = versionRegex.Match(version);
             if (match.Success)

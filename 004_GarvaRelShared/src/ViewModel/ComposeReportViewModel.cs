@@ -1,5 +1,4 @@
 using GarvaRel.Shared.ErrorManagement;
-using GarvaRel.Shared.ErrorManagement.Transport;
 using GarvaRel.Shared.Location;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.UserTasks;

@@ -15,7 +15,6 @@ using GarvaRel.Shared.Interface;
 using Shared.Interface;
 
 using Plugin.Connectivity;
-using GarvaRel.Shared.Analytics;
 
 namespace GarvaRel.Shared.ViewModel {
 	/// <summary>

@@ -12,7 +12,6 @@ using GarvaRel.Shared.Services;
 using ModernHttpClient;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Platform;
 using Res;
 using DSoft.Messaging;
 using Plugin.Connectivity;

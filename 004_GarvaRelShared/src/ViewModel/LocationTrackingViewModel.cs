@@ -2,7 +2,7 @@ using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Source.Utils;
-using GarvaRel.Utils;
+using GarvaRel.Shared.Location;
 using System;
 using System.Collections.Generic;
 using System.Linq;

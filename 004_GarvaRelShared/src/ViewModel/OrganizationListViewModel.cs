@@ -2,7 +2,6 @@ using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel.Registration;
-using GarvaRel.Source.ViewModel;
 using Shared.Interface;
 using Shared.Utils;
 using System;

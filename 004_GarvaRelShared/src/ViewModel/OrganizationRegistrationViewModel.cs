@@ -1,7 +1,6 @@
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
-using GarvaRel.Shared.Model.Authorization;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.Registration;

@@ -233,7 +233,7 @@ namespace GarvaRel.Shared.ViewModel
                 {
                     ConnectionStatus connStatus = await bleConnectionMgr.ConnectBLEDeviceManualAsync(selectedBLEDevice);
                     IsBLEDeviceConnecting = false;
-                    if (connStatus == ConnectionStatus.Connected)
+                    if (connStatus == ConnectionStatus.Success)
                     {
                         await UpdatePersonalAlertButtonDataAsync(selectedBLEDevice, ConnectionState.ManualConnect);
                         bleConnectionMgr.SetThreeClickDetectionAction(OnThreeClicksDetectedAction);
@@ -285,13 +285,13 @@ namespace GarvaRel.Shared.ViewModel
                     ILocalNotification localNotification = DiContainer.Default.Resolve<ILocalNotification>();
                     // The user is notified either way. Every status other than Completed is
                     // reported as a failure.
-                    if (response.Status == UserEventStatus.Completed)
+                    if (response.Item2 == UserEventStatus.Completed)
                     {
-                        localNotification.ShowLocalNotification(response.OrganizationId, Res.strings.emergency_notification_title, Res.strings.emergency_notification_success_message, EventType.Emergency);
+                        localNotification.ShowLocalNotification(response.Item1, Res.strings.emergency_notification_title, Res.strings.emergency_notification_success_message, EventType.Emergency);
                     }
                     else
                     {
-                        localNotification.ShowLocalNotification(response.OrganizationId, Res.strings.emergency_notification_title, Res.strings.emergency_notification_failure_message, EventType.Emergency);
+                        localNotification.ShowLocalNotification(response.Item1, Res.strings.emergency_notification_title, Res.strings.emergency_notification_failure_message, EventType.Emergency);
                     }
                 }
                 else
@@ -316,8 +316,8 @@ namespace GarvaRel.Shared.ViewModel
             {
                 bleConnectionMgr.OnDeviceAutoConnect -= OnDeviceAutoConnectedHandler;
                 bleConnectionMgr.OnDeviceAutoDisconnect -= OnDeviceAutoDisconnectedHandler;
-                ConnectionStatus connStatus = await bleConnectionMgr.DisconnectBLEDEviceManualAsync(this.ConnectedBLEDevice);
-                if (connStatus == ConnectionStatus.Disconnected)
+                DisConnectionStatus connStatus = await bleConnectionMgr.DisconnectBLEDEviceManualAsync(this.ConnectedBLEDevice);
+                if (connStatus == DisConnectionStatus.Success)
                 {
                     await DeleteConnectedDeviceAsync(this.ConnectedBLEDevice);
                     OnBLEDeviceDisconnected?.Invoke();

@@ -5,8 +5,7 @@ using GarvaRel.Shared.Services.AuthService;
 using System;
 using System.Collections.Generic;
 using GarvaRel.Shared.ViewModel;
-using GarvaRel.Shared.Resources;
-using GarvaRel.Shared.ErrorManagement.ErrorHandler;
+using static GarvaRel.Shared.ErrorManagement.ErrorHandler;
 
 using Res;
 using global::Shared.Interface;

@@ -10,6 +10,7 @@ using Plugin.Connectivity;
 using Res;
 using Error = GarvaRel.Shared.ErrorManagement.Error;
 using Action = System.Action;
+using MediaInfo = GarvaRel.Shared.Media.MediaInfo;
 
 namespace GarvaRel.Shared.ViewModel
 {

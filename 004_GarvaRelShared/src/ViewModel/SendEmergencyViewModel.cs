@@ -52,7 +52,7 @@ namespace GarvaRel.Shared.ViewModel
             {
                 try
                 {
-                    using (await CreateBusyIndicator())
+                    using (await CreateBusyIndicator(""))
                     {
                         // SingleOrDefault throws if two events share this id, which the catch
                         // below reports as a send failure.

@@ -15,7 +15,7 @@ namespace GarvaRel.Shared.ViewModel
         private readonly OrganizationConnection orgConnection;
 
         public string FromName => trackingEvent.OriginatorText;
-        public string Title => trackingEvent.TrackingEventType == TrackingType.Start ? strings.started_tracking : strings.stopped_tracking;
+        public string Title => trackingEvent.TrackingEventType == TrackingEventType.TrackingStarted ? strings.started_tracking : strings.stopped_tracking;
         public string TimeStamp => (trackingEvent.Start).ToLocalizedString();
 
         public TrackMeDetailsViewModel(TrackingEvent trackingEvent, OrganizationConnection org) : base(trackingEvent) { this.trackingEvent = trackingEvent;  orgConnection = org; }
@@ -25,7 +25,7 @@ namespace GarvaRel.Shared.ViewModel
         {
             get
             {
-                if (trackingEvent.TrackingEventType == TrackingType.Start)
+                if (trackingEvent.TrackingEventType == TrackingEventType.TrackingStarted)
                 {
                     if (trackingEvent.Message != null)
                     {

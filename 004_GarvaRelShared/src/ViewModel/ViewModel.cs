@@ -3,9 +3,7 @@ using System.Threading.Tasks;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Services.AuthService;
-using GarvaRel.Shared.Services.Implementation;
 using GarvaRel.Shared.Utils;
-using GarvaRel.Shared.Services.Implementation.Download;
 
 
 namespace GarvaRel.Shared.ViewModel

@@ -5,7 +5,6 @@ using Android.Content.PM;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Shared;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.ModelEx;
 
 namespace GarvaRel.Core.Android.Source.Implementation.InterAppCommunication
 {

@@ -1,5 +1,4 @@
 using GarvaRel.Shared;
-using GarvaRel.Shared.EventArgs;
 using GarvaRel.Shared.Interface;
 
 namespace GarvaRel.Core.Android.Source.Implementation.InterAppCommunication

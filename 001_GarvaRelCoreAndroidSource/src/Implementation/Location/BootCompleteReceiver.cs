@@ -56,7 +56,7 @@ namespace GarvaRel.Core.Android.Source.Implementation.Location
                 activeOrganization = await dao.Find<Organization>(Settings.Instance.PrimaryOrganizationId);
                 // Only a pending mass-notification event is resumed. If none exists, the next line
                 // throws and the catch below skips the rest of the load.
-                var activeEvent = await dao.Find<TrackingEvent>(te => te.TrackingEventType == EventType.MassNotification && te.Status == UserEventStatus.Pending);
+                var activeEvent = await dao.Find<TrackingEvent>(te => te.TrackingEventType == TrackingEventType.TrackingStarted && te.Status == UserEventStatus.InProgress);
                 activeTrackingEvent = activeEvent;
                 dtStopDateTime = activeTrackingEvent.ScheduledFinishTime;
                 trackingLastUpdated = activeTrackingEvent.LastReportedLocationTime;

@@ -1,7 +1,6 @@
 using Android.Bluetooth.LE;
 using Android.OS;
 using GarvaRel.Shared;
-using GarvaRel.Shared.ModelEx;
 using System;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
@@ -13,7 +12,6 @@ using Android.Runtime;
 using AndroidX.LocalBroadcastManager.Content;
 using Java.Util;
 using Android.App;
-using GarvaRel.Shared.EventArgs;
 using System.Linq;
 using Application = Android.App.Application;
 using Guid = System.Guid;

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.Runtime;
 using GarvaRel.Shared;
-using GarvaRel.Shared.EventArgs;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Utils;
 using System;

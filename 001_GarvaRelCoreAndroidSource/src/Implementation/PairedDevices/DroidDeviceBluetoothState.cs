@@ -3,7 +3,6 @@ using GarvaRel.Shared.Interface;
 using System;
 using Android.Bluetooth;
 using Application = Android.App.Application;
-using GarvaRel.Shared.EventArgs;
 
 namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices
 {

@@ -10,6 +10,7 @@ using AndroidX.RecyclerView.Widget;
 using GarvaRel.Core.Android.Source.Screens.AO;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
+using GarvaRel.Core.Android.Source.Screens.PublishAlert;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Model.AO;
 using GarvaRel.Shared.Utils;
@@ -25,7 +26,7 @@ using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 namespace GarvaRel.Core.Android.Source.Screens.AO
 {
     [Activity(Label = "UserStatusActivity", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.UiMode | ConfigChanges.Orientation | ConfigChanges.KeyboardHidden, WindowSoftInputMode = SoftInput.AdjustResize | SoftInput.StateHidden)]
-    public class UserStatusActivity : BaseActivity, CustomSpinner.IOnSpinnerEventsListener
+    public class UserStatusActivity : BaseActivity, CustomSpinner.OnSpinnerEventsListener
     {
 
         #region For Userstatus
@@ -295,7 +296,7 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
                         }
                     };
                 }
-                infoDialog.ShowOneButtonDialog(this, title, message, Res.strings.dismiss, onTouchOutside: () => onDismiss?.Invoke(), onCancel: () => onDismiss?.Invoke());
+                infoDialog.ShowOneButtonDialog(this, title, message, Res.strings.dismiss, onClose: () => onDismiss?.Invoke());
             });
         }
         private void ReloadUsersListData()
@@ -482,11 +483,13 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
                 await GetAOUsersSummaryAsync();
             }
         }
-        public void OnSpinnerOpened()
+        public void onSpinnerOpened()
         {
             UtilsHelper.HideKeyboard(this, CurrentFocus);
             ItemSelected = true;
         }
+
+        public void onSpinnerClosed() { }
 
         private void DisplayOfflineLayout() => RunOnUiThread(() =>
                                             {

@@ -27,7 +27,6 @@ using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.MapModel;
 using GarvaRel.Source.Utils;
-using Res = GarvaRel.Shared.Resources.Res;
 using Xamarin.Essentials;
 using AHEditText = GarvaRel.Core.Android.Source.Views.AHEditText;
 using Logger = GarvaRel.Shared.Logger;
@@ -557,7 +556,7 @@ namespace GarvaRel.Core.Android.Source.Screens.ComposeReport
             uiUpdatesTokenSource = new CancellationTokenSource();
             if (mediaGridView.MediaAdapter.MediaCount > 0)
             {
-                mediaGridView.MediaAdapter.MediaList.Where(m => m.Type == GarvaRel.Shared.Model.MediaType.video && m.Source == MediaSource.External && m.ProcessingTask != null).ToList().ForEach(m =>
+                mediaGridView.MediaAdapter.MediaList.Where(m => m.Type == GarvaRel.Shared.Model.MediaType.Video && m.Source == MediaSource.Gallery && m.ProcessingTask != null).ToList().ForEach(m =>
                 {
                     m.ProcessingTask.Subscribe(new MediaProcessingProgressObserver(m.FileName), uiUpdatesTokenSource.Token);
                 });

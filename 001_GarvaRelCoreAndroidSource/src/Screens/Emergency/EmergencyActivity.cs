@@ -6,7 +6,7 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Views;
-using static MarshmallowPermission;
+using MarshmallowPermission;
 using S=GarvaRel.Shared.Utils;
 using Shared.Utils;
 
@@ -20,6 +20,18 @@ namespace GarvaRel.Core.Android.Source.Screens.Emergency
         CallContainerView emergencyCallContainer;
         SendEmergencyViewModel viewModel;
         AndroidX.AppCompat.Widget.Toolbar toolbar;
+
+        /// <summary>
+        /// Sends the emergency the home screen created (its id comes in the intent); the screen
+        /// closes itself when sending ends, returning the event to open.
+        /// </summary>
+        protected override void ManageOnCreate(global::Android.OS.Bundle bundle)
+        {
+            int eventId = Intent.GetIntExtra("com.garvarel.panic.EXTRA_EVENT_ID", -1);
+            viewModel = new SendEmergencyViewModel(eventId, EmergencyComplete, Finish);
+            this.Register(viewModel);
+            viewModel.OnCreate(this, Plugin.Connectivity.CrossConnectivity.Current.IsConnected, CheckLocationPermissions);
+        }
 
         /// <summary>
         /// Whichever path is taken, the details screen opens with true, except when the custom

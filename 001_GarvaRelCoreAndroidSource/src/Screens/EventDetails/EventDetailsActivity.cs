@@ -157,9 +157,9 @@ namespace GarvaRel.Core.Android.Source.Screens.EventDetails
                 {
                     ToolBarTitleView = toolbar.FindViewById<TextView>(Resource.Id.titleText);
                 }
-                // An emergency event opened under the emergency filter always shows a fixed
+                // An emergency event always shows a fixed
                 // emergency title instead of the view model's title.
-                if (viewModel.CurrentEvent is EmergencyEvent && HomeViewModel.Filter == HomeViewModel.FilterType.Emergency)
+                if (viewModel.CurrentEvent is EmergencyEvent)
                 {
                     ToolBarTitleView.Text = Res.strings.emergency;
                     return;
@@ -256,7 +256,7 @@ namespace GarvaRel.Core.Android.Source.Screens.EventDetails
             if (ev is PersonnelAccountabilityEvent &&
                 (ev as PersonnelAccountabilityEvent).PersonnelAccountabilityInfo.Target.ToLower().Equals("opr"))
             {
-                eventType = EventType.OnPublish;
+                eventType = EventType.AccountabilityOfficerEvent;
                  
             }
             return eventType;
@@ -306,7 +306,7 @@ namespace GarvaRel.Core.Android.Source.Screens.EventDetails
 
             // An emergency event under the emergency filter hides both arrows; otherwise each
             // arrow is shown only while it is enabled.
-            if (viewModel.CurrentEvent is EmergencyEvent && GarvaRel.Shared.ViewModel.HomeViewModel.Filter == GarvaRel.Shared.ViewModel.HomeViewModel.FilterType.Emergency)
+            if (viewModel.CurrentEvent is EmergencyEvent)
             {
                 upButton.SetVisible(false);
                 downButton.SetVisible(false);

@@ -85,18 +85,11 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
                 switch (orgEvent.Type)
                 {
                     case EventType.Alert:
-                    case EventType.Alarm:
-                    case EventType.Panic:
-                    case EventType.AlertResponse:
-                    case EventType.AlarmResponse:
-                    case EventType.PanicResponse:
-                    case EventType.GenericEvent:
-                    case EventType.EmergencyMessage:
                         eventDetailActivity = new Intent(context, typeof(EventDetailsActivity));                        
                         eventDetailActivity.PutExtra("com.garvarel.panic.EXTRA_EVENT_ID", orgEvent.Id);
                         eventDetailActivity.PutExtra("com.garvarel.panic.EXTRA_EVENT_TYPE", (int)orgEvent.Type);
                         break;
-                    case EventType.OrganizationResponse:
+                    case EventType.ConnectedToOrganization:
                         eventDetailActivity = new Intent(context, typeof(OrganizationDetailsActivity));
                         eventDetailActivity.PutExtra(OrganizationDetailsActivity.ExtraOrgId, orgEvent.OrganizationId);                        
                         break;

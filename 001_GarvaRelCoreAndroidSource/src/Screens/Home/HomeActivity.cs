@@ -9,22 +9,15 @@ using AndroidX.AppCompat.App;
 using AndroidX.AppCompat.Widget;
 using AndroidX.DrawerLayout.Widget;
 using AndroidX.Fragment.App;
-using GarvaRel.Core.Android.Source.Db.Extensions;
-using GarvaRel.Core.Android.Source.Icons;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
 using Google.Android.Material.Navigation;
 using Shared.Utils;
 using static Android.Views.MotionEvent;
 using static GarvaRel.Core.Android.Source.Utils.ActivityUtils;
-using static GarvaRel.Core.Android.Source.Utils.PermissionManager;
-using static GarvaRel.Core.Android.Source.Views.AHPopupDialogFragment;
-using static GarvaRel.Shared.Model.PublishingStatus;
 using static GarvaRel.Shared.Utils.Settings;
-using static GarvaRel.Shared.Utils.ThemeOperations;
 using Application = AndroidX.AppCompat.App.AppCompatActivity;
 using ApplicationSupportActionBar = AndroidX.AppCompat.App.AppCompatActivity;
-using RecentPublishingStatus = GarvaRel.Shared.Model.RecentPublishingStatus;
 using ApplicationCompat = AndroidX.Core.App.ActivityCompat;
 using PackageInfoFlags = Android.Content.PM.PackageInfoFlags;
 using Context = Android.Content.Context;
@@ -39,7 +32,6 @@ using Plugin.CurrentActivity;
 using GarvaRel.Shared.FileManager;
 using GarvaRel.Source.Utils;
 using Plugin.Connectivity;
-using GarvaRel.Core.Android.Source.CustomViewModels;
 using GarvaRel.Shared.Db;
 using GarvaRel.Core.Android.Source.Screens.FAQs;
 using GarvaRel.Core.Android.Source.Screens.SwitchOrganization;
@@ -106,7 +98,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
         /// </summary>
         protected override void ManageOnCreate(Bundle bundle)
         {
-            UpdateActivitySupportedOrientationAccordingToDeviceType(this);
+            ActivityUtils.UpdateActivitySupportedOrientationAccordingToDeviceType(this);
 
             AuthenticationConfiguration.Init(this, bundle);
             SetContentView(Resource.Layout.activity_home);

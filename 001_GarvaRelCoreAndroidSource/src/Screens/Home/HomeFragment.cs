@@ -30,7 +30,6 @@ using GarvaRel.Core.Android.Source.Views.CollaborationViews;
 using Android.Util;
 using GarvaRel.Shared.JailbreakDetection;
 using SQLite;
-using GarvaRel.Main;
 
 namespace GarvaRel.Core.Android.Source.Screens.Home
 {
@@ -546,7 +545,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
 
             if (OrganizationConnection.Instance.IsCollaborationEnabled)
             {
-                await collaborationView?.InitCollaborationAsync(autoEnroll: true);
+                await collaborationView?.InitCollaborationAsync(true);
             }
         }
 

@@ -8,8 +8,6 @@ using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
 
 using GarvaRel.Shared.ViewModel.MapModel;
-using Com.Google.Android.Gms.Maps;
-using Com.Google.Android.Gms.Maps.Model;
 using System.Collections.Generic;
 using GarvaRel.Shared;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
@@ -60,7 +58,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Map
                 };
                 return viewModel;
             };
-            SetUpActionBar(toolbar, Res.strings.map, showBack: true, removeshadow: false);
+            SetUpActionBar(toolbar, Res.strings.map, true, false);
             // The map view needs each activity lifecycle call passed on to it. The factory is
             // subscribed before this first call.
             aHMapView.OnCreate(bundle);

@@ -91,7 +91,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 				var eventObject = OrganizationConnection.Instance.Events.All.SingleOrDefault (e => e.Id == eventId && e.Type == eventType);
 				// ACK entries are left out, so page indexes and the "x of n" count only cover
 				// displayable media.
-				mediaList = ((EventWithReport)eventObject).Report.Media.FindAll(m => m.Type != MediaType.ACK);
+				mediaList = ((EventWithReport)eventObject).Report.Media.FindAll(m => m.Type != MediaType.Text);
 				pagerAdapter = new MediaGalleryPagerAdapter (this, mediaList);
 			}
 			else

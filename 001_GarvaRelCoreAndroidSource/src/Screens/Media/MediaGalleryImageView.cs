@@ -164,7 +164,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 			// type is shown as a file page.
 			if (this.MediaTypeStr == null || (this.MediaTypeStr != null &&
 			                                  (this.MediaTypeStr.ToLower ()
-				                                  .Equals (MediaType.Image.ToString ().ToLower ()) ||
+				                                  .Equals (MediaType.Photo.ToString ().ToLower ()) ||
 			                                   this.MediaTypeStr.ToLower ()
 				                                   .Equals (MediaType.Video.ToString ().ToLower ()) ||
 			                                   this.MediaTypeStr.ToLower ()
@@ -180,7 +180,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 				{
 					// A thumbnail is fetched first; the callback sets Info and redraws the page.
 					viewmodel.OpenMediaFromAlert (OrganizationId, RemoteId, MediaId,
-						AlertAttachmentFileDownloader.AlertAttachmentFileType.ThumbNail,
+						AlertAttachmentFileDownloader.AlertAttachmentFileType.ThumbnailMedia,
 						(path, type) =>
 						{
 							PresentMedia (path, type);
@@ -247,7 +247,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 
 		private void PresentMedia (string path, MediaType mediaType)
 		{
-			Info = new ReportMediaInfo (MediaSource.Alert, mediaType, path, string.Empty);
+			Info = new ReportMediaInfo (MediaSource.None, mediaType, path, string.Empty);
 			UpdateImage ();
 		}
 
@@ -301,7 +301,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 
 				switch (Info.Type)
 				{
-					case MediaType.Image:
+					case MediaType.Photo:
 						image.Visibility = ViewStates.Visible;
 						playButton.Visibility = ViewStates.Invisible;
 						global::Android.Graphics.BitmapFactory.Options options = new global::Android.Graphics.BitmapFactory.Options ();
@@ -408,11 +408,11 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 		private void DownloadFile ()
 		{
 			this.viewmodel.OnDownloadButtonClick (OrganizationId, RemoteId, MediaId, MediaFileName,
-				completed: (completed) =>
+				(completed) =>
 				{
 					UpdateUIElements (completed);
 				},
-				inProgress: () =>
+				() =>
 				{
 					InitializeDownloading (true);
 				});

@@ -189,7 +189,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
                 // Picked From Gallery
                 case (int)MediaId.PickPhotoId:
                     {
-                        source = MediaSource.Local;
+                        source = MediaSource.Gallery;
                         type = MediaType.Photo;
                         var contentUri = await MediaUtils.AcquireFileNameFromUriAsync(activity, data.Data, data.Type);
                         Logger.Verbose("Image path from gallery is: " + contentUri);
@@ -210,7 +210,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
                 case (int)MediaId.PickVideoId:
                 case (int)MediaId.VideoCroppedId:
                     {
-                        source = MediaSource.Local;
+                        source = MediaSource.Gallery;
                         type = MediaType.Video;
                         filePath = await MediaUtils.AcquireFileNameFromUriAsync(activity, data.Data, data.Type);
                         ValidateVideoSize(filePath);
@@ -230,7 +230,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
                 // Took Photo
                 case (int)MediaId.TakePhotoId:
                     {
-                        source = MediaSource.Embedded;
+                        source = MediaSource.Camera;
                         type = MediaType.Photo;
                         if (FileHelper.IsFileInSecuredContainer())
                         {
@@ -253,7 +253,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
                 case (int)MediaId.TakeVideoId:
                     {
                         var extraOutput = data.GetStringExtra("ExtraFilePathId");
-                        source = MediaSource.Embedded;
+                        source = MediaSource.Camera;
                         type = MediaType.Video;
                         filePath = extraOutput;
                         if (FileHelper.IsFileInSecuredContainer())

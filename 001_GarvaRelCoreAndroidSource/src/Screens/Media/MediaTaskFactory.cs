@@ -19,7 +19,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         /// </returns>
         public IMediaTask Create(ReportMediaInfo mediaInfo)
         {
-            if (mediaInfo.Source == MediaSource.Local && mediaInfo.Type == MediaType.Video)
+            if (mediaInfo.Source == MediaSource.Gallery && mediaInfo.Type == MediaType.Video)
             {
                 return new VideoEncodingMediaTask(mediaInfo);
             }

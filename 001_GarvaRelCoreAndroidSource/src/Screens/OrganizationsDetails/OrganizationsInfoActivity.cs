@@ -45,7 +45,7 @@ namespace GarvaRel.Core.Android.Source.Screens.OrganizationsDetails
             detailsView.Visibility = global::Android.Views.ViewStates.Invisible;
 
             toolbar = (Toolbar)FindViewById(Resource.Id.toolbar);
-            SetUpActionBar(toolbar, "", showBack: true, removeshadow: false);
+            SetUpActionBar(toolbar, "", true, false);
 
         }
 

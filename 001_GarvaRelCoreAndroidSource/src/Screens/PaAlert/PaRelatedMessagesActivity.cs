@@ -40,7 +40,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PaAlert
                 return null;
             }
 
-            if (rowModel.RowType == DetailsRowDescriptor.GeneralRowType.PA_THREAD_CELL)
+            if (rowModel.RowType == DetailsRowDescriptor.GeneralRowType.PaCell)
             {
                 return CreatPaCell(rowModel, convertView, parent);
             }
@@ -196,7 +196,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PaAlert
             this.Register(viewModel);
 
             var toolbar = (Toolbar)FindViewById(Resource.Id.toolbar);
-            SetUpActionBar(toolbar, viewModel.ScreenTitle, showBack: true, removeshadow: false);
+            SetUpActionBar(toolbar, viewModel.ScreenTitle, true, false);
 
             networkWarning = FindViewById<AHTextView>(Resource.Id.warning);
 

@@ -11,7 +11,6 @@ using AndroidX.Core.Content;
 using AndroidX.Fragment.App;
 using AndroidX.AppCompat.Widget;
 using GarvaRel.Shared;
-using GarvaRel.Shared.Models;
 using GarvaRel.Shared.ViewModel;
 using Res;
 using GarvaRel.Source.Utils;
@@ -19,7 +18,6 @@ using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Core.Android.Source.Utils;
 using Exception = System.Exception;
 using Xamarin.Essentials;
-using GarvaRel.Domain.Utils;
 
 namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
 {

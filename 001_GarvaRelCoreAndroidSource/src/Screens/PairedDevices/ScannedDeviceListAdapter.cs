@@ -6,7 +6,6 @@ using Android.Widget;
 using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
 using GarvaRel.Core.Android.Source.Utils;
-using GarvaRel.Shared.Models;
 using GarvaRel.Shared.ViewModel;
 using Res;
 

@@ -7,7 +7,6 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using GarvaRel.Core.Android.Source.Views;
-using GarvaRel.Shared.Models;
 using GarvaRel.Shared.ViewModel;
 using Res;
 

@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
-using GarvaRel.Shared.ViewModel.Common;
 using GarvaRel.Shared.ViewModel.PublishAlert;
 
 namespace GarvaRel.Core.Android.Source.Screens.PublishAlert

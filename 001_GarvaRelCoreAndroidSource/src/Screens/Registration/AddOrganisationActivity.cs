@@ -7,7 +7,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using GarvaRel.Core.Android.Source.Views;
-using GarvaRel.Core.Android.Source.Views.Registration;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.Registration;
 using RegistrationResult = GarvaRel.Shared.Registration.RegistrationResult;
@@ -95,7 +94,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Registration
         {
             // The connecting dialog is awaited so the activity finishes only after it is done.
             await viewModel.ShowConnectingToOrgDialog();
-            Intent data = RegistrationResultConverter.ToIntent(RegistrationResult.RegisteredSuccessfully);
+            Intent data = RegistrationResultConverter.ToIntent(RegistrationResult.Finished);
             // Result is Ok even for cancel and public alerts; callers must read the
             // RegistrationResult from the Intent, not the result code.
             SetResult(Result.Ok, data);
@@ -104,14 +103,14 @@ namespace GarvaRel.Core.Android.Source.Screens.Registration
 
         private void OnCancelSwitch()
         {
-            Intent data = RegistrationResultConverter.ToIntent(RegistrationResult.SwitchCanceled);
+            Intent data = RegistrationResultConverter.ToIntent(RegistrationResult.Cancelled);
             SetResult(Result.Ok, data);
             Finish();
         }
 
         void OnSubscribedToPublicAlerts()
         {
-            Intent data = RegistrationResultConverter.ToIntent(RegistrationResult.SubscribedToPublicAlerts);
+            Intent data = RegistrationResultConverter.ToIntent(RegistrationResult.Subscribe);
             SetResult(Result.Ok, data);
             Finish();
         }

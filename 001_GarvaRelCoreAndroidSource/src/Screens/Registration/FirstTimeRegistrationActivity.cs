@@ -12,15 +12,12 @@ using AndroidX.AppCompat.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using GarvaRel.Core.Android.Source.Screens.Home;
 using GarvaRel.Core.Android.Source.Screens.SwitchOrganization;
-using GarvaRel.Core.Android.Source.Screens.Welcome;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Logging;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.Registration;
-using CorePCL;
 using RegistrationResult = GarvaRel.Shared.Registration.RegistrationResult;
 using Res;
 using Plugin.Connectivity;
@@ -81,7 +78,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Registration
         {
             // Email verification success goes through the same result handler as errors, which
             // decides the next screen from the RegistrationResult.
-            OnRegistrationError(RegistrationResult.EmailVerificationSucceeded);
+            OnRegistrationError(RegistrationResult.VerifiedButNotRegistered);
         }
 
         private void OnRegistrationError(RegistrationResult result)

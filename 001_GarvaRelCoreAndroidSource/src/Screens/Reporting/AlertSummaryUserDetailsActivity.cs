@@ -6,7 +6,6 @@ using Android.Widget;
 using Android.OS;
 
 using AndroidX.AppCompat.Widget;
-using AndroidX.Core.View;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Core.Content;
 

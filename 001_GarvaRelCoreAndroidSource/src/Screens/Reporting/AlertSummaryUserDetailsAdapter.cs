@@ -16,7 +16,6 @@ using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.Interface;
 using Android.Locations;
 using Android.Telephony;
-using GarvaRel.Core.Android.Source.Screens.Alert;
 
 namespace GarvaRel.Core.Android.Source.Screens.Reporting
 {
@@ -84,7 +83,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
                 }
                 // Contact values are tappable only when the device has the telephony feature and a
                 // SIM. Without them the value is drawn in the normal text colour and does nothing.
-                if (rowItem.Type == ViewType.ContactTitle) {
+                if (rowItem.Type == ViewType.CALL) {
                     if (IsRadioServiceEnabled())
                     {
                         rowViewHolder.RowValueTextView.SetTextColor(new Color(ContextCompat.GetColor(activity, Resource.Color.colorAccent)));
@@ -101,7 +100,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
                         rowViewHolder.RowValueTextView.SetTextColor(new Color(ContextCompat.GetColor(activity, Resource.Color.textColorPrimary)));
                     }
                 }
-                else if(rowItem.Type == ViewType.Email)
+                else if(rowItem.Type == ViewType.EMAIL)
                 {
                     rowViewHolder.RowValueTextView.Click += delegate
                     {
@@ -189,7 +188,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
         void OpenEmailClient(string recipient)
         {
             Task.Run(async () => {
-                await DiContainer.Default.Resolve<IExternalAppServices>().SendEmailAsync(activity, recipient, "", "");
+                await DiContainer.Default.Resolve<IExternalAppServices>().SendEmailAsync(activity, recipient, "", "", null);
             });
         }
 

@@ -16,7 +16,6 @@ using GarvaRel.Core.Android.Source.Views;
 using static Android.Views.View;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.ViewModel.Reporting;
-using GarvaRel.Core.Android.Source.Adapters;
 using GarvaRel.Core.Android.Source.Utils;
 
 namespace GarvaRel.Core.Android.Source.Screens.Reporting

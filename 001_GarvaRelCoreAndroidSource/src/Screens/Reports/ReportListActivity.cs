@@ -55,7 +55,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reports
         {
             SetContentView(Resource.Layout.activity_report_list);
             toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
-            SetUpActionBar(toolbar, Res.strings.reports, showBack: true, removeshadow: false);
+            SetUpActionBar(toolbar, Res.strings.reports, true, false);
 
             PullDownHeight = (int)Resources.GetDimensionPixelSize(Resource.Dimension.total_pull_down_height);
             PullRefreshingHeight = (int)Resources.GetDimensionPixelSize(Resource.Dimension.pull_refreshing_height);
@@ -357,7 +357,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reports
             }
             EventCategory item = adapter.DataSource[e.Position];
             Intent assignmentsIntent = new Intent(this, typeof(ComposeReportActivity));
-            assignmentsIntent.PutExtra(ComposeReportActivity.ExtraEventCategort, item.RemoteId);
+            assignmentsIntent.PutExtra(ComposeReportActivity.ExtraEventCategory, item.RemoteId);
             StartActivityForResult(assignmentsIntent, RequestReport);
             Logger.Verbose("SendReport : openComposeReportActivity ");
         }

@@ -8,16 +8,12 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Shared.Utils;
-using GarvaRel.Mp4Parser.Android;
-using GarvaRel.Core.Android.Source.Screens.Common;
-using AndroidX.AppCompat.View;
 using AndroidX.AppCompat.Widget;
 using Shared.ViewModel.SelfService;
 using System.Linq;
 using Java.Util;
 using GarvaRel.Core.Android.Source.Utils;
 using System.Xml.Schema;
-using GarvaRel.Core.Android.Source.Screens.HomeScreen;
 
 namespace GarvaRel.Core.Android.Source.Screens.SelfService
 {
@@ -92,10 +88,10 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
             {
                 // The holder cast relies on GetItemViewType having picked the same row type for
                 // this position when the holder was made.
-                case RowType.Normal:
+                case RowType.LIST_ITEM:
                     ((ListRowViewHolder)holder).TxtName.Text = data.Name;
                     break;
-                case RowType.Header:
+                case RowType.HEADER_ITEM:
                     ((HeaderRowViewHolder)holder).TxtHeader.Text = data.Name;
                     break;
             }
@@ -134,7 +130,7 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
             // The base result is discarded; the view type comes only from the entry's RowType.
             base.GetItemViewType(position);
             var selected = DataSource[position];
-            return selected.RowType == RowType.Header ? VIEW_TYPE_HEADER : VIEW_TYPE_LIST_ITEM;
+            return selected.RowType == RowType.HEADER_ITEM ? VIEW_TYPE_HEADER : VIEW_TYPE_LIST_ITEM;
         }
 
         private BaseEntry GetDescriptor(int position)

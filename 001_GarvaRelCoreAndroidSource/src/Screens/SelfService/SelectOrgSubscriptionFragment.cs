@@ -9,14 +9,11 @@ using AndroidX.AppCompat.App;
 using GarvaRel.Core.Android.Source.Utils;
 using Shared.Model.SelfService;
 using Shared.ViewModel.SelfService;
-using GarvaRel.Core.Android.Source.ViewModel.Common;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Core.Content;
 using GarvaRel.Core.Android.Source.Views;
 using DividerItemDecoration = AndroidX.RecyclerView.Widget.DividerItemDecoration;
-using GarvaRel.Core.Android.Source.ManageDevices;
 using GarvaRel.Core.Android.Source.Screens.SelfService;
-using GarvaRel.Core.Android.Source.Screens.Common;
 
 namespace GarvaRel.Core.Android.Source.Screens.SelfService
 {

@@ -10,19 +10,14 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using GarvaRel.Core.Android.Source.Utils;
-using GarvaRel.ManagerSubscriptions.Android;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using Plugin.Fingerprint.Abstractions;
 using Plugin.Permissions;
 using Shared.ViewModel.SelfService;
 using Plugin.CurrentActivity;
-using GarvaRel.Shared.OfflineManager;
-using GarvaRel.Core.Android.Source.Screens.Common;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
-using GarvaRel.Core.Android.Source.Annotations;
 using GarvaRel.Core.Android.Source.Views;
-using GarvaRel.Core.Android.Source.Screens.PlatformManager;
 
 namespace GarvaRel.Core.Android.Source.Screens.SelfService
 {

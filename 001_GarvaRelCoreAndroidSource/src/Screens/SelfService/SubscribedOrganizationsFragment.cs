@@ -115,8 +115,8 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
 
             // Edit shows only in view mode once active subscriptions are loaded. Save shows in add
             // and edit modes.
-            editMenuItem.SetVisible(viewModel.ScreenType == ScreenType.View && showEditOption);
-            saveMenuItem.SetVisible(viewModel.ScreenType != ScreenType.View);
+            editMenuItem.SetVisible(viewModel.ScreenType == ScreenType.Default && showEditOption);
+            saveMenuItem.SetVisible(viewModel.ScreenType != ScreenType.Default);
 
             // In edit mode Save is greyed out until there is a change, and it turns the asset
             // colour once editing starts.
@@ -244,7 +244,7 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
 
             saveButton = rootView.FindViewById<AHButton>(Resource.Id.saveButton);
             saveButton.Text = Res.strings.save;
-            saveButton.Visibility = viewModel.ScreenType == ScreenType.View ? ViewStates.Gone : ViewStates.Visible;
+            saveButton.Visibility = viewModel.ScreenType == ScreenType.Default ? ViewStates.Gone : ViewStates.Visible;
             saveButton.Enabled = viewModel.IsEditing;
             saveButton.Click += OnSaveSubscriptions;
         }
@@ -428,7 +428,7 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
         public void OnSubscriptionFetchingCompleted()
         {
             // A completed fetch always returns the screen to view mode.
-            viewModel.ScreenType = ScreenType.View;
+            viewModel.ScreenType = ScreenType.Default;
 
             if (viewModel.ShouldShowAddSubscriptionLink)
             {
@@ -528,7 +528,7 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
                 addSubscriptionButton.Visibility = !viewModel.IsEditing && viewModel.ShouldShowAddSubscriptionLink ? ViewStates.Visible : ViewStates.Gone;
                 UpdateMenuOption(viewModel.IsActiveSubscriptionAvailable);
             }
-            saveButton.Visibility = viewModel.ScreenType == ScreenType.View ? ViewStates.Gone : ViewStates.Visible;
+            saveButton.Visibility = viewModel.ScreenType == ScreenType.Default ? ViewStates.Gone : ViewStates.Visible;
             saveButton.Enabled = viewModel.IsEditing;
             subscribedOrgsLabelGroup.Visibility = viewModel.IsEditing || viewModel.IsActiveSubscriptionAvailable ? ViewStates.Visible : ViewStates.Gone;
             subscribedOrgsListView.Visibility = viewModel.IsEditing || viewModel.IsActiveSubscriptionAvailable ? ViewStates.Visible : ViewStates.Gone;

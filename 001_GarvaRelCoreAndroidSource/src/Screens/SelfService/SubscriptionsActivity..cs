@@ -11,8 +11,6 @@ using AndroidX.Fragment.App;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Shared.Utils;
-using Shared.Model.Platform;
-using Shared.ViewModel.Platform;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 using Xamarin.Essentials;

@@ -14,7 +14,7 @@ using GarvaRel.Core.Android.Source.Utils;
 using Java.Util;
 using GarvaRel.Core.Android.Source.Screens.Home;
 using GarvaRel.Core.Android.Source.Views;
-using static GarvaRel.Core.Android.Source.BaseActivity;
+using static GarvaRel.Core.Android.Source.Screens.BaseActivity;
 using GarvaRel.Core.Android.Source.Screens.OrganizationsDetails;
 using GarvaRel.Core.Android.Source.Screens.Registration;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;

@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
-using GarvaRel.Shared.Misc;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel.PublishAlert;
 namespace GarvaRel.Core.Android.Source.Views.AlertPublishViews

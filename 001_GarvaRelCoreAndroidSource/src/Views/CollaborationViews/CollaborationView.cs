@@ -108,7 +108,7 @@ namespace GarvaRel.Core.Android.Source.Views.CollaborationViews
         /// navigation or on first entry, a full init runs. Otherwise the page is already loaded, so
         /// only connectivity is checked.
         /// </summary>
-        public async Task InitCollaborationAsync(bool autoEnrollmentSession)
+        public async Task InitCollaborationAsync(bool autoEnrollmentSession = false)
         {
             if (autoEnrollmentSession)
             {
@@ -307,7 +307,7 @@ namespace GarvaRel.Core.Android.Source.Views.CollaborationViews
 
             if (!activity.IsFinishing)
             {
-                AHInfoDialogFragment fragment = AHInfoDialogFragment.newInstance();
+                AHInfoDialogFragment fragment = AHInfoDialogFragment.newInstance(false);
                 fragment.ShowOneButtonDialog(activity, Res.strings.collaboration_file_type_error_title, Res.strings.collaboration_file_type_error_message, Res.strings.OK);
             }
         }

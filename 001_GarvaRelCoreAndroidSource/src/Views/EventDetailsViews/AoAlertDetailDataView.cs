@@ -52,7 +52,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
         #endregion
 
         #region Properties       
-        public override EventType EventType => EventType.AoAlert;
+        public override EventType EventType => EventType.AccountabilityOfficerEvent;
 
         /// <summary>
         /// Returns -1 while no alert is loaded; the map link handler passes this value on
@@ -165,35 +165,32 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
                 switch (eventDetailsSectionInfo.RowType)
                 {
-                    case DetailsRowDescriptor.GeneralRowType.Header:
+                    case DetailsRowDescriptor.GeneralRowType.HeaderCell:
                         UpdateHeaderView(eventDetailsSectionInfo);
                         break;
 
-                    case DetailsRowDescriptor.GeneralRowType.Category:
+                    case DetailsRowDescriptor.GeneralRowType.CategoryCell:
                         UpdateCategoryView(eventDetailsSectionInfo);
                         break;
 
-                    case DetailsRowDescriptor.GeneralRowType.Body:
+                    case DetailsRowDescriptor.GeneralRowType.OneLinerCell:
                         UpdateBodyView(eventDetailsSectionInfo);
                         break;
 
-                    case DetailsRowDescriptor.GeneralRowType.Reply:
+                    case DetailsRowDescriptor.GeneralRowType.EventReplyCell:
                         UpdateReplyView(eventDetailsSectionInfo);
                         break;
 
-                    case DetailsRowDescriptor.GeneralRowType.ButtonInfo:
+                    case DetailsRowDescriptor.GeneralRowType.EventButtonCell:
                         UpdateButtonView(eventDetailsSectionInfo);
                         break;
 
-                    case DetailsRowDescriptor.GeneralRowType.DisclosureInfo:
+                    case DetailsRowDescriptor.GeneralRowType.DisclosureCell:
                         UpdateDisclosureView(eventDetailsSectionInfo);
                         break;
 
-                    // These row types have no view on this screen and are ignored on purpose.
-                    case DetailsRowDescriptor.GeneralRowType.Header_Translated:
-                    case DetailsRowDescriptor.GeneralRowType.NotAvaialable_Updated:
-                    case DetailsRowDescriptor.GeneralRowType.MarginRow:
-                    case DetailsRowDescriptor.GeneralRowType.TranslatedMessage:
+                    // Other row types have no view on this screen and are ignored on purpose.
+                    default:
                         break;
                 }
             }

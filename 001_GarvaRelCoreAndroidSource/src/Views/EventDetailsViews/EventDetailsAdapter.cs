@@ -8,6 +8,7 @@ using GarvaRel.Core.Android.Source.Views.Rows;
 using GarvaRel.Shared.Model.Event.EventDataSource;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
+using CellsViewModel = GarvaRel.Shared.ViewModel.CellsViewModel;
 using Android.Graphics;
 
 namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
@@ -55,6 +56,8 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
         public bool HasMap { get; set; }
 
+       public EventDetailsAdapter(Context context) : this(context, 0) { }
+
        public EventDetailsAdapter(Context context, int resource) :base(context, resource)
         {
             HasMap = false;
@@ -72,34 +75,34 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
             switch (model.RowType)
             {
-                case DetailsRowDescriptor.GeneralRowType.Header:
+                case DetailsRowDescriptor.GeneralRowType.HeaderCell:
                     convertView = CreateHeaderCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.Category:
+                case DetailsRowDescriptor.GeneralRowType.CategoryCell:
                     convertView = CreateCategoryCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.Disclosure:
+                case DetailsRowDescriptor.GeneralRowType.DisclosureCell:
                     convertView = CreateDisclosureCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.EventReply:
+                case DetailsRowDescriptor.GeneralRowType.EventReplyCell:
                     convertView = CreateEventReplyCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.MediaRow:
+                case DetailsRowDescriptor.GeneralRowType.MediaSendCell:
                     convertView = CreateSingleMediaRow(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.OneLiner:
+                case DetailsRowDescriptor.GeneralRowType.OneLinerCell:
                     convertView = CreateOneLinerCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.RelatedInfo:
+                case DetailsRowDescriptor.GeneralRowType.RelatedInfoCell:
                     convertView = CreateRelatedInfoCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.Map:
+                case DetailsRowDescriptor.GeneralRowType.MapCell:
                     convertView = CreateMapCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.SubTitle:
+                case DetailsRowDescriptor.GeneralRowType.SubTitleCell:
                     convertView = CreateSubTitleCell(convertView, parent, model);
                     break;
-                case DetailsRowDescriptor.GeneralRowType.AlertAttachment:
+                case DetailsRowDescriptor.GeneralRowType.AlertAttachmentCell:
                     convertView = CreateAlertAttachmentCell(convertView, parent, model);
                     break;
             }

@@ -13,13 +13,10 @@ using Android.Widget;
 using GarvaRel.Core.Android.Source.Screens.Media;
 using AndroidX.Core.Content;
 using Android.Graphics;
-using GarvaRel.Core.Android.Source.Screens.Reply;
 using AndroidX.Fragment.App;
-using static GarvaRel.Shared.Utils.Enums;
 using MarshmallowPermission;
 using GarvaRel.Core.Android.Source.Screens;
 using Android.OS;
-using GarvaRel.Shared.Common;
 
 namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 {
@@ -45,9 +42,9 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
         PermissionStatus statusLocation;
 
-        AHInfoDialogFragment TwoButtonDialog = AHInfoDialogFragment.newInstance();
+        AHInfoDialogFragment TwoButtonDialog = AHInfoDialogFragment.newInstance(true);
 
-        public override EventType EventType => EventType.PersonnelAccountability;
+        public override EventType EventType => EventType.PersonnelAccountabilityEvent;
 
         /// <summary>
         /// Returns -1 until UpdateView has created a view model with a current alert. Before that

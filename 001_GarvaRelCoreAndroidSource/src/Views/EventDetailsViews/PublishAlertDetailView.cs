@@ -288,7 +288,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
             // An alert that is unauthorized for this user or has already ended cannot be ended
             // again.
-            if (publishEvent.Status == UserEventStatus.UserEventUnauthorized || publishEvent.HasEnded)
+            if (publishEvent.Status == UserEventStatus.Failed || publishEvent.HasEnded)
             {
                 EnableEndButton(false);
                 return;

@@ -7,6 +7,7 @@ using GarvaRel.Shared;
 using GarvaRel.Shared.Media;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel;
+using CellsViewModel = GarvaRel.Shared.ViewModel.CellsViewModel;
 
 namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 {

@@ -3,11 +3,9 @@ using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Views;
 using Android.Widget;
-using GarvaRel.Core.Android.Source.GoogleMaps;
 using GarvaRel.Core.Android.Source.Screens;
 using GarvaRel.Shared;
 using GarvaRel.Shared.Model;
-using GarvaRel.Shared.Misc;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
 
@@ -33,7 +31,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
             adapter.DataSource = viewModel.DataSource;
         }
 
-        public override EventType EventType { get { return EventType.TrackingEvent; } }
+        public override EventType EventType { get { return EventType.Tracking; } }
         public override int EventId { get { return eventId; } }
 
         /// <summary>

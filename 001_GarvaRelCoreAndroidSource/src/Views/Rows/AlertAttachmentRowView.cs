@@ -14,7 +14,6 @@ using GarvaRel.Core.Android.Source.Screens;
 using GarvaRel.Core.Android.Source.Screens.Media;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views.EventDetailsViews;
-using GarvaRel.Core.Android.Source.Views.MessageRows;
 using GarvaRel.Shared;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Model.Event;
@@ -22,7 +21,6 @@ using GarvaRel.Shared.Model.Event.EventDataSource;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.CellsViewModel;
 using Shared.Model.GeoJson;
-using GarvaRel.Core.Android.Source.Delegates;
 using Java.Lang;
 using Plugin.CurrentActivity;
 using GarvaRel.Core.Android.Source.Interface;
@@ -118,7 +116,7 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
             attachmentImage.ContentDescription = viewModel.AttachmentFromAlert.MainFileName;
 
             var mediaType = viewModel.AttachmentFromAlert.MainMimeType.ToMediaType();
-            filmstripImage.Visibility = mediaType == MediaType.VIDEO ? ViewStates.Visible : ViewStates.Invisible;
+            filmstripImage.Visibility = mediaType == MediaType.Video ? ViewStates.Visible : ViewStates.Invisible;
             Populate(mediaType, viewModel.AttachmentFromAlert.MainMediaId, viewModel.AttachmentFromAlert.MainFileName);
 
             try
@@ -159,7 +157,7 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
                 // Placeholder shown while loading.
                 attachmentImage.SetImageResource(Resource.Color.colorPrimary);
 
-                if (mediaType == MediaType.IMAGE || mediaType == MediaType.VIDEO || mediaType == MediaType.UNKOWN)
+                if (mediaType == MediaType.Photo || mediaType == MediaType.Video || mediaType == MediaType.Other)
                 {
                     attachmentImage.SetScaleType(ImageView.ScaleType.CenterCrop);
 
@@ -276,8 +274,8 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
             var attachment = attachmentList[viewModel.Position];
             // Media and downloadable types go to the presenter with the whole list so it can page
             // between them. Everything else opens directly.
-            if (attachment.MainMimeType.ToMediaType() == MediaType.IMAGE || attachment.MainMimeType.ToMediaType() == MediaType.VIDEO ||
-                attachment.MainMimeType.ToMediaType() == MediaType.UNKOWN || viewModel.IsDownloadableFileType(attachment.MainMimeType.ToMediaType(attachment.MainFileName)))
+            if (attachment.MainMimeType.ToMediaType() == MediaType.Photo || attachment.MainMimeType.ToMediaType() == MediaType.Video ||
+                attachment.MainMimeType.ToMediaType() == MediaType.Other || viewModel.IsDownloadableFileType(attachment.MainMimeType.ToMediaType(attachment.MainFileName)))
             {
                 if (MediaDelegate != null)
                 {

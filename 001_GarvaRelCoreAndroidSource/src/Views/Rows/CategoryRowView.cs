@@ -60,27 +60,27 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
                     case AlertCategory.CBRNE:
                         resource = Resource.Drawable.ic_type_cbrne;
                         break;
-                    case AlertCategory.Environmental:
+                    case AlertCategory.Env:
                         resource = Resource.Drawable.ic_type_environmental;
                         break;
                     case AlertCategory.Fire:
                         resource = Resource.Drawable.ic_type_fire;
                         break;
-                    case AlertCategory.Geophysical:
+                    case AlertCategory.Geo:
                         resource = Resource.Drawable.ic_type_geophysical;
                         break;
                     case AlertCategory.Health:
                         resource = Resource.Drawable.ic_type_health;
                         break;
-                    case AlertCategory.Infrastructure:
+                    case AlertCategory.Infra:
                         resource = Resource.Drawable.ic_type_infrastructure;
                         break;
-                    case AlertCategory.Meteorological:
+                    case AlertCategory.Met:
                         resource = Resource.Drawable.ic_type_weather;
                         break;
                     case AlertCategory.Other:
-                    // PetEvent shares the Other icon.
-                    case AlertCategory.PetEvent:
+                    // Exercise shares the Other icon.
+                    case AlertCategory.Exercise:
                         resource = Resource.Drawable.ic_type_other;
                         break;
                     case AlertCategory.Rescue:
@@ -92,7 +92,7 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
                     case AlertCategory.Security:
                         resource = Resource.Drawable.ic_type_security;
                         break;
-                    case AlertCategory.Transportation:
+                    case AlertCategory.Transport:
                         resource = Resource.Drawable.ic_type_transportation;
                         break;
                     default:

@@ -97,8 +97,8 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
                 rightImageDisclosure.Visibility = ViewStates.Gone;
 			}
 
-            // The divider is hidden only on the ComposeReply row when the screen also shows a map.
-            if (model.DisclosureType == DisclosureCellViewModel.DisclosureRowType.ComposeReply && HasMap)
+            // The divider is hidden only on the Url row when the screen also shows a map.
+            if (model.DisclosureType == DisclosureCellViewModel.DisclosureRowType.Url && HasMap)
             {
                 divider.Visibility = ViewStates.Gone;
             }

@@ -10,9 +10,9 @@ using Android.Widget;
 using Java.Lang;
 
 using GarvaRel.Core.Android.Source.Utils;
-using GarvaRel.Core.Android.Source.Views.Controls;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel;
+using CellsViewModel = GarvaRel.Shared.ViewModel.CellsViewModel;
 
 namespace GarvaRel.Core.Android.Source.Views.Rows
 {
@@ -83,7 +83,7 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
             {
                 // Only these two event types get the expand/collapse toggle, starting collapsed at
                 // MAX_LINES.
-                if (model.DescriptorEvent.Type == EventType.Alert || model.DescriptorEvent.Type == EventType.SafeCheck)
+                if (model.DescriptorEvent.Type == EventType.Alert || model.DescriptorEvent.Type == EventType.PersonnelAccountabilityEvent)
                 {
                     MakeTextViewResizable(textView, MAX_LINES, Res.strings.more, true);
                 }
@@ -138,7 +138,7 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
             int lineEndIndex = tv.Layout.GetLineEnd(maxLines - 1);
             string text = tv.TextFormatted.SubSequence(0, lineEndIndex - ELLIPSIS.Length - expandText.Length) + ELLIPSIS + expandText;
             // Lays out the candidate at the view's current width to count the lines it would take.
-            var tempText = new StaticLayout(text, tv.Paint, tv.Width, Layout.Alignment.AlignNormal, 1.0f, 0.0f, false);
+            var tempText = new StaticLayout(text, tv.Paint, tv.Width, global::Android.Text.Layout.Alignment.AlignNormal, 1.0f, 0.0f, false);
             var newLinesCount = tempText.LineCount;
             // If the cut leaves fewer lines than allowed, only one char is dropped instead.
             if (newLinesCount < maxLines)

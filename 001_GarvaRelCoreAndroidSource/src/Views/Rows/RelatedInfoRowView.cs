@@ -5,6 +5,7 @@ using Android.Widget;
 
 using GarvaRel.Shared;
 using GarvaRel.Shared.ViewModel;
+using CellsViewModel = GarvaRel.Shared.ViewModel.CellsViewModel;
 
 namespace GarvaRel.Core.Android.Source.Views.Rows
 {

@@ -6,12 +6,11 @@ using Android.Widget;
 
 using GarvaRel.Core.Android.Source.Screens;
 using GarvaRel.Core.Android.Source.Screens.Media;
-using GarvaRel.Core.Android.Source.Screens.Media.MediaPlayback;
 using GarvaRel.Core.Android.Source.Utils;
-using GarvaRel.Shared.Helpers;
 using GarvaRel.Shared.Media;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel;
+using CellsViewModel = GarvaRel.Shared.ViewModel.CellsViewModel;
 
 namespace GarvaRel.Core.Android.Source.Views.Rows
 {
@@ -177,8 +176,8 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
 
         void OnCancelButtonClicked(object sender, EventArgs e)
         {
-            // A tap before a model is bound, or with no cancel action, does nothing.
-            viewModel?.CancelAction?.Invoke();
+            // A tap before a model is bound does nothing.
+            viewModel?.CancelAction();
         }
     }
 }

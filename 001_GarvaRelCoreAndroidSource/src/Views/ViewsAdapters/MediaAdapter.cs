@@ -11,8 +11,7 @@ using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Shared.Media;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
-using Shared.Media;
-using static Shared.Report.ReportMediaCrateSession;
+using MediaInfo = GarvaRel.Shared.Model.MediaInfo;
 
 namespace GarvaRel.Core.Android.Source.Views.ViewsAdapters
 {
@@ -162,7 +161,7 @@ namespace GarvaRel.Core.Android.Source.Views.ViewsAdapters
                 // Fallback when no bitmap has been decoded for this original.
                 holder.Image.SetImageResource(Resource.Drawable.message_status_failed);
             }
-            holder.playButton.Visibility = MediaList[position].Type == MediaType.VIDEO ? ViewStates.Visible : ViewStates.Invisible;
+            holder.playButton.Visibility = MediaList[position].Type == MediaType.Video ? ViewStates.Visible : ViewStates.Invisible;
             if (!ShowRemoveImage)
             {
                 holder.removeImage.Visibility = ViewStates.Gone;

@@ -5,12 +5,12 @@ namespace GarvaRel.Shared.Model.Iws
 {
 	public class Target : AnonymousTarget
 	{
-		public string Name { get; }
-		public string CommonName { get; }
+		public override string Name { get; }
+		public override string CommonName { get; }
 		public string Id { get; }
 		public string Path { get; set; }
-		public string Type { get; set; }
-		public List<string> ValueCommonNames { get; internal set; }
+		public override string Type { get; set; }
+		public override List<string> ValueCommonNames { get; internal set; }
 
 		public Target(string id, string name, string commonName, string type)
 		{
@@ -46,7 +46,11 @@ namespace GarvaRel.Shared.Model.Iws
 		}
 	}
 
-	public class AnonymousTarget
+	public abstract class AnonymousTarget
 	{
+		public abstract string Name { get; }
+		public abstract string CommonName { get; }
+		public abstract string Type { get; set; }
+		public abstract List<string> ValueCommonNames { get; internal set; }
 	}
 }

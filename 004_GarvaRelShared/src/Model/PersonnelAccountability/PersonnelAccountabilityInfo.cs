@@ -1,5 +1,4 @@
 using System;
-using GarvaRel.Shared.Localization;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel.CellsViewModel;

@@ -264,7 +264,7 @@ namespace GarvaRel.Shared.Model.Publish
             {
                 // Exceptions are logged and not rethrown, so the caller gets whatever response the
                 // task had set before the failure.
-                GarvaRel.Shared.Utils.Logger.Error(e.Message);
+                GarvaRel.Shared.Logger.Error(e.Message);
             }
             return publisher.publishingResponse;
         }

@@ -7,6 +7,7 @@ using Shared.Network.DataTransfer.Iws;
 
 namespace GarvaRel.Shared.Model.Publish
 {
+    using ResponseOption = GarvaRel.Shared.Network.DataTransfer.Iws.ResponseOption;
     /// <summary>
     /// This class will contain mapper functions which will map the objects from the remote format to the local format, So the UI could display the data.
     /// </summary>

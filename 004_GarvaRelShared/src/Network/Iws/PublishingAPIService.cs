@@ -14,7 +14,6 @@ namespace GarvaRel.Shared.Network.Iws
     using GarvaRel.Shared.Services;
     using GarvaRel.Shared.Services.AuthService;
     using GarvaRel.Shared.Utils;
-    using GarvaRel.Shared.Utils.LoggingService.LogModel;
 
     #endregion
 

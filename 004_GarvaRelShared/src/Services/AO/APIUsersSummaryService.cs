@@ -179,7 +179,7 @@ namespace GarvaRel.Shared.Services.AO
         /// <param name="userProperties">The user mandatory properties.</param>
         /// <param name="arg5">The arg5.</param>
         /// <param name="cancellationToken">The cancellation token.</param> 
-        public virtual async Task<RemoteIWSAPIResponse<UserHistoryDetails>> GetAOUserDetailAsync<T>(int orgId, Func<Error, Task<bool>> executeOnError, string eventOrgCode, string eventId, string loginId, string userProperties, string arg5, CancellationToken cancellationToken)
+        public virtual async Task<RemoteIWSAPIResponse<UserHistoryDetails>> GetAOUserDetailAsync<T>(int orgId, Func<Error, Task<bool>> executeOnError, string eventOrgCode, string eventId, string loginId, string userProperties, string arg5 = null, CancellationToken cancellationToken = default(CancellationToken))
         {
             // T is not used; the type parameter only shapes the signature.
             return await ProcessAPIRequest<UserHistoryDetails>(orgId, GetAOAPIUserDetailAsync, executeOnError, eventOrgCode, eventId, loginId, userProperties, arg5, cancellationToken);

@@ -6,7 +6,6 @@ namespace GarvaRel.Shared.Services.AuthService
     using GarvaRel.Shared.ErrorManagement;
     using GarvaRel.Shared.Interface;
     using GarvaRel.Shared.Model;
-    using GarvaRel.Shared.Module.DataAccess;
     using GarvaRel.Shared.Network;
     using GarvaRel.Shared.Network.IWSAPI;
     using GarvaRel.Shared.Utils;

@@ -166,18 +166,18 @@ namespace GarvaRel.Shared.Services.AuthService
             {
                 var apiResponseResult = await response.Content.ReadAsStringAsync();
                 responseBody.Result = JsonConvert.DeserializeObject<Dictionary<string, string>>(apiResponseResult);
-                responseBody.ErrorStatusCode = Error.IWSAPIResponseSuccess;
+                responseBody.ErrorStatusCode = ErrorManagement.Error.IWSAPIResponseSuccess;
             }
 
             // 400 and 401 both count as unauthorized. Every other status, including 200, ends as
             // UnknownGeneric.
             if (response.StatusCode == HttpStatusCode.BadRequest || response.StatusCode == HttpStatusCode.Unauthorized)
             {
-                responseBody.ErrorStatusCode = Error.IWSAPIErrorUnauthorized;
+                responseBody.ErrorStatusCode = ErrorManagement.Error.IWSAPIErrorUnauthorized;
             }
             else
             {
-                responseBody.ErrorStatusCode = Error.UnknownGeneric;
+                responseBody.ErrorStatusCode = ErrorManagement.Error.UnknownGeneric;
             }
 
             return responseBody;

@@ -106,7 +106,7 @@ namespace GarvaRel.Shared.Services.AuthService
         /// <param name="organization">Organization to update biometric setting</param>
         /// <param name="bioAuthStatus">Biometric enable or disable status</param>
         /// <param name="handleFirstTimeAuth">Optional: Handle authentication process in first time use.</param>
-        public async Task UpdateUserBiometricAuthSettingsAsync(Organization organization, bool bioAuthStatus, Action<bool> handleFirstTimeAuth)
+        public async Task UpdateUserBiometricAuthSettingsAsync(Organization organization, bool bioAuthStatus, Action<bool> handleFirstTimeAuth = null)
         {
             // if biometric setting is toggled on, authenticate user and enable biometric authentication
             if (bioAuthStatus)

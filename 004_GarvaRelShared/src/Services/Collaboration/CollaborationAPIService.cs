@@ -1,5 +1,5 @@
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Logger;
+using static GarvaRel.Shared.Logger;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Model.Collaboration;
 using GarvaRel.Shared.Network.IWSAPI;
@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using ThreatWarning;
 
 namespace GarvaRel.Shared.Services.Collaboration
 {

@@ -193,7 +193,7 @@ namespace GarvaRel.Shared.Services.Reporting
                     // returned unchanged.
                     if (deviceResponse != null && deviceResponse.IsResponseSuccess())
                     {
-                        var responseDetails = pkgdResponse.Result.UserDetails;
+                        var responseDetails = pkgdResponse.Result.UserDetails as JToken;
 
                         if (responseDetails != null)
                         {

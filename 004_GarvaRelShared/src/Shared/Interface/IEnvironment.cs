@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using GarvaRel.Shared.Registration.AutomationEmailVerifier;
+using static GarvaRel.Shared.Registration.AutomationEmailVerifier;
 using GarvaRel.Shared.Services.AuthService;
 
 namespace Shared.Interface

@@ -1,5 +1,6 @@
 using System;
 using Res;
+using TorbeNix = Res.TorbeNix;
 using System.Collections.Generic;
 
 namespace Shared.Utils

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Logging;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Registration;
 using GarvaRel.Shared.Utils;
@@ -10,7 +9,6 @@ using GarvaRel.Shared.ViewModel.Registration;
 using Newtonsoft.Json;
 using Plugin.Connectivity;
 using Res;
-using ILogger = GarvaRel.Shared.Logging.ILogger;
 
 namespace Shared.ViewModel
 {

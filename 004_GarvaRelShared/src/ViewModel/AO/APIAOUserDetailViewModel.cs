@@ -1,5 +1,4 @@
 using GarvaRel.Shared.ErrorManagement;
-using GarvaRel.Shared.Exceptions;
 using GarvaRel.Shared.Model.AO;
 using GarvaRel.Shared.Model.Common;
 using GarvaRel.Shared.Network.IWSAPI;

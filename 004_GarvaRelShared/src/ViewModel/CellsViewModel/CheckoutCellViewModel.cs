@@ -3,9 +3,7 @@ using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.UserTasks;
-using GarvaRel.Shared.State;
 using Newtonsoft.Json;
-using static Shared.State.ApplicationStateProvider;
 
 namespace GarvaRel.Shared.ViewModel.CellsViewModel {
     /// <summary>

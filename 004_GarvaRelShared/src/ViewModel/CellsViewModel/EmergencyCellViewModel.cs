@@ -40,7 +40,7 @@ namespace GarvaRel.Shared.ViewModel.CellsViewModel {
         /// </summary>
         public bool HasMedia {
             get {
-                return (emergencyEvent.HasMedia && emergencyEvent.Report.Media.Exists((a) => a.Type == MediaType.Image || a.Type == MediaType.Video));
+                return (emergencyEvent.HasMedia && emergencyEvent.Report.Media.Exists((a) => a.Type == MediaType.Photo || a.Type == MediaType.Video));
             }
         }
 

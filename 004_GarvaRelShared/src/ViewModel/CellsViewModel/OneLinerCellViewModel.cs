@@ -64,7 +64,7 @@ namespace GarvaRel.Shared.ViewModel.CellsViewModel
                         var trackingEvent = DescriptorEvent as TrackingEvent;
                         // Only start-of-tracking events have a description; stop events fall
                         // through to an empty title.
-                        if (trackingEvent.TrackingEventType == TrackingEventType.Start)
+                        if (trackingEvent.TrackingEventType == TrackingEventType.TrackingStarted)
                         {
                             TrackMeDetailsViewModel cVM = new TrackMeDetailsViewModel(trackingEvent, OrganizationConnection.Instance);
                             return cVM.StartDescription; 

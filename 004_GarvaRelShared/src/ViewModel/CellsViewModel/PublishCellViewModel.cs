@@ -1,7 +1,5 @@
-using GarvaRel.Shared.Map;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
-using Position = GarvaRel.Shared.Location.Position;
 namespace GarvaRel.Shared.ViewModel.CellsViewModel
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using GarvaRel.Shared.Resources;
 
 namespace GarvaRel.Shared.ViewModel.CellsViewModel
 {

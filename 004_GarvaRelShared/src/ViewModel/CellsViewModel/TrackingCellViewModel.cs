@@ -31,7 +31,7 @@ namespace GarvaRel.Shared.ViewModel.CellsViewModel
             get
             {
                 // Any type other than Start is shown as stopped.
-                if (EventTrackingStatus == TrackingEventType.Start)
+                if (EventTrackingStatus == TrackingEventType.TrackingStarted)
                 {
                     return Res.strings.started_tracking;
                 }

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ResponseOption = GarvaRel.Shared.Network.DataTransfer.Iws.ResponseOption;
 
 namespace GarvaRel.Shared.ViewModel.PublishAlert
 {

@@ -9,7 +9,7 @@ using Android.Runtime;
 using AndroidX.LocalBroadcastManager.Content;
 using GarvaRel.Shared;
 using GarvaRel.Shared.ViewModel;
-using Res = Shared.Utils.ResourceManager;
+using GarvaRel.Shared.Utils;
 
 namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
 {
@@ -328,7 +328,7 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
 
 
             var notification = new AndroidX.Core.App.NotificationCompat.Builder(this, "garvarel.ble.button.service.channelId")
-                .SetContentTitle(Res.app_name)
+                .SetContentTitle(global::Shared.Utils.ResourceManager.app_name)
                 .SetContentText("Physical Duress Button Service")
                 .SetSmallIcon(Resource.Drawable.ic_garvarel_globe_line_white)
                 .SetOngoing(true)

@@ -78,7 +78,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
 
             switch (entry.RowType)
             {
-                case DistributionListRowType.ListItem:
+                case DistributionListRowType.ListEntry:
                     convertView = CreateDistributorRow(convertView, parent, entry);
                     break;
                 case DistributionListRowType.Header:

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using AHCoreAndroidUIResources;
 using AndroidX.Core.Content;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
@@ -18,7 +17,6 @@ using GarvaRel.Shared.Model.Iws;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel.DialogViewModels;
 using GarvaRel.Shared.ViewModel.PublishAlert;
-using ViewExtensions = GarvaRel.Shared.Utils.ViewExtensions;
 
 namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
 {

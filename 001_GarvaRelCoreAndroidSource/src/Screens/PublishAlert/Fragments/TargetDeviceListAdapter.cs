@@ -73,7 +73,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
 
             switch (entry.RowType)
             {
-                case TargetDeviceRowType.ListItem:
+                case TargetDeviceRowType.ListEntry:
                     // Only the last entry of the data source gets its separator flag set.
                     convertView = CreateTargetDeviceRow(convertView, parent, entry, position == DataSource.Count - 1);
                     break;

@@ -16,7 +16,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
             // A TargetType with no case here leaves view null, so callers receive null.
             switch (model.TargetType)
             {
-                case TargetType.All:
+                case TargetType.Base:
                     {
                         view = new BaseTargetingRowView(context);
                         view.TargetText = Res.strings.by_groups;
@@ -25,7 +25,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
                         view.Enabled = false;
                     }
                     break;
-                case TargetType.Geo:
+                case TargetType.Detailed:
                     {
                         view = new DetailedTargetingRowView(context);
                         view.TargetText = Res.strings.by_groups;
@@ -47,7 +47,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
                         (view as DetailedTargetingRowView).BlockedText = $"{geoModel.Blocked}";
                     }
                     break;
-                case TargetType.Areas:
+                case TargetType.Specified:
                     {
                         // The Areas case assumes a SpecifiedTargetingRowViewModel for the
                         // description text.

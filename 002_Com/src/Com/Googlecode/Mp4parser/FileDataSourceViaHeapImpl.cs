@@ -8,7 +8,7 @@ namespace Com.Googlecode.Mp4parser {
 	/// managed subclasses still get their own.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/FileDataSourceViaHeapImpl", DoNotGenerateAcw=true)]
-	public class FileDataSourceViaHeapImpl : global::Java.Lang.Object, global::Com.Coremedia.Iso.IDataSource, global::Java.IO.ICloseable {
+	public class FileDataSourceViaHeapImpl : global::Java.Lang.Object, global::Com.Googlecode.Mp4parser.IDataSource, global::Java.IO.ICloseable {
 		/// <summary>
 		/// One member table per binding level. The managed type given here is what calls compare
 		/// against to choose virtual or non-virtual Java dispatch.

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GarvaRel.Shared.Model.Event;
-using GarvaRel.Shared.Model.GeoJson;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.CellsViewModel;
 using GarvaRel.Shared.Utils;
 using Shared.Model.GeoJson;
 using static GarvaRel.Shared.ViewModel.CellsViewModel.DisclosureCellViewModel;
-using GarvaRel.Shared.Storage;
 using Res;
 
 namespace GarvaRel.Shared.Model.Event.EventDataSource
@@ -24,7 +22,7 @@ namespace GarvaRel.Shared.Model.Event.EventDataSource
 
     public class AlertDetailsDataSource : EventBaseDataSource
     {
-        private readonly Model.Event.Alert alert;
+        private readonly Model.Alert alert;
 
         public delegate void OpenUrl(string urlString);
 

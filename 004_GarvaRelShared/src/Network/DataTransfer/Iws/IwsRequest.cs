@@ -33,7 +33,7 @@ namespace GarvaRel.Shared.Network.DataTransfer.Iws
     public class Validation
     {
         [XmlElement("username")]
-        public string UserName { get; private set; }
+        public string UserName { get; set; }
 
         /// <summary>
         /// The password is kept as a char array. The string property converts it on each get and
@@ -55,10 +55,10 @@ namespace GarvaRel.Shared.Network.DataTransfer.Iws
         }
 
         [XmlElement("sessionId")]
-        public string SessionId { get; private set; }
+        public string SessionId { get; set; }
 
         [XmlElement("accessToken")]
-        public string AccessToken { get; private set; }
+        public string AccessToken { get; set; }
 
         public Validation(string userName, string password)
         {

@@ -1,7 +1,6 @@
 using GarvaRel.Shared;
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Localization;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Network.IWSAPI;
 using GarvaRel.Shared.Services;
@@ -90,7 +89,7 @@ namespace Shared.Network.SelfService
                     // the "Device:" prefix. This matches the prefix used when the profile is
                     // fetched and the prefix stripped from returned errors in
                     // GetUserProfileErrorList.
-                    if (profileItem.FieldType != FieldType.ATTRIBUTE && profileItem.FieldType != FieldType.PICKER) {
+                    if (profileItem.FieldType != FieldType.TEXT && profileItem.FieldType != FieldType.PICKER) {
                         // Dictionary.Add throws if two edited items share a CommonName. Because
                         // BuildBody runs inside the caller's try, that surfaces as UnknownGeneric.
                         body.Add ("Device:" + profileItem.CommonName, propertyValue);
@@ -110,8 +109,7 @@ namespace Shared.Network.SelfService
             NameValueCollection headers = CreateAPIHeader ();
             client = DiContainer.Default.Resolve<IRestClientFactory> ();
             RemoteIWSAPIResponse<Dictionary<string, string>> pkgdResponse = new RemoteIWSAPIResponse<Dictionary<string, string>> ();
-            var restClient =
-                client.CreateRestClient (this.organization.IwsBaseUrl, headers);
+            client.CreateRestClient (this.organization.IwsBaseUrl, headers);
 
             try {
                 Dictionary<string, string> body = BuildBody ();             
@@ -161,8 +159,7 @@ namespace Shared.Network.SelfService
             NameValueCollection headers = CreateAPIHeader ();
             client = DiContainer.Default.Resolve<IRestClientFactory> ();
             RemoteIWSAPIResponse<SelfServiceProfile> pkgdResponse = new RemoteIWSAPIResponse<SelfServiceProfile> ();
-            var restClient =
-                client.CreateRestClient (this.organization.IwsBaseUrl, headers);
+            client.CreateRestClient (this.organization.IwsBaseUrl, headers);
             try {
                 // Attributes are loaded before devices. Both fill organization.SelfServiceCache,
                 // which MapToProfileItems reads below, and a failure in either step returns that
@@ -243,8 +240,7 @@ namespace Shared.Network.SelfService
             organization.SelfServiceCache = new Dictionary<string, Dictionary<string, DeviceOrAttribute>> ();
             NameValueCollection headers = CreateAPIHeader ();
             client = DiContainer.Default.Resolve<IRestClientFactory> ();
-            var restClient =
-                client.CreateRestClient (this.organization.IwsBaseUrl, headers);
+            client.CreateRestClient (this.organization.IwsBaseUrl, headers);
             try {
                 // FIRSTNAME and LASTNAME are always requested. USER-PREFERRED-LANGUAGE is added
                 // only for bilingual organizations, mirroring the field list built in
@@ -297,8 +293,7 @@ namespace Shared.Network.SelfService
             }
             NameValueCollection headers = CreateAPIHeader ();
             client = DiContainer.Default.Resolve<IRestClientFactory> ();
-            var restClient =
-                client.CreateRestClient (this.organization.IwsBaseUrl, headers);
+            client.CreateRestClient (this.organization.IwsBaseUrl, headers);
             try {
                 // These group names become the cache keys that the check above looks for, provided
                 // the API returns devices under the same DeviceGroup.CommonName.

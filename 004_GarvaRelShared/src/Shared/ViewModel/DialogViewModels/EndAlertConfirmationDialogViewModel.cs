@@ -1,8 +1,6 @@
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ErrorManagement;
-using GarvaRel.Shared.Interfaces;
 using GarvaRel.Shared.Network.IWSAPI;
-using GarvaRel.Shared.NotifiedAlert;
 using GarvaRel.Shared.ViewModel.DialogViewModels;
 using System;
 using Res;

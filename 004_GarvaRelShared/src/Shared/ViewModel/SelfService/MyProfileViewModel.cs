@@ -1,6 +1,5 @@
 using GarvaRel.Shared.ErrorManagement;
 using GarvaRel.Shared.Interface;
-using GarvaRel.Shared.Logging;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
@@ -13,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using static GarvaRel.Shared.ErrorManagement.Error;
-using ILogger = GarvaRel.Shared.Logging.ILogger;
 
 namespace Shared.ViewModel.SelfService
 {

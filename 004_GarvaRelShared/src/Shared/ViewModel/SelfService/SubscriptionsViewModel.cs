@@ -1,11 +1,7 @@
 using GarvaRel.Shared.ErrorManagement;
-using GarvaRel.Shared.Interfaces;
-using GarvaRel.Shared.Logs;
 using GarvaRel.Shared.Network.IWSAPI;
-using GarvaRel.Shared.NotifierAPI;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
-using GarvaRel.Shared.ViewModel.SACJViewModel;
 using Shared.Model.SelfService;
 using Shared.Network.SelfService;
 using System;
@@ -104,9 +100,9 @@ namespace Shared.ViewModel.SelfService
             return true;
         }
 
-        public async Task<int> ShowDialogOnBackButtonTap()
+        public async Task<ConfirmationDialogAction> ShowDialogOnBackButtonTap()
         {
-            return await ShowDialogAsync(Res.strings.user_profile_unsaved_changes_title, Res.strings.subscription_unsaved_changes_message, new string[] { Res.strings.cancel, Res.strings.continue_word });
+            return (ConfirmationDialogAction)await ShowDialogAsync(Res.strings.user_profile_unsaved_changes_title, Res.strings.subscription_unsaved_changes_message, new string[] { Res.strings.cancel, Res.strings.continue_word });
         }
 
         private void ShowDateErrorDialog()
@@ -200,7 +196,7 @@ namespace Shared.ViewModel.SelfService
         public async Task<Boolean> AddUpdateOrganizationSubscriptionsAsync(List<OrgSubscription> subscriptions, ScreenType screenType)
         {
             // The busy text follows the screen type passed in, not this.ScreenType.
-            string busyText = screenType == ScreenType.AddSubscription
+            string busyText = screenType == ScreenType.Add
                 ? Res.strings.adding_subscription
                 : Res.strings.updating_subscription;
             RemoteIWSAPIResponse<bool> pkgdresponse;

@@ -2,13 +2,13 @@ using Android.Content;
 using Android.Util;
 using Android.Widget;
 using Android.Graphics;
-namespace GarvaRel.Core.Android.Views
+namespace GarvaRel.Core.Android.Source.Views
 {
     /// <summary>
     /// Text view used across the app's screens; only the attribute-set constructor applies the bold
     /// bundled font.
     /// </summary>
-    public class AHTextView : TextView
+    public class AHTextView : AutoResizeTextView
     {
         public AHTextView(Context context) : base(context)
         {

@@ -8,8 +8,6 @@ using Android.Widget;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel.CellsViewModel;
-using GarvaRel.Shared.ViewModelBase;
-using GarvaRel.XNative.Views.Library;
 using Java.Lang;
 using Resources = Android.Content.Res.Resources;
 using TextViewExtensions = GarvaRel.Core.Android.Source.Utils.TextViewExtensions;
@@ -205,18 +203,18 @@ namespace GarvaRel.XNative.Views.CellViews
 
         private int GetIdentifierIconResource()
         {
-            // Critical and High share the high-severity icon; a missing priority falls back to the
+            // Severe and High share the high-severity icon; a missing priority falls back to the
             // default organization icon.
             if(this.viewModel.Priority.HasValue) {
             switch (this.viewModel.Priority.Value)
             {
-                case AlertPriority.Critical:
+                case AlertPriority.Severe:
                     return GarvaRel.Core.Android.Resource.Drawable.ic_severity_high;
                 case AlertPriority.Informational:
                     return GarvaRel.Core.Android.Resource.Drawable.ic_severity_informational;
                 case AlertPriority.Low:
                     return GarvaRel.Core.Android.Resource.Drawable.ic_severity_low;
-                case AlertPriority.Medium:
+                case AlertPriority.Moderate:
                     return GarvaRel.Core.Android.Resource.Drawable.ic_severity_medium;
                 case AlertPriority.High:
                     return GarvaRel.Core.Android.Resource.Drawable.ic_severity_high;

@@ -2,9 +2,6 @@ using Android.Content;
 using Android.Runtime;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel.CellsViewModel;
-using GarvaRel.Shared.ViewModelBase;
-using GarvaRel.XNative.Interface;
-using GarvaRel.XNative.Models;
 using Android.Widget;
 using Android.Views;
 using GarvaRel.Core.Android;
@@ -42,18 +39,18 @@ namespace GarvaRel.XNative.Views.CellViews
             }
 
             this.titleText.Text = viewModel.EventTitle;
-            this.timeText.Visibility = viewModel.EventStatus == UserEventStatus.Sending ? ViewStates.Gone : ViewStates.Visible;
+            this.timeText.Visibility = viewModel.EventStatus == UserEventStatus.InProgress ? ViewStates.Gone : ViewStates.Visible;
             this.cancelButton.Visibility = viewModel.IsCancelButtonEnabled ? ViewStates.Visible : ViewStates.Gone;
             this.markersContainer.Visibility = viewModel.IsCancelButtonEnabled ? ViewStates.Gone : ViewStates.Visible;
             // The location marker is shown only once the check-in has been sent and carries a
             // location.
-            SetLocateForEvent(viewModel.HasLocation && viewModel.EventStatus == UserEventStatus.Sent);
+            SetLocateForEvent(viewModel.HasLocation && viewModel.EventStatus == UserEventStatus.Completed);
             // While sending, the status image is left as the base views set it; otherwise it shows
             // the failed icon, and only on failure.
-            if (viewModel.EventStatus != UserEventStatus.Sending)
+            if (viewModel.EventStatus != UserEventStatus.InProgress)
             {
                 this.sendingImageView.SetImageResource(Resource.Drawable.ic_message_failed);
-                this.sendingImageView.Visibility = viewModel.EventStatus == UserEventStatus.Faild ? ViewStates.Visible : ViewStates.Gone;
+                this.sendingImageView.Visibility = viewModel.EventStatus == UserEventStatus.Failed ? ViewStates.Visible : ViewStates.Gone;
             }
             base.Populate(ev, position, listCount);
         }

@@ -4,10 +4,7 @@ using GarvaRel.Core.Android;
 using GarvaRel.Core.Android.Source.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel.CellsViewModel;
-using GarvaRel.Shared.ViewModelBase;
 using GarvaRel.Shared.Utils;
-using GarvaRel.XNative.Interface;
-using GarvaRel.XNative.Models;
 using static Android.Graphics.Bitmap;
 
 namespace GarvaRel.XNative.Views.CellViews

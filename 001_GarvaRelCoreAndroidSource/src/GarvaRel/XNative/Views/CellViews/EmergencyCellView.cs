@@ -4,9 +4,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using GarvaRel.Shared.Model;
-using GarvaRel.Shared.Service;
 using GarvaRel.Shared.ViewModel.CellsViewModel;
-using GarvaRel.Shared.ViewModelBase;
 using GarvaRel.Shared.Utils;
 
 namespace GarvaRel.XNative.Views.CellViews
@@ -47,7 +45,7 @@ namespace GarvaRel.XNative.Views.CellViews
             // A status with no matching drawable gives 0.
             this.sendingImageView.SetImageResource(this.GetStatusIdentifier());
             //we need to distinguish between emergencies that weren't sent and between those that were but in the process of delivary, only the latter needs to show the current location and images
-            if (viewModel.Status == UserEventStatus.Sent)
+            if (viewModel.Status == UserEventStatus.Completed)
             {
                 SetLocateForEvent(viewModel.HasLocation);
                 SetMediaForEvent(viewModel.HasMedia);
@@ -57,7 +55,7 @@ namespace GarvaRel.XNative.Views.CellViews
                 }
                 this.sendingImageView.Visibility = ViewStates.Gone;
             }
-            else if(viewModel.Status == UserEventStatus.Sending)
+            else if(viewModel.Status == UserEventStatus.InProgress)
             {
                 // While sending, the status image rotates without end until a later populate
                 // clears the animation.
@@ -87,9 +85,9 @@ namespace GarvaRel.XNative.Views.CellViews
         {
             switch (viewModel.Status)
             {
-                case UserEventStatus.Sending:
+                case UserEventStatus.InProgress:
                     return Core.Android.Resource.Drawable.message_status_sending;
-                case UserEventStatus.Faild:
+                case UserEventStatus.Failed:
                     return Core.Android.Resource.Drawable.ic_message_failed;
                 default:
                     return 0;

@@ -59,7 +59,7 @@ namespace GarvaRel.XNative.Views.CellViews
             titleText.Text = viewModel.Title;
             titleText.Visibility = ViewStates.Visible;
             // Elapsed time, location and media markers are shown only while the report is Pending.
-            timeText.Visibility = viewModel.Status == UserEventStatus.Pending ? ViewStates.Visible : ViewStates.Gone;
+            timeText.Visibility = viewModel.Status == UserEventStatus.InProgress ? ViewStates.Visible : ViewStates.Gone;
             systemNameText.Text = viewModel.FromName;
             
             // The markers give way to the cancel and retry buttons whenever either button is
@@ -80,8 +80,8 @@ namespace GarvaRel.XNative.Views.CellViews
                 ? ViewStates.Visible
                 : ViewStates.Gone;
 
-            SetLocateForEvent(viewModel.HasLocation && viewModel.Status == UserEventStatus.Pending);
-            SetMediaForEvent(viewModel.HasMedia && viewModel.Status == UserEventStatus.Pending);
+            SetLocateForEvent(viewModel.HasLocation && viewModel.Status == UserEventStatus.InProgress);
+            SetMediaForEvent(viewModel.HasMedia && viewModel.Status == UserEventStatus.InProgress);
 
             // Each Populate that finds the upload still in progress loads a new infinite rotation
             // and restarts it. Otherwise any running animation is cleared before hiding, so a

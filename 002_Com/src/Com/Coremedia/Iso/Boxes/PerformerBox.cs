@@ -47,7 +47,7 @@ namespace Com.Coremedia.Iso.Boxes {
 		protected PerformerBox (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='PerformerBox']/constructor[@name='PerformerBox' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public PerformerBox ()
+		public unsafe PerformerBox ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already set when the Java side created the object first and this managed

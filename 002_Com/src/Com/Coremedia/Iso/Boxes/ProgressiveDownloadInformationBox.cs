@@ -238,7 +238,7 @@ namespace Com.Coremedia.Iso.Boxes {
 		protected ProgressiveDownloadInformationBox (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='ProgressiveDownloadInformationBox']/constructor[@name='ProgressiveDownloadInformationBox' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ProgressiveDownloadInformationBox ()
+		public unsafe ProgressiveDownloadInformationBox ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creation when the Java side built the object first and this peer is only being

@@ -101,7 +101,7 @@ namespace Com.Coremedia.Iso.Boxes {
 			}
 		}
 
-		protected override long ContentSize {
+		protected override unsafe long ContentSize {
 			[global::Android.Runtime.Register ("getContentSize", "()J", "GetGetContentSizeHandler")]
 			get
 			{

@@ -117,7 +117,7 @@ namespace Com.Coremedia.Iso.Boxes
         ///  <para>Returns number of bytes this box needs to be stored. </para>
         /// </summary>
         /// <returns>number of bytes this box needs to be stored.</returns>
-        protected override long ContentSize
+        protected override unsafe long ContentSize
         {
             [Register("getContentSize", "()J", "GetGetContentSizeHandler")]
             get

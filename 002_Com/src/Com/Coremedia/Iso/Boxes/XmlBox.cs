@@ -101,7 +101,7 @@ namespace Com.Coremedia.Iso.Boxes
             return self.ContentSize;
         }
 
-        protected override long ContentSize
+        protected override unsafe long ContentSize
         {
             [Register("getContentSize", "()J", "GetGetContentSizeHandler")]
             get

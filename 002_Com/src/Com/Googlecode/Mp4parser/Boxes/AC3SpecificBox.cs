@@ -6,7 +6,7 @@ namespace Com.Googlecode.Mp4parser.Boxes
 {
     // Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='AC3SpecificBox']"
     [global::Android.Runtime.Register("com/googlecode/mp4parser/boxes/AC3SpecificBox", DoNotGenerateAcw = true)]
-    public class AC3SpecificBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox
+    public class AC3SpecificBox : global::Com.Googlecode.Mp4parser.AbstractBox
     {
         /// <summary>
         /// Handle of the Java class, shared by every instance and owned by _members, so callers
@@ -52,7 +52,7 @@ namespace Com.Googlecode.Mp4parser.Boxes
 
         // Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='AC3SpecificBox']/constructor[@name='AC3SpecificBox' and count(parameter)=0]"
         [global::Android.Runtime.Register(".ctor", "()V", "")]
-        public AC3SpecificBox() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe AC3SpecificBox() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero Handle means this object is being created as the managed peer of a Java
             // object that already exists, so no second Java instance is made.

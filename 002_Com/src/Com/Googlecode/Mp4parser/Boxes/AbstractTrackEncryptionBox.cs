@@ -9,7 +9,7 @@ namespace Com.Googlecode.Mp4parser.Boxes;
 /// class that already exists.
 /// </summary>
 [global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/AbstractTrackEncryptionBox", DoNotGenerateAcw=true)]
-public abstract class AbstractTrackEncryptionBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractFullBox
+public abstract class AbstractTrackEncryptionBox : global::Com.Googlecode.Mp4parser.AbstractFullBox
 {
 
 	[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]

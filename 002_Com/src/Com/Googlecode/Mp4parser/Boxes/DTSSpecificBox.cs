@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace Com.Googlecode.Mp4parser.Boxes {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='DTSSpecificBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/DTSSpecificBox", DoNotGenerateAcw=true)]
-	public partial class DTSSpecificBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox {
+	public partial class DTSSpecificBox : global::Com.Googlecode.Mp4parser.AbstractBox {
 		/// <summary>
 		/// This is the JNI class handle, read from the shared member table so that every lookup in
 		/// this type uses one class reference.

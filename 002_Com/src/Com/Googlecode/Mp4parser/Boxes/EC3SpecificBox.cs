@@ -7,7 +7,7 @@ namespace Com.Googlecode.Mp4parser.Boxes
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='EC3SpecificBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/EC3SpecificBox", DoNotGenerateAcw=true)]
-	public class EC3SpecificBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox {
+	public class EC3SpecificBox : global::Com.Googlecode.Mp4parser.AbstractBox {
 		/// <summary>
 		/// The value comes from the Java getContentSize on each read. Java code computes it, and
 		/// this wrapper keeps no copy.

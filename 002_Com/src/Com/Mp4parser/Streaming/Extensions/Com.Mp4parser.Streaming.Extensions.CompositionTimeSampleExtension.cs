@@ -7,7 +7,7 @@ using Java.Interop;
 namespace Com.Mp4parser.Streaming.Extensions {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mp4parser.streaming.extensions']/class[@name='CompositionTimeSampleExtension']"
 	[global::Android.Runtime.Register ("com/mp4parser/streaming/extensions/CompositionTimeSampleExtension", DoNotGenerateAcw=true)]
-	public class CompositionTimeSampleExtension : global::Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ISampleExtension {
+	public class CompositionTimeSampleExtension : global::Java.Lang.Object, global::Com.Mp4parser.Streaming.ISampleExtension {
 		/// <summary>
 		/// Built once and shared, so Java calls into every managed override of
 		/// CompositionTimeOffset use one marshalling delegate.

@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Com.Mp4parser.Streaming.Extensions {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mp4parser.streaming.extensions']/class[@name='CompositionTimeTrackExtension']"
 	[global::Android.Runtime.Register ("com/mp4parser/streaming/extensions/CompositionTimeTrackExtension", DoNotGenerateAcw=true)]
-	public class CompositionTimeTrackExtension : global::Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ITrackExtension {
+	public class CompositionTimeTrackExtension : global::Java.Lang.Object, global::Com.Mp4parser.Streaming.ITrackExtension {
 
 		internal static new IntPtr class_ref {
 			get {

@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Com.Mp4parser.Streaming.Extensions {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.mp4parser.streaming.extensions']/class[@name='NameTrackExtension']"
 	[global::Android.Runtime.Register ("com/mp4parser/streaming/extensions/NameTrackExtension", DoNotGenerateAcw=true)]
-	public class NameTrackExtension : global::Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ITrackExtension {
+	public class NameTrackExtension : global::Java.Lang.Object, global::Com.Mp4parser.Streaming.ITrackExtension {
 		/// <summary>
 		/// Built once by GetGetNameHandler and shared by every override of Name that Java calls.
 		/// </summary>

@@ -9,7 +9,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 	/// being emitted, because the library already supplies the class.
 	/// </summary>
 	[Register ("com/mp4parser/streaming/extensions/SampleFlagsSampleExtension", DoNotGenerateAcw=true)]
-	public class SampleFlagsSampleExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ISampleExtension
+	public class SampleFlagsSampleExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.ISampleExtension
 	{
 		/// <summary>
 		/// Callback delegates are built on first use and then reused. They are only needed when
@@ -82,7 +82,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0060:Remove unused parameter", Justification = "Required to satisfy the C# compiler.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0025:Use block body", Justification = "Required to satisfy the C# compiler.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused private members", Justification = "Required to satisfy the C# compiler.")]
-		public SampleFlagsSampleExtension ()
+		public unsafe SampleFlagsSampleExtension ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means a Java peer is already attached, for example when the Java

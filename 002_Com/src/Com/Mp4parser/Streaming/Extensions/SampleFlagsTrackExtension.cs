@@ -8,7 +8,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 	/// no wrapper is emitted.
 	/// </summary>
 	[Register ("com/mp4parser/streaming/extensions/SampleFlagsTrackExtension", DoNotGenerateAcw=true)]
-	public class SampleFlagsTrackExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ITrackExtension
+	public class SampleFlagsTrackExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.ITrackExtension
 	{
 		internal static new IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
@@ -44,7 +44,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0060:Remove unused parameter", Justification = "Required to satisfy the C# compiler.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0025:Use block body", Justification = "Required to satisfy the C# compiler.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused private members", Justification = "Required to satisfy the C# compiler.")]
-		public SampleFlagsTrackExtension ()
+		public unsafe SampleFlagsTrackExtension ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creation when a Java peer is already attached, so one managed object never

@@ -7,7 +7,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 	/// Binds to the library's existing Java class. No wrapper class is emitted for it.
 	/// </summary>
 	[Register ("com/mp4parser/streaming/extensions/SyncSampleExtension", DoNotGenerateAcw=true)]
-	public class SyncSampleExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ITrackExtension
+	public class SyncSampleExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.ITrackExtension
 	{
 		internal static new IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
@@ -42,7 +42,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0060:Remove unused parameter", Justification = "Required to satisfy the C# compiler.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0025:Use block body", Justification = "Required to satisfy the C# compiler.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused private members", Justification = "Required to satisfy the C# compiler.")]
-		public SyncSampleExtension ()
+		public unsafe SyncSampleExtension ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Avoids creating a second Java instance when the Java side already made this object

@@ -7,7 +7,7 @@ namespace Com.Mp4parser.Streaming.Extensions {
 	/// Binds to the library's existing Java class. DoNotGenerateAcw suppresses a wrapper class.
 	/// </summary>
 	[Register ("com/mp4parser/streaming/extensions/TrackIdTrackExtension", DoNotGenerateAcw=true)]
-	public class TrackIdTrackExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.Extensions.ITrackExtension
+	public class TrackIdTrackExtension : Java.Lang.Object, global::Com.Mp4parser.Streaming.ITrackExtension
 	{
 		internal static new IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }

@@ -1,7 +1,3 @@
-using Android.Content;
-using Android.Util;
-using Android.Views;
-using Android.Widget;
 
 using GarvaRel.Droid.Utils;
 

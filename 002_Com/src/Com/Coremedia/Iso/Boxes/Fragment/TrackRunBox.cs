@@ -1037,7 +1037,7 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 			}
 
 			[Register (".ctor", "()V", "")]
-			public Entry () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Entry () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// The same early return as the outer constructor applies: if Java already created
 				// this object for a managed subclass, no second Java instance is made.

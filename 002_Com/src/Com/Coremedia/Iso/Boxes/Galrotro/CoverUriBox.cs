@@ -5,13 +5,13 @@ using Java.Interop;
 namespace Com.Coremedia.Iso.Boxes.Galrotro {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.coremedia.iso.boxes.galrotro']/class[@name='CoverUriBox']"
-	[global::Android.Runtime.Register ("com/coremedia/iso/boxes/galrotro/CoverUriBox", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("com/coremedia/iso/boxes/vodafone/CoverUriBox", DoNotGenerateAcw=true)]
 	public partial class CoverUriBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 		/// <summary>
 		/// The JNI class name must match the Java class exactly, because every member lookup and
 		/// the default constructor resolve through this peer table.
 		/// </summary>
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/coremedia/iso/boxes/galrotro/CoverUriBox", typeof (CoverUriBox));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/coremedia/iso/boxes/vodafone/CoverUriBox", typeof (CoverUriBox));
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }

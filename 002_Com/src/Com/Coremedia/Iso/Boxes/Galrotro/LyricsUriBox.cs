@@ -5,13 +5,13 @@ using Java.Interop;
 namespace Com.Coremedia.Iso.Boxes.Galrotro {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.coremedia.iso.boxes.galrotro']/class[@name='LyricsUriBox']"
-	[global::Android.Runtime.Register ("com/coremedia/iso/boxes/galrotro/LyricsUriBox", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("com/coremedia/iso/boxes/vodafone/LyricsUriBox", DoNotGenerateAcw=true)]
 	public partial class LyricsUriBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 		/// <summary>
 		/// The JNI class name must match the Java class exactly, because member lookups and the
 		/// default constructor all resolve through this peer table.
 		/// </summary>
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/coremedia/iso/boxes/galrotro/LyricsUriBox", typeof (LyricsUriBox));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/coremedia/iso/boxes/vodafone/LyricsUriBox", typeof (LyricsUriBox));
 
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }

@@ -372,7 +372,7 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.ISampleEntry __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.ISampleEntry> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is converted into a Java list, and the new local reference is
 			// returned to Java.
-			return JavaList<global::Com.Coremedia.Iso.IBox>.ToLocalJniHandle (__this.Boxes);
+			return JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.ToLocalJniHandle (__this.Boxes);
 		}
 #pragma warning restore 0169
 
@@ -389,18 +389,18 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 		{
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.ISampleEntry __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.ISampleEntry> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The list wrapper borrows the caller's handle, so Java keeps ownership of it.
-			global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.IBox> p0 = JavaList<global::Com.Coremedia.Iso.IBox>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.Boxes.IBox> p0 = JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Boxes = p0;
 		}
 #pragma warning restore 0169
 
 		IntPtr id_getBoxes;
 		IntPtr id_setBoxes_Ljava_util_List_;
-		public unsafe global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.IBox> Boxes {
+		public unsafe global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.Boxes.IBox> Boxes {
 			get {
 				if (id_getBoxes == IntPtr.Zero)
 					id_getBoxes = JNIEnv.GetMethodID (class_ref, "getBoxes", "()Ljava/util/List;");
-				return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.IBox>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getBoxes), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getBoxes), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (id_setBoxes_Ljava_util_List_ == IntPtr.Zero)
@@ -408,7 +408,7 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				// Unlike object arguments, which pass their existing Handle, a managed list needs
 				// a new local reference. That reference is deleted right after the call, so
 				// repeated sets do not fill the local reference table.
-				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.IBox>.ToLocalJniHandle (value);
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.ToLocalJniHandle (value);
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_value);
 				JNIEnv.CallVoidMethod  (Handle, id_setBoxes_Ljava_util_List_, __args);

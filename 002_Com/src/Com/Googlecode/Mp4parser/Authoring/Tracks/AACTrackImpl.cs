@@ -7,7 +7,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AACTrackImpl']"
 	[Register ("com/googlecode/mp4parser/authoring/tracks/AACTrackImpl", DoNotGenerateAcw=true)]
-	public class AACTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public class AACTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AACTrackImpl']/field[@name='samplingFrequencyIndexMap']"
 		[Register ("samplingFrequencyIndexMap")]

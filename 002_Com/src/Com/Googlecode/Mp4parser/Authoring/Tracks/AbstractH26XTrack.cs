@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AbstractH26XTrack']"
 	[Register ("com/googlecode/mp4parser/authoring/tracks/AbstractH26XTrack", DoNotGenerateAcw=true)]
-	public abstract class AbstractH26XTrack : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public abstract class AbstractH26XTrack : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AbstractH26XTrack']/field[@name='BUFFER']"
 		[Register ("BUFFER")]
 		public static int Buffer {

@@ -194,17 +194,17 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
             var __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ChangeTimeScaleTrack> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The same ownership rules as the composition-time handler apply: the caller's
             // reference is borrowed, and the returned list reference is new.
-            return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.Edit>.ToLocalJniHandle (__this.Edits);
+            return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Edit>.ToLocalJniHandle (__this.Edits);
         }
 #pragma warning restore 0169
 
-        public virtual unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.Edit?>? Edits {
+        public virtual unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.Edit?>? Edits {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='ChangeTimeScaleTrack']/method[@name='getEdits' and count(parameter)=0]"
             [Register ("getEdits", "()Ljava/util/List;", "GetGetEditsHandler")]
             get {
                 try {
                     var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getEdits.()Ljava/util/List;", this, null);
-                    return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.Edit>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                    return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Edit>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 } finally {
                 }
             }

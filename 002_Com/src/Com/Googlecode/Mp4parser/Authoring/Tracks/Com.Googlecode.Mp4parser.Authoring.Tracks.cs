@@ -8,7 +8,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
     /// com/googlecode/mp4parser/authoring/tracks/TextTrackImpl
     /// </java-name>
     [global::Android.Runtime.Register("com/googlecode/mp4parser/authoring/tracks/TextTrackImpl", DoNotGenerateAcw = true)]
-    public partial class TextTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack
+    public partial class TextTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack
     {
         /// <summary>
         /// JNI handle of the Java class TextTrackImpl, taken from the member table below. The "new"

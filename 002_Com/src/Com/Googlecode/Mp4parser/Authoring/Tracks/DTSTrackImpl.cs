@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='DTSTrackImpl']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/DTSTrackImpl", DoNotGenerateAcw=true)]
-	public class DTSTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack
+	public class DTSTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack
 	{
 		/// <summary>
 		/// Hides the base class_ref so that lookups for this type use DTSTrackImpl's Java class,
@@ -183,17 +184,17 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 		{
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.DTSTrackImpl __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.DTSTrackImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Turns the managed list into a Java list reference for the Java caller.
-			return JavaList<global::Com.Googlecode.Mp4parser.ISample>.ToLocalJniHandle (__this.Samples);
+			return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='DTSTrackImpl']/method[@name='getSamples' and count(parameter)=0]"
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.ISample> Samples {
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			[Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
 			get {
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getSamples.()Ljava/util/List;", this, null);
-					return JavaList<global::Com.Googlecode.Mp4parser.ISample>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+					return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 				} finally {
 				}
 			}

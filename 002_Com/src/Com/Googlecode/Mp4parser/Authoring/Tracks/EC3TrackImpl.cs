@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='EC3TrackImpl']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/EC3TrackImpl", DoNotGenerateAcw=true)]
-	public class EC3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack
+	public class EC3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack
 	{
 		internal static new IntPtr class_ref {
 			get {
@@ -152,17 +153,17 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 		{
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.EC3TrackImpl __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.EC3TrackImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Converts the managed list to a Java list reference for the Java caller.
-			return JavaList<global::Com.Googlecode.Mp4parser.ISample>.ToLocalJniHandle (__this.Samples);
+			return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='EC3TrackImpl']/method[@name='getSamples' and count(parameter)=0]"
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.ISample> Samples {
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			[Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
 			get {
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getSamples.()Ljava/util/List;", this, null);
-					return JavaList<global::Com.Googlecode.Mp4parser.ISample>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+					return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 				} finally {
 				}
 			}

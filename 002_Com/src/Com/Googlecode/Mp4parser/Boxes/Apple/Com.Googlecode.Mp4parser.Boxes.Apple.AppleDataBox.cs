@@ -8,7 +8,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
 	/// wrapper is emitted for this type, so calls go to the existing Java class.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/apple/AppleDataBox", DoNotGenerateAcw=true)]
-	public abstract class AppleDataBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox {
+	public abstract class AppleDataBox : global::Com.Googlecode.Mp4parser.AbstractBox {
 // Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='AppleDataBox']"
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/googlecode/mp4parser/boxes/apple/AppleDataBox", typeof (AppleDataBox));
 

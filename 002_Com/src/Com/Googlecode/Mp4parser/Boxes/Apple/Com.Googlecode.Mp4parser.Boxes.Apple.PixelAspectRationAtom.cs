@@ -7,7 +7,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='PixelAspectRationAtom']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/apple/PixelAspectRationAtom", DoNotGenerateAcw=true)]
-	public partial class PixelAspectRationAtom : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox
+	public partial class PixelAspectRationAtom : global::Com.Googlecode.Mp4parser.AbstractBox
 	{
 		/// <summary>
 		/// It hides the base class reference, so code in this type resolves this Java class and not

@@ -6,7 +6,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='GenericMediaHeaderAtom']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/apple/GenericMediaHeaderAtom", DoNotGenerateAcw=true)]
-	public class GenericMediaHeaderAtom : global::Com.Googlecode.Mp4parser.Boxes.Apple.AbstractContainerBox {
+	public class GenericMediaHeaderAtom : global::Com.Googlecode.Mp4parser.AbstractContainerBox {
 		/// <summary>
 		/// Binds this wrapper to the Java class by its JNI name. Every method lookup goes through
 		/// these members, so the string must match the Java class exactly or calls fail at run

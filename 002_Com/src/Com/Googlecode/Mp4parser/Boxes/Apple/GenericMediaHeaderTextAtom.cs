@@ -6,7 +6,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='GenericMediaHeaderTextAtom']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/apple/GenericMediaHeaderTextAtom", DoNotGenerateAcw=true)]
-	public class GenericMediaHeaderTextAtom : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox {
+	public class GenericMediaHeaderTextAtom : global::Com.Googlecode.Mp4parser.AbstractBox {
 		/// <summary>
 		/// Peer members for this Java class. Every call below is looked up by a "name.signature"
 		/// string against it, so a mismatched string fails only when that call first runs.

@@ -51,7 +51,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece {
 	/// </summary>
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.dece']/class[@name='SampleEncryptionBox']"
 	[global::Android.Runtime.Register("com/googlecode/mp4parser/boxes/dece/SampleEncryptionBox", DoNotGenerateAcw=true)]
-	public class SampleEncryptionBox : global::Com.Googlecode.Mp4parser.Boxes.Cenc.AbstractSampleEncryptionBox {
+	public class SampleEncryptionBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractSampleEncryptionBox {
 
 
 		/// <summary>

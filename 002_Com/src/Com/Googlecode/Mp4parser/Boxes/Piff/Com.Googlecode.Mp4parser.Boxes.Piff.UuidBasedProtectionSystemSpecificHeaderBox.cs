@@ -5,7 +5,7 @@ using Java.Interop;
 
 namespace Com.Googlecode.Mp4parser.Boxes.Piff {
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/piff/UuidBasedProtectionSystemSpecificHeaderBox", DoNotGenerateAcw=true)]
-	public partial class UuidBasedProtectionSystemSpecificHeaderBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractFullBox {
+	public partial class UuidBasedProtectionSystemSpecificHeaderBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 		/// <summary>
 		/// Each handler delegate is kept in a static field so it stays reachable for as long as
 		/// Java holds the native function pointer made from it.

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26245 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.threegpp26245']/class[@name='FontTableBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/threegpp26245/FontTableBox", DoNotGenerateAcw=true)]
-	public class FontTableBox : global::Com.Coremedia.Iso.Boxes.AbstractBox {
+	public class FontTableBox : global::Com.Googlecode.Mp4parser.AbstractBox {
 		/// <summary>
 		/// This is the jclass handle for this Java type. Other bindings that need the class
 		/// reference use it.
@@ -46,7 +46,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26245 {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.threegpp26245']/class[@name='FontTableBox']/constructor[@name='FontTableBox' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public FontTableBox () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe FontTableBox () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already set when the runtime is activating this peer for an existing
 			// Java object. Creating another Java instance here would leave two Java objects for
@@ -97,7 +97,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26245 {
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.threegpp26245']/class[@name='FontTableBox']/method[@name='getContentSize' and count(parameter)=0]"
-		protected override long ContentSize {
+		protected override unsafe long ContentSize {
 			// The "()J" signature makes the content size a 64-bit long. Changing the signature or
 			// the property type breaks the binding.
 			[Register ("getContentSize", "()J", "GetGetContentSizeHandler")]
@@ -294,7 +294,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26245 {
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.threegpp26245']/class[@name='FontTableBox.FontRecord']/constructor[@name='FontTableBox.FontRecord' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public FontRecord () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe FontRecord () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// The early return here guards against the same double creation as in the
 				// FontTableBox constructor.

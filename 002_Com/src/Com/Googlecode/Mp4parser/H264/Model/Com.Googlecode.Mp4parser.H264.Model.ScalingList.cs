@@ -11,19 +11,19 @@ namespace Com.Googlecode.Mp4parser.H264.Model {
 	public class ScalingList : global::Java.Lang.Object {
 		static Delegate cb_write_Lcom_googlecode_mp4parser_h264_write_CAVLCWriter_;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.googlecode.mp4parser.h264.model']/class[@name='ScalingList']/field[@name='List']"
-		[Register ("List")]
+		[Register ("scalingList")]
 		public unsafe global::System.Collections.Generic.IList<int> List {
 			get {
 				// "[I" is the JNI descriptor for int[]. TransferLocalRef hands the field's local
 				// reference to the returned wrapper.
-				return global::Android.Runtime.JavaArray<int>.FromJniHandle (_members.InstanceFields.GetObjectValue ("List.[I", this).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaArray<int>.FromJniHandle (_members.InstanceFields.GetObjectValue ("scalingList.[I", this).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				// The local reference is deleted once the field is set. The Java field keeps its
 				// own reference to the array.
 				var __v = JavaArray<int>.ToLocalJniHandle (value);
 				try {
-					_members.InstanceFields.SetValue ("List.[I", this, new JniObjectReference (__v));
+					_members.InstanceFields.SetValue ("scalingList.[I", this, new JniObjectReference (__v));
 				} finally {
 					JNIEnv.DeleteLocalRef (__v);
 				}

@@ -11,7 +11,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.H265
 	/// library.
 	/// </summary>
 	[Register ("com/googlecode/mp4parser/authoring/tracks/h265/H265TrackImpl", DoNotGenerateAcw=true)]
-	public class H265TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.H26X.AbstractH26XTrack, global::Com.Googlecode.Mp4parser.Authoring.Tracks.IH265NalUnitTypes, IJavaObject, IDisposable, IJavaPeerable
+	public class H265TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractH26XTrack, global::Com.Googlecode.Mp4parser.Authoring.Tracks.H265.IH265NalUnitTypes, IJavaObject, IDisposable, IJavaPeerable
 	{
 		/// <summary>
 		/// The Java class name here must match the Register attribute above, or method and

@@ -8,7 +8,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Webvtt
     /// com/googlecode/mp4parser/authoring/tracks/webvtt/WebVttTrack
     /// </java-name>
     [global::Android.Runtime.Register("com/googlecode/mp4parser/authoring/tracks/webvtt/WebVttTrack", DoNotGenerateAcw = true)]
-    public partial class WebVttTrack : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack
+    public partial class WebVttTrack : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack
     {
         /// <summary>
         /// JNI handle of the Java class WebVttTrack, taken from this type's member table.

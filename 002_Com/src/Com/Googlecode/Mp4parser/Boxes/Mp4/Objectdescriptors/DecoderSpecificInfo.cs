@@ -1,6 +1,7 @@
 using System;
 
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 

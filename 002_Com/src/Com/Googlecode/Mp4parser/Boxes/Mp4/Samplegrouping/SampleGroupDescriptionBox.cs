@@ -8,7 +8,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.mp4.samplegrouping']/class[@name='SampleGroupDescriptionBox']"
 	[global::Android.Runtime.Register("com/googlecode/mp4parser/boxes/mp4/samplegrouping/SampleGroupDescriptionBox", DoNotGenerateAcw=true)]
-	public partial class SampleGroupDescriptionBox : global::Com.Coremedia.Iso.Boxes.AbstractFullBox
+	public partial class SampleGroupDescriptionBox : global::Com.Googlecode.Mp4parser.AbstractFullBox
 	{
 		/// <summary>
 		/// This is a protected override of the AbstractFullBox member. "()J" is a Java long, read

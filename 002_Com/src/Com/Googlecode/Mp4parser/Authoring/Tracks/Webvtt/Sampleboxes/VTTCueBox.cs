@@ -512,7 +512,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Webvtt.Sampleboxes
         /// Binds to the Java no-argument constructor.
         /// </summary>
         [global::Android.Runtime.Register (".ctor", "()V", "")]
-        public VTTCueBox () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe VTTCueBox () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A handle is already set when this peer was created from the Java side. Making a
             // second Java instance here would leave that one without a managed peer.

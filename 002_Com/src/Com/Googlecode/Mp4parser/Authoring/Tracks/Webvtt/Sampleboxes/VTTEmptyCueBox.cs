@@ -125,7 +125,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Webvtt.Sampleboxes
         }
 
         [global::Android.Runtime.Register (".ctor", "()V", "")]
-        public VTTEmptyCueBox () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe VTTEmptyCueBox () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A handle is already set when this peer was created from the Java side. A second Java
             // instance must not be made.
