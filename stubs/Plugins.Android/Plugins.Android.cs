@@ -104,7 +104,9 @@ namespace Xamarin.Essentials
         public static void Init(Application application) { }
         public static void Init(Activity activity, Bundle bundle) => current = activity;
         public static void OnResume(Activity activity = null) { if (activity != null) current = activity; }
-        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults) { }
+        /// <summary>Raised with the request code of each permission result the activity hands on.</summary>
+        internal static event Action<int> PermissionsResult;
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults) => PermissionsResult?.Invoke(requestCode);
         public static void OnNewIntent(global::Android.Content.Intent intent) { }
     }
 }

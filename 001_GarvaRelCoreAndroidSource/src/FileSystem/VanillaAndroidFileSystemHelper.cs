@@ -126,7 +126,7 @@ namespace GarvaRel.Core.Android.Source.FileSystem
             if (new FileInfo(filePath).Length > maxAllowedFileSize)
             {
                 Logger.Info("File size too large.");
-                throw new GarvaRelException(Error.REPORT_MEDIA_FILE_TOO_LARGE, null);
+                throw new GarvaRelException(Error.VideoFileSize, null);
             }
         }
 

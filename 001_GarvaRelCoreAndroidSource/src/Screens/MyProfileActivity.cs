@@ -468,7 +468,7 @@ namespace GarvaRel.Core.Android.Source.Screens
 		{
 			// Input errors are not passed to the shared handler, because they are shown per field.
 			// If the initial load failed, the screen closes because there is nothing to edit.
-			if (error != Error.InvalidInput)
+			if (error != Error.IWSAPIUpdateUserProfileFailed)
 			{
 				await viewModel.ErrorHandler.HandleAsync(error);
 			}

@@ -26,7 +26,13 @@ namespace GarvaRel.Core.Android.Source.Utils
 
     public class Localize : BaseLocalize
     {
-        private readonly Dictionary<string, string> languageNameMapping;
+        // Set before BaseLocalize's constructor calls GetCurrentCulture, which reads it.
+        private readonly Dictionary<string, string> languageNameMapping = new Dictionary<string, string>()
+        {
+            { "iw", "he" }, // in Java \ Android, hebrew language has 2 codes: he \ iw
+            { "in", "id" }, // in Java \ Android, indonesian language has 2 codes: id \ in
+            { "ji", "yi" }, // in Java \ Android, yiddish language has 2 codes: ji \ yi
+        };
 
         public override bool IsEnglishUS
         {
@@ -39,13 +45,6 @@ namespace GarvaRel.Core.Android.Source.Utils
 
         public Localize()
         {
-            languageNameMapping = new Dictionary<string, string>()
-            {
-                { "iw", "he" }, // in Java \ Android, hebrew language has 2 codes: he \ iw
-                { "in", "id" }, // in Java \ Android, indonesian language has 2 codes: id \ in
-                { "ji", "yi" }, // in Java \ Android, yiddish language has 2 codes: ji \ yi
-            };
-
             var localizationReceiver = new LocalizationReceiver();
             var intentFilter = new IntentFilter(global::Android.Content.Intent.ActionLocaleChanged);
             Application.Context.RegisterReceiver(localizationReceiver, intentFilter);

@@ -1,3 +1,4 @@
+using System;
 using Android.Content;
 using Android.Graphics;
 using Android.Util;
@@ -33,32 +34,38 @@ namespace GarvaRel.Core.Android.Source.Views
         public void setLowerProgressBound(int bound)
         {
             lowerProgressBound = bound;
-            if (Progress < bound)
-                Progress = bound;
+            Progress = Bounded(Progress);
         }
 
         public void setUpperProgressBound(int bound)
         {
             upperProgressBound = bound;
-            if (Progress > bound)
-                Progress = bound;
+            Progress = Bounded(Progress);
         }
 
+        /// <summary>
+        /// While the bounds cross (one end moved past the other before it is corrected), the
+        /// lower bound wins.
+        /// </summary>
+        private int Bounded(int progress)
+        {
+            return Math.Max(lowerProgressBound, Math.Min(progress, upperProgressBound));
+        }
+
+        /// <summary>
+        /// Where the thumb is drawn; a bar without a thumb drawable has empty bounds.
+        /// </summary>
         public Rect getThumbBounds()
         {
-            return Thumb.Bounds;
+            return Thumb?.Bounds ?? new Rect();
         }
 
         void IOnSeekBarChangeListener.OnProgressChanged(SeekBar seekBar, int progress, bool fromUser)
         {
-            if (progress < lowerProgressBound)
+            int bounded = Bounded(progress);
+            if (bounded != progress)
             {
-                Progress = lowerProgressBound;
-                return;
-            }
-            if (progress > upperProgressBound)
-            {
-                Progress = upperProgressBound;
+                Progress = bounded;
                 return;
             }
             listener?.OnProgressChanged(seekBar, progress, fromUser);

@@ -222,6 +222,12 @@ namespace Android.App
     }
 
     [AttributeUsage(AttributeTargets.Class)]
+    public sealed partial class ApplicationAttribute : Attribute
+    {
+        public ApplicationAttribute() { }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class ServiceAttribute : Attribute
     {
         public ServiceAttribute() { }

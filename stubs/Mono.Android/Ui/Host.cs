@@ -74,6 +74,21 @@ namespace Android.App
 
         public static Application Application => Application.Context as Application;
 
+        /// <summary>Reads an AndroidManifest.xml: package, version, and the application's meta-data.</summary>
+        public static void LoadManifest(string path)
+        {
+            var root = System.Xml.Linq.XDocument.Load(path).Root;
+            string A(System.Xml.Linq.XElement e, string n) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == n)?.Value;
+            PackageName = A(root, "package") ?? PackageName;
+            VersionName = A(root, "versionName") ?? VersionName;
+            if (int.TryParse(A(root, "versionCode"), out var code)) VersionCode = code;
+            var app = root.Element("application");
+            if (app == null) return;
+            if (A(app, "debuggable") == "true") IsDebuggable = true;
+            foreach (var m in app.Elements("meta-data"))
+                if (A(m, "name") is string n) MetaData.PutString(n, A(m, "value"));
+        }
+
         /// <summary>Makes <paramref name="app"/> the running application and runs its OnCreate.</summary>
         public static void Start(Application app)
         {

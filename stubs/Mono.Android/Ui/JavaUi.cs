@@ -65,11 +65,6 @@ namespace Java.Lang
         public override int GetHashCode() => value.GetHashCode();
     }
 
-    public static class StringExtensions
-    {
-        public static ICharSequence ToJavaString(this string s) => s == null ? null : new String(s);
-    }
-
     public partial class Class
     {
         Type managedType;

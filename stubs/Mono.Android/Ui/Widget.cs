@@ -367,8 +367,9 @@ namespace Android.Widget
         public virtual int Progress { get => progress; set => SetProgress(value, false); }
         internal virtual void SetProgress(int value, bool fromUser) => progress = Math.Max(0, Math.Min(Max, value));
         public bool Indeterminate { get; set; }
-        public Drawable IndeterminateDrawable { get; set; }
-        public Drawable ProgressDrawable { get; set; }
+        /// <summary>The theme's spinner and bar drawables a progress bar always has.</summary>
+        public Drawable IndeterminateDrawable { get; set; } = new ColorDrawable(Color.Gray);
+        public Drawable ProgressDrawable { get; set; } = new ColorDrawable(Color.Gray);
         public ColorStateList IndeterminateTintList { get; set; }
         public ColorStateList ProgressTintList { get; set; }
     }

@@ -179,7 +179,7 @@ namespace GarvaRel.Tests.Shared
         }
     
         /// <summary>The IWS server: answers every request with the given XML and keeps what it got.</summary>
-        class SdkServer : HttpMessageHandler, IHttpMessageHandlerFactory
+        class SdkServer : HttpMessageHandler, GarvaRel.Shared.Network.IHttpMessageHandlerFactory
         {
             readonly string answer;
             public string Received;
@@ -207,7 +207,7 @@ namespace GarvaRel.Tests.Shared
             var server = new SdkServer("<GarvaRelSdkResponse><payload type=\"LOGIN\"><ok><systemDate>2026-01-01T00:00:00</systemDate>"
                 + "<responsePayload><sessionId>session-42</sessionId></responsePayload></ok></payload></GarvaRelSdkResponse>");
             using (Use<global::Shared.Interface.IEnvironment>(new TestEnvironment(NewFolder())))
-            using (Use<IHttpMessageHandlerFactory>(server))
+            using (Use<GarvaRel.Shared.Network.IHttpMessageHandlerFactory>(server))
             {
                 var organization = SdkOrganization();
                 var session = await new PublisherLogin(organization, organization.User).ExecuteAsync("secret");
@@ -228,7 +228,7 @@ namespace GarvaRel.Tests.Shared
         {
             var server = new SdkServer($"<GarvaRelSdkResponse><error id=\"17\"><description>{description}</description><moreData>x</moreData></error></GarvaRelSdkResponse>");
             using (Use<global::Shared.Interface.IEnvironment>(new TestEnvironment(NewFolder())))
-            using (Use<IHttpMessageHandlerFactory>(server))
+            using (Use<GarvaRel.Shared.Network.IHttpMessageHandlerFactory>(server))
             {
                 var dropped = false;
                 var iws = new IwsServer(SdkOrganization(), () => dropped = true);

@@ -201,7 +201,7 @@ namespace GarvaRel.Core.Android.Source.Implementation.Location
             }
             catch (Exception e)
             {
-                ErrorHandler.LoggingErrorHandler.Handle(e, Error.LocationFailedToUploadIOException);
+                ErrorHandler.LoggingErrorHandler.Handle(e, Error.PssPostUserTrackingFail);
             }
         }
 

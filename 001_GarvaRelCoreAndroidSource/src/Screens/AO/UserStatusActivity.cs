@@ -123,7 +123,7 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
         {
             // This error closes the screen without showing the error handler or the offline
             // layout.
-            if (error == Error.DeleteOwnerRolesAPIError)
+            if (error == Error.IWSAPIAccountStatusUpdateFailed)
             {
                 Finish();
                 return;

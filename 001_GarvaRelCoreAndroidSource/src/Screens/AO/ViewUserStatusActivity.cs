@@ -97,12 +97,12 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
         }
 
         /// <summary>
-        /// UI_DISPLAYED means the error was already shown to the user, so it is not passed to the
+        /// IWSAPICancelled means the error was already shown to the user, so it is not passed to the
         /// handler a second time.
         /// </summary>
         private async void OnError(Error error)
         {
-            if (error != Error.UI_DISPLAYED)
+            if (error != Error.IWSAPICancelled)
             {
                 await viewModel.ErrorHandler.HandleAsync(error);
             }

@@ -675,7 +675,7 @@ namespace GarvaRel.Core.Android.Source.Screens.ComposeReport
                     }
                     else
                     {
-                        await viewModel.ErrorHandler.HandleAsync(Error.ComposeReportAddImage);
+                        await viewModel.ErrorHandler.HandleAsync(Error.NotValidImage);
                     }
                     return;
                 }
@@ -725,7 +725,7 @@ namespace GarvaRel.Core.Android.Source.Screens.ComposeReport
             catch (Exception e)
             {
                 Logger.Error(e.Message);
-                await viewModel.ErrorHandler.HandleAsync(Error.ComposeReportAddImage);
+                await viewModel.ErrorHandler.HandleAsync(Error.NotValidImage);
             }
         }
 

@@ -963,7 +963,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
                 if (!plugin.IsGeolocationEnabled)
                 {
                     if (typeAction.Equals(BBCustomActionType.CheckIn))
-                        actionBarViewModel.CheckinCheckoutFailed(Error.LocationServiceDisabled); // to reset check-in in login status to checkedOut
+                        actionBarViewModel.CheckinCheckoutFailed(Error.LocationServicesDisabled); // to reset check-in in login status to checkedOut
 
                     CustomDeviceLocationDialog();
                 }
@@ -1057,13 +1057,13 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
             }
             else
             {
-                actionBarViewModel.ErrorHandler.Handle(Error.NoConnectionException);
+                actionBarViewModel.ErrorHandler.Handle(Error.CannotConnect);
             }
         }
 
 
         /// <summary>
-        /// NoScenarios and ApiKeyNotFound are ignored silently. Authorization errors show the
+        /// An empty scenario list and an invalid access token are ignored silently. Authorization errors show the
         /// biometric-failed dialog for the primary org, and every other error goes to the shared
         /// error handler.
         /// </summary>
@@ -1071,17 +1071,17 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
         {
             switch (error)
             {
-                case Error.NoScenarios:
+                case Error.PublishingGenericScenarioListFetch:
                     // Do not show error
                     break;
 
-                case Error.NotAuthorizedToPublishOnAnyOrg:
-                case Error.NotValidPersonalDevice:
-                case Error.NotAuthorized:
+                case Error.PublishingInvalidPermission:
+                case Error.IWSAPIInvalidPersonalDevice:
+                case Error.IWSAPIErrorUnauthorized:
                     await actionBarViewModel.DisplayBiometricFailedDialog(OrganizationConnection.Instance.PrimaryOrganization.Id);
                     break;
 
-                case Error.ApiKeyNotFound:
+                case Error.IWSAPIInvalidAccessToken:
                     break;
 
                 default:

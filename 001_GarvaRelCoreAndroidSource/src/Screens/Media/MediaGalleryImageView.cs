@@ -471,12 +471,12 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 				if (Info.Type == MediaType.Audio)
 				{
 					this.ErrorOnMediaPlayer = true;
-					this.MediaErrorMessage= Error.MediaFileCorrupted;
+					this.MediaErrorMessage= Error.MediaAttachmentError;
 				}
 				else if (Info.Type == MediaType.Video)
 				{
 					this.ErrorOnMediaPlayer = true;
-					this.MediaErrorMessage = Error.VideoFileCorrupted;
+					this.MediaErrorMessage = Error.NotValidVideo;
 				}
 				// The error is shown immediately only when this is the selected page and the
 				// selection has not moved.

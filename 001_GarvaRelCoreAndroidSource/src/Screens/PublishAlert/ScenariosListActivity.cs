@@ -50,7 +50,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
         {
             // For an expired session the sign-in screen reports the error itself, so showing it
             // here would display it twice. The list closes in every case.
-            if (error != Error.SessionExpired) //in this case we will already show an error (in the login screen)
+            if (error != Error.PublishingAPISessionExpired) //in this case we will already show an error (in the login screen)
             {
                 await viewModel.ErrorHandler.HandleAsync(error);
             }

@@ -45,13 +45,13 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
             titleEt = FindViewById<AHEditText>(Resource.Id.titleEdit);
             // The watcher limits the title to TitleMaxLength and reports the given error through
             // the view model's error handler.
-            titleEt.AddTextChangedListener(new AHTextWatcher(viewModel.TitleMaxLength, viewModel.ErrorHandler, Shared.ErrorManagement.Error.AlertAdditionalInfoTooLong));
+            titleEt.AddTextChangedListener(new AHTextWatcher(viewModel.TitleMaxLength, viewModel.ErrorHandler, Shared.ErrorManagement.Error.InfraShortTextMaximumLength));
             titleEt.Hint = Res.strings.please_enter_3;
             messageEt = FindViewById<AHEditText>(Resource.Id.messageEdit);
             // The watcher limits the message to MessageMaxLength and reports the given error
             // through the view model's error handler.
             messageEt.AddTextChangedListener(new AHTextWatcher(viewModel.MessageMaxLength, viewModel.ErrorHandler,
-                Shared.ErrorManagement.Error.AlertMessageCannotBeEmpty));
+                Shared.ErrorManagement.Error.InfraLongTextMaximumLength));
             responsesContainer = FindViewById<ViewGroup>(Resource.Id.detailsContainer);
             responsesContainer.Visibility = ViewStates.Visible;
             var toolbar = (Toolbar)FindViewById(Resource.Id.toolbar);

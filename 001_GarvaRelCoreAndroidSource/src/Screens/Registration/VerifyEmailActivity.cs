@@ -50,6 +50,16 @@ namespace GarvaRel.Core.Android.Source.Screens.Registration
                 FinishWith);
         }
 
+        /// <summary>
+        /// Coming back (from the mail app's link, say) checks the server at once instead of
+        /// waiting for the next poll.
+        /// </summary>
+        protected override void OnResume()
+        {
+            base.OnResume();
+            viewModel?.VerifyNow();
+        }
+
         private void OnWaitingForVerification(VerificationStatus status)
         {
             RunOnUiThread(() => progressBar.Visibility = status == VerificationStatus.Started ? ViewStates.Visible : ViewStates.Gone);

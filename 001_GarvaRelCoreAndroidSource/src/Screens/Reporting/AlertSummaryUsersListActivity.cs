@@ -169,7 +169,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
         private async void OnError(Error error)
         {
             // Expired errors are skipped here and left to other handling.
-            if(error != Error.Expired)
+            if(error != Error.PublishingAPISessionExpired)
             {
                 await alertSummaryUsersListViewModel.ErrorHandler.HandleAsync(error);
             }

@@ -265,7 +265,7 @@ namespace GarvaRel.Core.Android.Source.Views.CollaborationViews
                 }
                 isDialogShown = true;
                 Logger.Error("Device is not connected to internet");
-                await this.viewModel.ErrorHandler.HandleAsync(Error.InternetNotConnected);
+                await this.viewModel.ErrorHandler.HandleAsync(Error.CannotConnect);
                 isDialogShown = false;
                 openAlertsAction.Invoke(this, EventArgs.Empty);
             }
@@ -294,7 +294,7 @@ namespace GarvaRel.Core.Android.Source.Views.CollaborationViews
             catch (System.Exception e)
             {
                 Logger.Error(e.Message);
-                await viewModel.ErrorHandler.HandleAsync(Error.StorageError);
+                await viewModel.ErrorHandler.HandleAsync(Error.CollaborationAttachmentError);
             }
         }
 

@@ -459,7 +459,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
         {
             // Connection failures are not reported, and no error is shown while the screen is
             // paused.
-            if (error != GarvaRel.Shared.ErrorManagement.Error.SERVICE_CONNECT_FAILED && IsRunning)
+            if (error != GarvaRel.Shared.ErrorManagement.Error.ServiceUnavailable && IsRunning)
             {
                 viewModel.ErrorHandler.HandleAsync(error);
             }

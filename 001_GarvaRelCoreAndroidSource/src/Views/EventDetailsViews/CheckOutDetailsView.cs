@@ -30,8 +30,8 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
             mListView = FindViewById<ListView>(Resource.Id.events_list);
             mListView.SetFooterDividersEnabled(false);
             mListView.Adapter = adapter = new EventDetailsAdapter(Context, 0);
-            adapter.DataSource = viewModel.DataSource;
             adapter.Map = GetMap();
+            adapter.DataSource = viewModel.DataSource;
         }
 
         public override void UpdateView(IEvent ev, bool isAPIAvailable)

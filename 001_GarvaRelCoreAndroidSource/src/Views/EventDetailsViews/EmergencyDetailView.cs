@@ -152,7 +152,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
                 SetSendButtonView(viewModel.EmergencyEvent.CanUpdate); 
             };
 
-            messageEdit.AddTextChangedListener(new AHTextWatcher(viewModel.MaxMessageLength, viewModel.ErrorHandler, Error.EventTextCharLimitExceeded));
+            messageEdit.AddTextChangedListener(new AHTextWatcher(viewModel.MaxMessageLength, viewModel.ErrorHandler, Error.InfraLongTextMaximumLength));
             sendButton.SetOnClickListener(new ThrottlingOnClickListener(() => { OnSendTextButtonClick(); }));
 
             // The send button starts disabled until text is typed.
@@ -213,7 +213,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
                         }
                         return;
                     }
-                    await viewModel.ErrorHandler.HandleAsync(Error.GalleryIsEmpty);
+                    await viewModel.ErrorHandler.HandleAsync(Error.MediaAttachmentError);
 
                     return;
                 }
@@ -253,7 +253,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
             catch (Exception ex)
             {
                 Logger.Error(ex.Message);
-                await viewModel.ErrorHandler.HandleAsync(Error.GalleryIsEmpty);
+                await viewModel.ErrorHandler.HandleAsync(Error.MediaAttachmentError);
             }
         }
 

@@ -36,7 +36,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
     /// </summary>
     public class PublishAlertDetailView : BaseEventDetailView, View.IOnAttachStateChangeListener
     {
-        public override EventType EventType => EventType.Alert;
+        public override EventType EventType => EventType.Publish;
         public override int EventId
         {
             get
@@ -138,18 +138,18 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
         {
             switch (error)
             {
-                case Error.BIOMETRIC_AUTHENTICATION_FAILED:
-                case Error.BIOMETRIC_AUTHORIZATION_ERROR:
-                case Error.BIOMETRIC_USER_CANCEL:
-                case Error.BIOMETRIC_TOKEN_EXPIRED:
+                case Error.BiometricAuthFailed:
+                case Error.IWSAPIErrorUnauthorized:
+                case Error.BiometricAuthCancelledByUser:
+                case Error.IWSAPIInvalidAccessToken:
                     // A user cancel shares the case block with the other biometric errors but
                     // shows no dialog.
-                    if (error != Error.BIOMETRIC_USER_CANCEL)
+                    if (error != Error.BiometricAuthCancelledByUser)
                     {
                         await viewModel.DisplayBiometricFailedDialog(publishEvent.OrganizationId);
                     }
                     break;
-                case Error.CANCEL:
+                case Error.IWSAPICancelled:
                     break;
                 default:
                     await viewModel.ErrorHandler.HandleAsync(error);
