@@ -38,6 +38,8 @@ namespace GarvaRel.App
             Directory.CreateDirectory(dataDir);
             // The app's own folder is its home, as on the device.
             Environment.SetEnvironmentVariable("HOME", dataDir);
+            // The Personal folder (database, files) is the documents folder on .NET for Unix.
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", dataDir);
             AndroidHost.DataDir = dataDir;
             IsolatedStorageSettings.StorageFolder = dataDir;
             var manifest = Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml");

@@ -540,7 +540,8 @@ namespace AndroidX.RecyclerView.Widget
         internal void Rebind(int start, int count)
         {
             if (adapter == null) return;
-            for (int i = start; i < start + count && i < holders.Count; i++) adapter.OnBindViewHolder(holders[i], i);
+            // Positions outside the list (NO_POSITION, -1) name no row.
+            for (int i = Math.Max(start, 0); i < start + count && i < holders.Count; i++) adapter.OnBindViewHolder(holders[i], i);
         }
 
         public abstract partial class Adapter : Java.Lang.Object

@@ -55,6 +55,7 @@ namespace AndroidX.Fragment.App
         internal override void DispatchPrepareOptionsMenu(IMenu menu) { foreach (var f in (fragments?.Fragments ?? new List<Fragment>()).Where(f => f.HasOptionsMenu)) f.OnPrepareOptionsMenu(menu); }
         internal override bool OnMenuItemSelectedByHost(IMenuItem item)
             => base.OnMenuItemSelectedByHost(item) || (fragments?.Fragments ?? new List<Fragment>()).Where(f => f.HasOptionsMenu).Any(f => f.OnOptionsItemSelected(item));
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data) => DispatchFragmentResult(requestCode, resultCode, data);
         internal override bool DispatchFragmentResult(int requestCode, Result resultCode, Intent data)
         {
             if (!ResultTargets.TryGetValue(requestCode, out var f)) return false;

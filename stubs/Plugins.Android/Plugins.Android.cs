@@ -120,3 +120,21 @@ namespace Xamarin.Auth.Presenters.XamarinAndroid
         public static void Init(Activity activity, Bundle bundle) => Activity = activity;
     }
 }
+
+namespace Plugin.Geolocator
+{
+    /// <summary>The geolocator's Android side: it reads the host's positioning hardware (AndroidHost.Gps), as the plugin reads LocationManager.</summary>
+    static class HostPositions
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Join()
+        {
+            GeolocatorImplementation.ProviderEnabled = () => AndroidHost.Gps.Enabled;
+            AndroidHost.Gps.FixChanged += Report;
+            if (AndroidHost.Gps.Fix != null) Report(AndroidHost.Gps.Fix);
+        }
+
+        static void Report(Android.Locations.Location fix) => GeolocatorImplementation.ReportPosition(
+            new Plugin.Geolocator.Abstractions.Position(fix.Latitude, fix.Longitude) { Accuracy = fix.Accuracy, Altitude = fix.Altitude, Timestamp = DateTimeOffset.FromUnixTimeMilliseconds(fix.Time) });
+    }
+}

@@ -83,12 +83,15 @@ namespace Plugin.Geolocator
             FixArrived?.Invoke(position);
         }
 
+        /// <summary>Whether the host's positioning is on (the host sets this; default on).</summary>
+        public static Func<bool> ProviderEnabled { get; set; } = () => true;
+
         Action<Position> listener;
 
         public double DesiredAccuracy { get; set; } = 100;
         public bool IsListening => listener != null;
         public bool IsGeolocationAvailable => true;
-        public bool IsGeolocationEnabled => true;
+        public bool IsGeolocationEnabled => ProviderEnabled();
         public event EventHandler<PositionEventArgs> PositionChanged;
         public event EventHandler<PositionErrorEventArgs> PositionError;
 

@@ -13,7 +13,7 @@ using Microsoft.AspNetCore.Http;
 
 namespace GarvaRel.Server
 {
-    static class Pss
+    public static class Pss
     {
         /// <summary>
         /// The envelope. An app version that the seed marks (read from the User-Agent "name/version (...)")
@@ -236,6 +236,11 @@ namespace GarvaRel.Server
                     delivery.ResponseId = option;
                     delivery.Location = body["Location"]?.DeepClone();
                     Touch(state, delivery);
+                    if (alert.AccountEvent != null)
+                        alert.AccountEvent.UserStatuses[s.User.Login] = new UserStatusEntry
+                        {
+                            Status = alert.AccountEvent.Statuses.First(p => p.Value == alert.Responses[option - 1]).Key, UpdatedOn = ServerState.Now(), UpdatedBy = s.User.Login
+                        };
                 }
                 return Env(ctx, state, true);
             });
@@ -379,6 +384,9 @@ namespace GarvaRel.Server
             d.Seq = state.NextSeq();
         }
 
+        /// <summary>The push message's data["alert"] for a delivery: the task as the poll returns it.</summary>
+        public static string PushPayload(PublishedAlert a, Delivery d) => System.Text.Json.JsonSerializer.Serialize(Task(a, d), ServerState.Json);
+
         /// <summary>A delivery task as the alerts poll returns it (RemoteTaskDeliveryInfo).</summary>
         static object Task(PublishedAlert a, Delivery d)
         {
@@ -389,10 +397,10 @@ namespace GarvaRel.Server
                 AlertMessageInfo = new
                 {
                     AlertMessageId = a.Id, AlertId = a.Id, MessageTitle = a.Title, MessageBody = a.Body, MessageOrg = a.Org.Name,
-                    StartDate = a.Start, EndDate = a.End, SentDate = a.Start, AlertType = (string)null, Emergency = false,
+                    StartDate = a.Start, EndDate = a.End, SentDate = a.Start, a.AlertType, a.AdditionalInfo, a.GeoJson, Emergency = false,
                     a.Publisher, Priority = a.Severity, Category = a.Type,
                     ResponseOptions = a.Responses.Select((text, i) => new { OptionId = i + 1, ResponseText = text, CallBridgeNumber = (string)null }),
-                    AlertAttachments = Array.Empty<object>(),
+                    AlertAttachments = a.Attachments.Select(m => new { MediaId = m.Id, MimeType = m.ContentType, Filename = m.FileName, ThumbnailId = (string)null }),
                     PaEventInfo = ev == null ? null : new
                     {
                         ev.Id, Title = ev.Name, ev.Description, EventTime = a.Start, EventEndTime = a.End, AlertType = ev.Ended ? "close" : "start", Target = d.PaTarget

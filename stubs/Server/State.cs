@@ -189,6 +189,12 @@ namespace GarvaRel.Server
         public List<string> Responses = new List<string>();
         public List<Delivery> Deliveries = new List<Delivery>();
         public SeedAccountEvent AccountEvent;
+        /// <summary>"LOCATION_TRACKING" for a location tracking schedule (its schedule JSON in AdditionalInfo); null for an alert.</summary>
+        public string AlertType;
+        public string AdditionalInfo;
+        /// <summary>The alert's area as a GeoJSON FeatureCollection text, or null.</summary>
+        public string GeoJson;
+        public List<StoredMedia> Attachments = new List<StoredMedia>();
     }
 
     public class StoredMedia
@@ -294,7 +300,9 @@ namespace GarvaRel.Server
             var alert = new PublishedAlert
             {
                 Id = NextId(), Auid = Guid.NewGuid().ToString(), Org = org, Title = ev.Name, Body = ev.Description,
-                Publisher = org.UserByLogin(ev.PublishedBy)?.DisplayName, Start = Now(), End = Now() + 86400, AccountEvent = ev
+                Publisher = org.UserByLogin(ev.PublishedBy)?.DisplayName, Start = Now(), End = Now() + 86400, AccountEvent = ev,
+                // A recipient answers with a status (option n = the n-th status); no-response is the unanswered state.
+                Responses = ev.Statuses.Where(p => p.Key != "NORESPONSE").Select(p => p.Value).ToList()
             };
             foreach (var user in org.Users)
             {

@@ -48,6 +48,7 @@ namespace GarvaRel.Shared.Db
 
         public async Task InitAsync()
         {
+            bool newDatabase = !System.IO.File.Exists(DatabaseFilePath);
             DbContext.InitDbPath(DatabaseFilePath);
             var connection = DbContext.DbConnection();
 
@@ -69,6 +70,12 @@ namespace GarvaRel.Shared.Db
 
             await connection.CreateTablesAsync(CreateFlags.None, Tables);
             Logger.Info($"DbInit: database ready at {DatabaseFilePath}");
+            // Every token a new database holds is written by OrganizationUser.EncryptedAuthToken
+            // with the current algorithm, so it must be read back with it too.
+            if (newDatabase)
+            {
+                Settings.Instance.UsedNewAlgoForAuthToken = true;
+            }
 
             await ImportOldDatabaseAsync();
 

@@ -9,7 +9,7 @@ namespace GarvaRel.Shared.ViewModel
 {
     /// <summary>
     /// The questions and answers of the FAQ screen, numbered in the order of the faq_question_N /
-    /// faq_answer_N entries of the FAQ resources; a question without an answer is left out.
+    /// faq_answer_N entries of the FAQ resources (Res.faqs, then the brand's ResourceManager.FAQs); a question without an answer is left out.
     /// </summary>
     public class FaqViewModel : ViewModel
     {
@@ -38,6 +38,9 @@ namespace GarvaRel.Shared.ViewModel
                     entries[(string)entry.Key] = entry.Value as string;
                 }
             }
+            // The brand's own FAQ texts come on top of the common ones.
+            foreach (var entry in global::Shared.Utils.ResourceManager.FAQs)
+                entries[entry.Key] = entry.Value;
 
             faqItems = entries.Keys
                 .Where(k => k.StartsWith(QuestionPrefix) && int.TryParse(k.Substring(QuestionPrefix.Length), out _))

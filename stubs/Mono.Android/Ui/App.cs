@@ -121,7 +121,8 @@ namespace Android.App
         internal void HostDestroy() => OnDestroy();
         internal void HostNewIntent(Intent i) => OnNewIntent(i);
         internal void HostSaveState(Bundle b) => OnSaveInstanceState(b);
-        internal void HostActivityResult(int code, Result r, Intent data) { if (!DispatchFragmentResult(code, r, data)) OnActivityResult(code, r, data); }
+        // The activity gets every result first; FragmentActivity's OnActivityResult hands on those its fragments asked for (AndroidX).
+        internal void HostActivityResult(int code, Result r, Intent data) => OnActivityResult(code, r, data);
         internal virtual bool DispatchFragmentResult(int requestCode, Result resultCode, Intent data) => false;
 
         public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));

@@ -358,7 +358,8 @@ namespace Android.App
             a.HostResume(); a.State = Activity.LifeState.Resumed; Callbacks(c => c.OnActivityResumed(a));
             if (a.OptionsMenu == null) InvalidateOptionsMenu(a);
             LayOut(a.Window.DecorView);
-            a.OnWindowFocusChanged(true);
+            // As on a device, the window gains focus after the work the resume posted (fragment commits) has run.
+            Run(() => { if (a.State == Activity.LifeState.Resumed) a.OnWindowFocusChanged(true); }, false);
         }
         static void Pause(Activity a) { a.HostPause(); a.State = Activity.LifeState.Paused; Callbacks(c => c.OnActivityPaused(a)); }
         static void Stop(Activity a)

@@ -225,7 +225,8 @@ namespace Java.Util
         public string DisplayLanguage => culture.DisplayName;
         public string ToLanguageTag() => culture.Name;
         public override string ToString() => culture.Name.Replace('-', '_');
-        public static void SetDefault(Locale l) { System.Globalization.CultureInfo.CurrentCulture = l.culture; }
+        /// <summary>The device's locale, for every thread of the app.</summary>
+        public static void SetDefault(Locale l) { System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.CurrentCulture = l.culture; }
     }
 
     public partial class Date

@@ -184,16 +184,8 @@ namespace Android.OS
         public static LocaleList Default => new LocaleList();
         public int Size() => 1;
         public Java.Util.Locale Get(int index) => Java.Util.Locale.Default;
-        /// <summary>The supported locale that best matches the device's (same language), else the first.</summary>
-        public Java.Util.Locale GetFirstMatch(string[] supportedLocales)
-        {
-            if (supportedLocales == null || supportedLocales.Length == 0) return Java.Util.Locale.Default;
-            var lang = System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
-            var tag = supportedLocales.FirstOrDefault(s => s.Replace('_', '-').Equals(System.Globalization.CultureInfo.CurrentCulture.Name, StringComparison.OrdinalIgnoreCase))
-                ?? supportedLocales.FirstOrDefault(s => s.Split('-', '_')[0].Equals(lang, StringComparison.OrdinalIgnoreCase)) ?? supportedLocales[0];
-            var parts = tag.Split('-', '_');
-            return parts.Length > 1 ? new Java.Util.Locale(parts[0], parts[1]) : new Java.Util.Locale(parts[0]);
-        }
+        /// <summary>The locale of this list that best matches the supported ones, else the list's first: the list holds the device's locale alone.</summary>
+        public Java.Util.Locale GetFirstMatch(string[] supportedLocales) => Java.Util.Locale.Default;
     }
 
     [Flags] public enum WakeLockFlags { Partial = 1, ScreenDim = 6, ScreenBright = 10, Full = 26, AcquireCausesWakeup = 0x10000000, OnAfterRelease = 0x20000000 }

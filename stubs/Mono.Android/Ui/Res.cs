@@ -254,7 +254,13 @@ namespace Android.Content.PM
         }
         public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags)flags);
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
-            => AndroidHost.ResolveActivity(intent) is ComponentName c ? new List<ResolveInfo> { new ResolveInfo { ActivityInfo = new ActivityInfo { Name = c.ClassName, PackageName = c.PackageName } } } : new List<ResolveInfo>();
+        {
+            if (AndroidHost.ResolveActivity(intent) is ComponentName c) return new List<ResolveInfo> { new ResolveInfo { ActivityInfo = new ActivityInfo { Name = c.ClassName, PackageName = c.PackageName } } };
+            // A device with a camera has a camera app that answers capture intents (as an external activity).
+            if (AndroidHost.Camera.Count > 0 && (intent?.Action == Android.Provider.MediaStore.ActionImageCapture || intent?.Action == Android.Provider.MediaStore.ActionVideoCapture))
+                return new List<ResolveInfo> { new ResolveInfo { ActivityInfo = new ActivityInfo { Name = "com.android.camera.Camera", PackageName = "com.android.camera" } } };
+            return new List<ResolveInfo>();
+        }
         public Intent GetLaunchIntentForPackage(string packageName) => packageName == AndroidHost.PackageName && AndroidHost.LauncherActivity is Type t ? new Intent(Application.Context, t) : null;
         public Permission CheckPermission(string permName, string pkgName) => AndroidHost.CheckPermission(permName);
 

@@ -581,6 +581,14 @@ namespace Android.Widget
             else NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
         }
         protected virtual View BuildItemView(int position) => adapter.GetView(position, null, this);
+        bool rebuildPosted;
+        /// <summary>As a list does, it lays out its rows again on the next layout pass after its data changed, not at once.</summary>
+        void RequestRebuild()
+        {
+            if (rebuildPosted) return;
+            rebuildPosted = true;
+            AndroidHost.Post(null, () => { rebuildPosted = false; Rebuild(); }, 0);
+        }
         internal void Rebuild()
         {
             RemoveAllViews();
@@ -594,8 +602,8 @@ namespace Android.Widget
         {
             readonly AdapterView owner;
             public Observer(AdapterView o) { owner = o; }
-            public override void OnChanged() => owner.Rebuild();
-            public override void OnInvalidated() => owner.Rebuild();
+            public override void OnChanged() => owner.RequestRebuild();
+            public override void OnInvalidated() => owner.RequestRebuild();
         }
         public interface IOnItemClickListener { void OnItemClick(AdapterView parent, View view, int position, long id); }
         public interface IOnItemSelectedListener { void OnItemSelected(AdapterView parent, View view, int position, long id); void OnNothingSelected(AdapterView parent); }

@@ -35,6 +35,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
             viewModel = new ScenariosListViewModel(OnDataListReady, OnError, OpenLogInScreen);
             UtilsHelper.ApplyThemeImage(Resource.Mipmap.CP_Background, FindViewById<ImageView>(Resource.Id.backgroundImage));
             SetContentView(Resource.Layout.activity_scenario_list);
+            this.Register(viewModel);
             networkWarning = FindViewById<AHTextView>(Resource.Id.warning);
             toolbar = (Toolbar)FindViewById(Resource.Id.toolbar);
             SetUpActionBar(toolbar, viewModel.ScreenTitle, true, false);

@@ -120,7 +120,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
                 if (text != null && divider != null)
                 {
                     text.Text = responseName;
-                    responsesContainer.AddView(text);
+                    responsesContainer.AddView(scenarioSection);
                     if (i < viewModel.ResponseList.Count - 1)
                     {
                         responsesContainer.AddView(divider);

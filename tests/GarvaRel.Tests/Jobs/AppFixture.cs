@@ -1,0 +1,114 @@
+using System;
+using System.Reflection;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using Android.App;
+using Android.Content;
+using Android.Widget;
+using GarvaRel.App;
+using GarvaRel.Core.Android;
+using GarvaRel.Core.Android.Source.Screens;
+using GarvaRel.Core.Android.Source.Screens.Home;
+using GarvaRel.Core.Android.Source.Screens.Registration;
+using GarvaRel.Server;
+using GarvaRel.Shared.Model;
+using GarvaRel.Shared.Utils;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GarvaRel.Tests.Jobs
+{
+    /// <summary>
+    /// The app as a user has it: the server stand-in on a free local port, the app started through
+    /// Program on the host stand-in with its data in a fresh folder, and a staff user registered
+    /// through the registration screens until home is in front.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        public const string StaffEmail = "staff@garvarel.test";
+
+        public StandIn Server { get; }
+        public string DataDir { get; }
+        /// <summary>The screen the launcher opened on the first start.</summary>
+        public Activity FirstScreen { get; }
+        /// <summary>The organization the staff user was registered with (the primary one).</summary>
+        public Organization Organization => OrganizationConnection.Instance.PrimaryOrganization;
+
+        public AppFixture()
+        {
+            // A fresh process's container: tests of the shared layer may have registered into it.
+            typeof(DiContainer).GetField("defaultContainer", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiContainer());
+            Server = StandIn.Start("http://127.0.0.1:0");
+            DataDir = Path.Combine(Path.GetTempPath(), "garvarel-app-" + Guid.NewGuid().ToString("N"));
+            Program.Start(DataDir, Server.Url);
+            AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is LauncherActivity), 30000);
+            FirstScreen = AndroidHost.FrontActivity;
+            if (FirstScreen is FirstTimeRegistrationActivity)
+                Register(StaffEmail);
+        }
+
+        /// <summary>
+        /// Registers <paramref name="email"/> as a user does: types it, submits, follows the link of
+        /// the verification e-mail (which brings the app back to the front), and waits for home.
+        /// </summary>
+        public void Register(string email)
+        {
+            var screen = AndroidHost.FrontActivity;
+            AndroidHost.Run(() => screen.FindViewById<EditText>(Resource.Id.emailEntry).Text = email);
+            screen.PerformOptionsItem(Resource.Id.submitButton);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is VerifyEmailActivity, 30000), "no verify screen: " + Program.Describe(AndroidHost.FrontActivity));
+            ClickVerificationLink(email);
+            // An address of a mapped mail domain opens the organization's confirmation over home.
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is OrgConfirmationActivity, 60000), "no confirmation: " + Program.Describe(AndroidHost.FrontActivity));
+            AndroidHost.FrontActivity.FindViewById(Resource.Id.button).PerformClick();
+            AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is OrgConfirmationActivity), 30000);
+            // With a profile page, continuing shows the profile first; leaving it with back asks
+            // whether to continue without saving the filled-in form.
+            if (AndroidHost.FrontActivity is MyProfileActivity)
+            {
+                var profile = AndroidHost.FrontActivity;
+                AndroidHost.WaitFor(() => !AndroidHost.Dialogs.Any(d => d.IsShowing), 20000);
+                AndroidHost.PressBack();
+                AndroidHost.WaitFor(() => AndroidHost.FrontActivity != profile || AndroidHost.Dialogs.Any(d => d.IsShowing), 20000);
+                if (AndroidHost.FrontActivity == profile)
+                    TapDialog(global::Res.strings.continue_word);
+            }
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity, 30000), "no home: " + Program.Describe(AndroidHost.FrontActivity));
+        }
+
+        /// <summary>Taps the button with this label on the dialog showing.</summary>
+        public static void TapDialog(string label)
+        {
+            AlertDialog dialog = null;
+            DialogButtonType which = default;
+            Assert.True(AndroidHost.WaitFor(() =>
+            {
+                foreach (var d in AndroidHost.Dialogs.ToList().OfType<AlertDialog>().Where(d => d.IsShowing).Reverse())
+                    foreach (var type in new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral })
+                        if (d.GetButton(type)?.Text == label) { dialog = d; which = type; return true; }
+                return false;
+            }, 10000), "no dialog with " + label + " on " + Program.Describe(AndroidHost.FrontActivity) + ": " + string.Join("; ", AndroidHost.Dialogs.OfType<AlertDialog>().Where(d => d.IsShowing)
+                .Select(d => string.Join("|", new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }.Select(t => d.GetButton(t)?.Text)))));
+            dialog.Click(which);
+        }
+
+        /// <summary>The link of the verification e-mail: the server confirms it, and the browser hands the app's link back to the app.</summary>
+        public void ClickVerificationLink(string email)
+        {
+            using (var http = new HttpClient())
+                http.GetStringAsync(Server.Url + "/stand-in/verify?email=" + Uri.EscapeDataString(email)).GetAwaiter().GetResult();
+            var link = new Intent(Application.Context, typeof(LauncherActivity)).SetAction(Intent.ActionView)
+                .SetData(Android.Net.Uri.Parse("panic://verify?email=" + Uri.EscapeDataString(email)));
+            AndroidHost.Launch(link);
+        }
+
+        public void Dispose() => Server.Dispose();
+    }
+
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+    }
+}

@@ -1,0 +1,211 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using Android.App;
+using Android.Bluetooth;
+using Android.Content;
+using Android.Content.PM;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using GarvaRel.Core.Android;
+using GarvaRel.Core.Android.Source.Screens.EventDetails;
+using GarvaRel.Core.Android.Source.Screens.Home;
+using GarvaRel.Core.Android.Source.Screens.PairedDevices;
+using GarvaRel.Core.Android.Source.Views;
+using GarvaRel.Shared.Db;
+using GarvaRel.Shared.Interface;
+using GarvaRel.Shared.Model;
+using GarvaRel.Shared.Utils;
+using Google.Android.Material.Navigation;
+using Xunit;
+
+namespace GarvaRel.Tests.Jobs
+{
+    /// <summary>
+    /// J13 pair a Bluetooth alert button, the hardware keys, J22 app shortcuts, and the boot and locale
+    /// receivers, driven as a user and as the device would.
+    /// </summary>
+    [Collection("App")]
+    public class DevicesAndSystemTests
+    {
+        const string ButtonService = "fffffff0-00f7-4000-b000-000000000000";
+        const string KeyPress = "fffffff4-00f7-4000-b000-000000000000";
+        const string HardKeyReport = "com.samsung.android.knox.intent.action.HARD_KEY_REPORT";
+
+        readonly AppFixture app;
+
+        public DevicesAndSystemTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        static T Front<T>(int timeoutMs = 15000) where T : Activity
+        {
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is T, timeoutMs), "expected " + typeof(T).Name + ", front is " + AndroidHost.FrontActivity?.GetType().Name);
+            return (T)AndroidHost.FrontActivity;
+        }
+
+        static void Until(Func<bool> condition, string what, int timeoutMs = 15000) =>
+            Assert.True(AndroidHost.WaitFor(condition, timeoutMs), what + " / front: " + GarvaRel.App.Program.Describe(AndroidHost.FrontActivity) + " / last crash: " + AndroidHost.Crashes.LastOrDefault());
+
+        static void Click(Activity activity, int id) => AndroidHost.Run(() => activity.FindViewById<View>(id).PerformClick());
+
+        /// <summary>A view's text, read inside a WaitFor condition (which runs on the UI thread).</summary>
+        static string Text(Activity activity, int id) => activity.FindViewById<TextView>(id)?.Text;
+
+        /// <summary>Back presses until home is in front again.</summary>
+        static void BackHome()
+        {
+            for (int i = 0; i < 6 && !(AndroidHost.FrontActivity is HomeActivity); i++)
+            {
+                AndroidHost.PressBack();
+                AndroidHost.Drain();
+            }
+            Front<HomeActivity>();
+        }
+
+        /// <summary>A phone with Bluetooth LE switched on and a position fix, on home: drawer, "Paired device".</summary>
+        static PairedDeviceActivity OpenPairedDevices()
+        {
+            AndroidHost.Features.Add(PackageManager.FeatureBluetoothLe);
+            AndroidHost.Bluetooth.Enabled = true;
+            AndroidHost.Gps.SetFix(52.37, 4.89);
+            var home = Front<HomeActivity>();
+            AndroidHost.Run(() => home.FindViewById<NavigationView>(Resource.Id.nav_view).Select(Resource.Id.action_configure_ble_button));
+            return Front<PairedDeviceActivity>();
+        }
+
+        int PanicEvents() => ServerEvents("Panic");
+
+        int ServerEvents(string type)
+        {
+            lock (app.Server.State.Lock)
+                return app.Server.State.Events.Count(e => e.Type == type);
+        }
+
+        /// <summary>The Knox broadcast of a hardware key pressed twice.</summary>
+        static void PressTwice(int keyCode)
+        {
+            for (int i = 0; i < 2; i++)
+                Application.Context.SendBroadcast(new Intent(HardKeyReport)
+                    .PutExtra("com.samsung.android.knox.intent.extra.KEY_CODE", keyCode)
+                    .PutExtra("com.samsung.android.knox.intent.extra.KEY_REPORT_TYPE", 1));
+        }
+
+        static ShortcutManager Shortcuts => (ShortcutManager)Application.Context.GetSystemService(Context.ShortcutService);
+
+        [Fact]
+        public void Scan_with_no_button_in_reach_shows_none()
+        {
+            try
+            {
+                var paired = OpenPairedDevices();
+                Click(paired, Resource.Id.startPairingButton);
+                var scan = Front<BLEScanDeviceActivity>();
+                Until(() => Text(scan, Resource.Id.searchingTextView) == global::Res.strings.searching_for_device, "scanning");
+
+                // The scan period passes with nothing in reach.
+                AndroidHost.RunDelayed();
+                Until(() => Text(scan, Resource.Id.errorMsgLine1) == global::Res.strings.no_devices_message_text1, "the empty scan screen: " + GarvaRel.App.Program.Describe(scan));
+            }
+            finally
+            {
+                BackHome();
+            }
+        }
+
+        [Fact]
+        public void Hardware_keys_toggle_check_in_and_send_an_emergency()
+        {
+            Front<HomeActivity>();
+            AndroidHost.Gps.SetFix(52.37, 4.89);
+            var connection = OrganizationConnection.Instance;
+            var was = connection.PrimaryOrganization.CheckinCheckoutStatus;
+            var toggled = was == CheckinCheckoutStatus.CheckOut ? CheckinCheckoutStatus.CheckIn : CheckinCheckoutStatus.CheckOut;
+            string sentType = was == CheckinCheckoutStatus.CheckOut ? "Checkin" : "Checkout";
+            int sent = ServerEvents(sentType);
+
+            // The XCover key: pressed twice, it toggles check-in and check-out.
+            PressTwice(1015);
+            Until(() => connection.PrimaryOrganization.CheckinCheckoutStatus == toggled && ServerEvents(sentType) == sent + 1, "toggled by the XCover key", 30000);
+            Until(() => !connection.IsCheckingIn, "the check-in event done", 30000);
+            PressTwice(1015);
+            Until(() => connection.PrimaryOrganization.CheckinCheckoutStatus == was, "toggled back", 30000);
+
+            // The top key: pressed twice, it sends an emergency.
+            int panics = PanicEvents();
+            PressTwice(1079);
+            Until(() => PanicEvents() == panics + 1, "an emergency by the top key", 30000);
+        }
+
+        [Fact]
+        public void Send_emergency_shortcut_opens_the_emergency_countdown()
+        {
+            var home = Front<HomeActivity>();
+            Until(() => Shortcuts.DynamicShortcuts.Any(s => s.Id == "com.android.launcher.action.shortcut_sendemergency"), "the shortcuts made");
+            // A staff user is no operator: no publishing shortcut.
+            Assert.DoesNotContain(Shortcuts.DynamicShortcuts, s => s.Id == "com.android.launcher.action.shortcut_alert");
+            var shortcut = Shortcuts.DynamicShortcuts.First(s => s.Id == "com.android.launcher.action.shortcut_sendemergency");
+            Assert.Equal(global::Res.strings.send_emergency, shortcut.ShortLabel);
+
+            int panics = PanicEvents();
+            AndroidHost.Launch(shortcut.Intent);
+            PopupEmergencyView countdown = null;
+            Until(() => AndroidHost.FrontActivity is HomeActivity h
+                && (countdown = h.SupportFragmentManager.FindFragmentByTag("BlackBerryCustomScreen") as PopupEmergencyView) != null && countdown.IsAdded, "the emergency countdown", 30000);
+            AndroidHost.Run(() => countdown.View.FindViewById<View>(Resource.Id.cancelButton).PerformClick());
+            Until(() => !countdown.IsAdded, "the countdown cancelled");
+            Assert.Equal(panics, PanicEvents());
+            Front<HomeActivity>();
+        }
+
+        /// <summary>The operator publishes an alert to all staff through the management API.</summary>
+        void Publish(string title)
+        {
+            var state = app.Server.State;
+            string token;
+            lock (state.Lock)
+            {
+                var org = state.OrgByCode("GARVA");
+                token = state.IssueAccessToken(org, org.UserByLogin("operator"));
+            }
+            using var http = new HttpClient();
+            var request = new HttpRequestMessage(HttpMethod.Post, app.Server.Url + "/api/v1/orgs/GARVA/alerts")
+            {
+                Content = new StringContent("{\"TemplateCommonName\":\"FIRE-DRILL\",\"Content\":{\"Title\":\"" + title + "\"}}", System.Text.Encoding.UTF8, "application/json")
+            };
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            http.Send(request).EnsureSuccessStatusCode();
+        }
+
+        [Fact]
+        public void Live_alert_shortcut_opens_the_live_alert()
+        {
+            Front<HomeActivity>();
+            string title = "Drill " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Publish(title);
+            Until(() => Shortcuts.DynamicShortcuts.Any(s => s.Id == "com.android.launcher.action.shortcut_livealert"), "the shortcuts made");
+            var shortcut = Shortcuts.DynamicShortcuts.First(s => s.Id == "com.android.launcher.action.shortcut_livealert");
+
+            AndroidHost.Launch(shortcut.Intent);
+            var details = Front<EventDetailsActivity>(60000);
+            int id = details.Intent.GetIntExtra("com.garvarel.panic.EXTRA_EVENT_ID", -1);
+            var alert = OrganizationConnection.Instance.Events.All.Single(e => e.Id == id && e.Type == EventType.Alert);
+            Assert.Equal(title, ((Alert)alert).Title);
+            BackHome();
+        }
+
+        [Fact]
+        public void Boot_opens_the_database_again()
+        {
+            Front<HomeActivity>();
+            var before = DbContext.DbConnection();
+            Application.Context.SendBroadcast(new Intent("android.intent.action.BOOT_COMPLETED"));
+            Until(() => DbContext.DbConnection() != before, "the database opened by the boot receiver");
+            var organizations = DiContainer.Default.Resolve<IDao>().LoadAll<Organization>().Result;
+            Assert.Contains(organizations, o => o.Id == Settings.Instance.PrimaryOrganizationId);
+        }
+    }
+}
