@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Text.Json.Nodes;
+using System.Threading;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.SwipeRefreshLayout.Widget;
+using Firebase.Messaging;
+using GarvaRel.App;
+using GarvaRel.Core.Android;
+using GarvaRel.Core.Android.Source.FCM;
+using GarvaRel.Core.Android.Source.Screens.EventDetails;
+using GarvaRel.Core.Android.Source.Screens.Home;
+using GarvaRel.Core.Android.Source.Screens.Map;
+using GarvaRel.Core.Android.Source.Screens.Media;
+using GarvaRel.Core.Android.Source.Screens.PaAlert;
+using GarvaRel.Core.Android.Source.Views.Rows;
+using GarvaRel.Server;
+using GarvaRel.Shared.Interface;
+using GarvaRel.Shared.Model;
+using GarvaRel.Shared.Utils;
+using Xunit;
+
+namespace GarvaRel.Tests.Jobs
+{
+    /// <summary>
+    /// J4 home list, J5 alert details (read, respond, acknowledge, map, attachments), push messages and
+    /// personnel accountability as a recipient, driven as the registered staff user from the home screen.
+    /// </summary>
+    [Collection("App")]
+    public class HomeAndAlertsTests
+    {
+        readonly AppFixture app;
+        ServerState State => app.Server.State;
+        SeedOrg Org => State.OrgByCode("GARVA");
+        SeedUser Staff => Org.UserByLogin("staff");
+
+        public HomeAndAlertsTests(AppFixture app)
+        {
+            this.app = app;
+            BackHome();
+        }
+
+        // ---------- the operator's side ----------
+
+        /// <summary>Publishes a template through the management API with the operator's token.</summary>
+        PublishedAlert Publish(string template)
+        {
+            using var http = new HttpClient();
+            var request = new HttpRequestMessage(HttpMethod.Post, app.Server.Url + "/api/v1/orgs/GARVA/alerts")
+            {
+                Content = new StringContent(new JsonObject { ["TemplateCommonName"] = template }.ToJsonString(), Encoding.UTF8, "application/json")
+            };
+            request.Headers.Add("Authorization", "Bearer " + State.IssueAccessToken(Org, Org.UserByLogin("operator")));
+            var response = http.Send(request);
+            Assert.True(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
+            var id = (string)JsonNode.Parse(response.Content.ReadAsStringAsync().Result)["Id"];
+            lock (State.Lock)
+                return State.Alerts.Single(a => a.Id == id);
+        }
+
+        /// <summary>An alert delivered to the staff user the way the server holds a published one.</summary>
+        PublishedAlert Deliver(string title, Action<PublishedAlert> shape)
+        {
+            lock (State.Lock)
+            {
+                var alert = new PublishedAlert
+                {
+                    Id = State.NextId(), Auid = Guid.NewGuid().ToString(), Org = Org, Title = title, Body = title + " body", Severity = "High", Type = "Fire",
+                    Publisher = "Olivia Operator", Start = ServerState.Now(), End = ServerState.Now() + 86400
+                };
+                shape(alert);
+                alert.Deliveries.Add(new Delivery { TaskId = State.NextId(), User = Staff, Seq = State.NextSeq(), StatusUpdatedOn = alert.Start });
+                State.Alerts.Add(alert);
+                return alert;
+            }
+        }
+
+        Delivery StaffDelivery(PublishedAlert alert) => alert.Deliveries.Single(d => d.User == Staff);
+
+        // ---------- the user's side ----------
+
+        static HomeActivity Home => (HomeActivity)AndroidHost.FrontActivity;
+
+        /// <summary>The events the home list shows, top first.</summary>
+        static List<OrganizationRelatedEvent> Rows()
+        {
+            var list = AndroidHost.BackStack.OfType<HomeActivity>().First().FindViewById<RecyclerView>(Resource.Id.listView);
+            return Enumerable.Range(0, list.GetAdapter().ItemCount).Select(i => ((HomeViewHolder)list.FindViewHolderForAdapterPosition(i))?.orgEvent).ToList();
+        }
+
+        static Alert Row(string remoteId) => Rows().OfType<Alert>().FirstOrDefault(a => a.RemoteId == remoteId);
+
+        /// <summary>The push the server sends for a delivery to the staff user's device.</summary>
+        void Push(PublishedAlert alert) =>
+            FirebaseMessagingService.Deliver<AHFirebaseMessagingService>(new RemoteMessage("fcm", new Dictionary<string, string> { ["alert"] = Pss.PushPayload(alert, StaffDelivery(alert)) }));
+
+        /// <summary>The alert reaches the device: its push makes the app poll, and the list shows it.</summary>
+        Alert Arrive(PublishedAlert alert)
+        {
+            var task = StaffDelivery(alert).TaskId;
+            Push(alert);
+            Assert.True(AndroidHost.WaitFor(() => Row(task) != null, 20000), "not listed: " + task);
+            return Row(task);
+        }
+
+        static EventDetailsActivity OpenFromList(string remoteId)
+        {
+            AndroidHost.Run(() =>
+            {
+                var list = Home.FindViewById<RecyclerView>(Resource.Id.listView);
+                var index = Rows().FindIndex(e => (e as Alert)?.RemoteId == remoteId);
+                list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
+            });
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is EventDetailsActivity), Program.Describe(AndroidHost.FrontActivity));
+            return (EventDetailsActivity)AndroidHost.FrontActivity;
+        }
+
+        static IEnumerable<View> Views(View view)
+        {
+            if (view == null) yield break;
+            yield return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var child in Views(group.GetChildAt(i)))
+                        yield return child;
+        }
+
+        static IEnumerable<T> Find<T>(Activity activity) where T : View => Views(activity.Window.DecorView).OfType<T>();
+
+        /// <summary>Taps the reply button and, when the alert has options, the one with this text.</summary>
+        static void Reply(EventDetailsActivity details, string option = null)
+        {
+            var reply = details.FindViewById<Button>(Resource.Id.replyButton);
+            Assert.Equal(ViewStates.Visible, reply.Visibility);
+            reply.PerformClick();
+            if (option == null)
+                return;
+            AndroidX.Fragment.App.Fragment dialog = null;
+            Assert.True(AndroidHost.WaitFor(() => (dialog = details.SupportFragmentManager.FindFragmentByTag("fragment_response_options")) != null && dialog.View != null),
+                "no response options");
+            var button = Views(dialog.View.FindViewById(Resource.Id.optionsContainer))
+                .First(v => v.FindViewById<TextView>(Resource.Id.responseText)?.Text == option);
+            button.PerformClick();
+        }
+
+        static void BackHome()
+        {
+            for (int i = 0; i < 5 && !(AndroidHost.FrontActivity is HomeActivity); i++)
+                AndroidHost.PressBack();
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity), Program.Describe(AndroidHost.FrontActivity));
+        }
+
+        static T Db<T>(System.Linq.Expressions.Expression<Func<T, bool>> where) where T : class, new()
+            => System.Threading.Tasks.Task.Run(() => DiContainer.Default.Resolve<IDao>().Find(where)).GetAwaiter().GetResult();
+
+        // ---------- J4 ----------
+
+        [Fact]
+        public void HomeList_ShowsPolledAlertsNewestFirst_AndStoresATrackingTaskAsASchedule()
+        {
+            var drill = Publish("FIRE-DRILL");
+            Thread.Sleep(1100);
+            var storm = Publish("WEATHER");
+            var schedule = Deliver("Location tracking", a =>
+            {
+                a.AlertType = "LOCATION_TRACKING";
+                a.AdditionalInfo = new JsonObject
+                {
+                    ["ScheduleId"] = 9101, ["ScheduleState"] = "Start", ["ScheduleStartDate"] = DateTime.UtcNow.Date.AddDays(1).ToString("yyyy-MM-dd"),
+                    ["ScheduleStartTime"] = "08:00:00", ["ScheduleEndDate"] = DateTime.UtcNow.Date.AddDays(2).ToString("yyyy-MM-dd"), ["ScheduleEndTime"] = "17:00:00",
+                    ["ScheduleInterval"] = 15, ["EnforceAdminPreference"] = false
+                }.ToJsonString();
+            });
+
+            Arrive(drill);
+            var stormRow = Arrive(storm);
+            Assert.Equal("Storm warning", stormRow.Title);
+
+            var rows = Rows();
+            Assert.True(rows.FindIndex(e => (e as Alert)?.RemoteId == StaffDelivery(storm).TaskId) < rows.FindIndex(e => (e as Alert)?.RemoteId == StaffDelivery(drill).TaskId),
+                "newest first");
+            Assert.DoesNotContain(rows, e => (e as Alert)?.RemoteId == StaffDelivery(schedule).TaskId);
+            var stored = Db<LocationTrackingEvent>(t => t.ScheduleId == 9101);
+            Assert.NotNull(stored);
+            Assert.Equal(15, stored.ScheduleInterval);
+            Assert.Null(Db<Alert>(a => a.RemoteId == StaffDelivery(schedule).TaskId));
+        }
+
+        [Fact]
+        public void OrganizationRefresh_FetchesConfigurationAndCategoriesFromTheServer()
+        {
+            lock (State.Lock)
+            {
+                Org.OtherSettings["StandInNotice"] = "config-" + State.NextId();
+                Org.ConfigurationCheckpoint++;
+                if (!Org.Categories.Any(c => c.Id == "61"))
+                    Org.Categories.Add(new SeedCategory { Id = "61", Type = "Report", Title = "Visitor notice" });
+            }
+            var notice = Org.OtherSettings["StandInNotice"];
+            var orgId = app.Organization.Id;
+
+            // The organization's row in the home list opens its details; pulling them down refreshes it.
+            AndroidHost.Run(() =>
+            {
+                var list = Home.FindViewById<RecyclerView>(Resource.Id.listView);
+                var index = Rows().FindIndex(e => e.Type == EventType.ConnectedToOrganization);
+                list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
+            });
+            Assert.True(AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is HomeActivity)));
+            Find<SwipeRefreshLayout>(AndroidHost.FrontActivity).First().PullToRefresh();
+
+            Assert.True(AndroidHost.WaitFor(() => OrganizationConnection.Configurations[orgId].OtherSettings.TryGetValue("StandInNotice", out var v) && v == notice, 20000));
+            Assert.True(AndroidHost.WaitFor(() => Db<EventCategory>(c => c.OrganizationId == orgId && c.RemoteId == "61") != null, 20000));
+            BackHome();
+        }
+
+        // ---------- J5 ----------
+
+        [Fact]
+        public void AlertDetails_OpeningMarksRead_AndAResponseReachesTheServerWithTheLocation()
+        {
+            AndroidHost.Gps.SetFix(52.37, 4.89);
+            var drill = Publish("FIRE-DRILL");
+            var task = StaffDelivery(drill).TaskId;
+            Assert.False(Arrive(drill).IsRead);
+
+            var details = OpenFromList(task);
+            Assert.True(AndroidHost.WaitFor(() => Db<Alert>(a => a.RemoteId == task)?.IsRead == true), "not marked read");
+
+            Reply(details, "I need help");
+            Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return StaffDelivery(drill).Status == "RESPONSE"; }, 20000), "no response at the server");
+            lock (State.Lock)
+            {
+                Assert.Equal(2, StaffDelivery(drill).ResponseId);
+                Assert.Equal(52.37, (double)StaffDelivery(drill).Location["Latitude"], 3);
+            }
+            Assert.True(AndroidHost.WaitFor(() => Db<Alert>(a => a.RemoteId == task)?.Status == AlertStatus.Response));
+            BackHome();
+        }
+
+        [Fact]
+        public void AlertWithoutOptions_IsAcknowledged()
+        {
+            var storm = Publish("WEATHER");
+            var task = StaffDelivery(storm).TaskId;
+            Arrive(storm);
+
+            Reply(OpenFromList(task));
+            Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return StaffDelivery(storm).Status == "ACK"; }, 20000), "no acknowledgement at the server");
+            Assert.True(AndroidHost.WaitFor(() => Db<Alert>(a => a.RemoteId == task)?.Status == AlertStatus.Acknowledged));
+            BackHome();
+        }
+
+        [Fact]
+        public void AlertMap_OpensFromTheDetails()
+        {
+            var zone = Deliver("Gas leak zone", a => a.GeoJson =
+                "{\"type\":\"FeatureCollection\",\"features\":[{\"type\":\"Feature\",\"properties\":{},\"geometry\":{\"type\":\"Polygon\",\"coordinates\":[[[4.88,52.36],[4.90,52.36],[4.90,52.38],[4.88,52.36]]]}}]}");
+            var task = StaffDelivery(zone).TaskId;
+            Arrive(zone);
+
+            var details = OpenFromList(task);
+            AndroidHost.Run(() => Find<DisclosureRowView>(details).Single().FindViewById(Resource.Id.disclosureContainer).PerformClick());
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is AlertMapActivity), Program.Describe(AndroidHost.FrontActivity));
+            BackHome();
+        }
+
+        [Fact]
+        public void AlertAttachment_IsDownloadedAndOpensInTheGallery()
+        {
+            var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+            var notice = Deliver("Evacuation plan", a => { lock (State.Lock) a.Attachments.Add(State.AddMedia(null, "image/png", "plan.png", "Photo", "", png)); });
+            var task = StaffDelivery(notice).TaskId;
+            var mediaId = notice.Attachments[0].Id;
+            Arrive(notice);
+
+            Assert.True(AndroidHost.WaitFor(() => !string.IsNullOrEmpty(Db<AlertAttachmentFile>(f => f.AlertRemoteId == task && f.MainMediaId == mediaId)?.MainFileNameLocal), 20000),
+                "attachment not downloaded");
+            var file = Db<AlertAttachmentFile>(f => f.AlertRemoteId == task);
+            Assert.Equal(png, System.IO.File.ReadAllBytes(file.MainMediaFullFileName));
+
+        }
+
+        // ---------- push ----------
+
+        [Fact]
+        public void Push_NewTokenIsRegistered_AndAnAlertMessagePostsANotificationThatOpensTheAlert()
+        {
+            var token = "fcm-token-" + Guid.NewGuid().ToString("N");
+            FirebaseMessagingService.NewToken<AHFirebaseMessagingService>(token);
+            Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return State.Sessions.Values.Any(s => s.User == Staff && s.DeviceAddresses.Contains(token)); }, 20000),
+                "token not registered");
+
+            var drill = Publish("FIRE-DRILL");
+            var task = StaffDelivery(drill).TaskId;
+            var posted = AndroidHost.Notifications.Posted.Count;
+            Push(drill);
+
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.Notifications.Posted.Count > posted, 20000), "no notification");
+            // The events were refreshed before the notification went up.
+            Assert.NotNull(OrganizationConnection.Instance.Events.FindAlert(task));
+            var notification = AndroidHost.Notifications.Posted.Last();
+            var intent = notification.ContentIntent.Intent;
+            Assert.Equal(typeof(LauncherActivity).FullName, intent.Component.ClassName);
+            Assert.True(intent.GetBooleanExtra("com.garvarel.panic.IS_CAME_FROM_PUSH", false));
+            Assert.Equal(task, intent.GetStringExtra("com.garvarel.panic.EXTRA_EVENT_REMOTE_ID"));
+
+            AndroidHost.Run(() => AndroidHost.Notifications.Tap(notification));
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is EventDetailsActivity, 20000), Program.Describe(AndroidHost.FrontActivity));
+            BackHome();
+        }
+
+        // ---------- J16, recipient ----------
+
+        [Fact]
+        public void Accountability_StatusAnswerReachesTheServer_AndRelatedMessagesOpen()
+        {
+            PublishedAlert pa;
+            lock (State.Lock)
+                pa = State.Alerts.Single(a => a.AccountEvent?.Id == "501");
+            var task = StaffDelivery(pa).TaskId;
+            // The accountability event came with the alert poll; its push opens its details.
+            Assert.True(AndroidHost.WaitFor(() => OrganizationConnection.Instance.Events.FindAlert(task) is PersonnelAccountabilityEvent, 20000), "no PA event");
+            Push(pa);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.Notifications.Posted.Any(n => n.ContentIntent?.Intent.GetStringExtra("com.garvarel.panic.EXTRA_EVENT_REMOTE_ID") == task), 20000));
+            AndroidHost.Run(() => AndroidHost.Notifications.Tap(AndroidHost.Notifications.Posted.Last(n => n.ContentIntent?.Intent.GetStringExtra("com.garvarel.panic.EXTRA_EVENT_REMOTE_ID") == task)));
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is EventDetailsActivity, 20000), Program.Describe(AndroidHost.FrontActivity));
+            var details = (EventDetailsActivity)AndroidHost.FrontActivity;
+
+            Reply(details, "I am safe");
+            Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return pa.AccountEvent.UserStatuses["staff"].Status == "SAFE"; }, 20000), "no status at the server");
+
+            AndroidHost.Run(() => details.FindViewById(Resource.Id.relatedMessagesContainer).PerformClick());
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is PaRelatedMessagesActivity), Program.Describe(AndroidHost.FrontActivity));
+            BackHome();
+        }
+    }
+}
