@@ -23,7 +23,7 @@ namespace GarvaRel.Shared.ViewModel
 {
     public class HomeViewModel : ViewModel
     {
-        public enum FilterType { All, Inbox }
+        public enum FilterType { All, Inbox, Emergency }
 
         /// <summary>
         /// 10 000 ms: the list is rebuilt every 10 seconds while the screen is resumed.

@@ -219,8 +219,9 @@ namespace Android.App
             while (true)
             {
                 Drain();
-                bool ok = false;
-                RunOnUiThread(() => ok = condition());
+                bool ok;
+                // Read off the UI thread: a condition that waits on the app's locks must not hold up the work that frees them.
+                try { ok = condition(); } catch (InvalidOperationException) { ok = false; }
                 if (ok) return true;
                 if (DateTime.UtcNow > until) return false;
                 Thread.Sleep(10);

@@ -157,9 +157,9 @@ namespace GarvaRel.Core.Android.Source.Screens.EventDetails
                 {
                     ToolBarTitleView = toolbar.FindViewById<TextView>(Resource.Id.titleText);
                 }
-                // An emergency event always shows a fixed
+                // An emergency event opened under the emergency filter always shows a fixed
                 // emergency title instead of the view model's title.
-                if (viewModel.CurrentEvent is EmergencyEvent)
+                if (viewModel.CurrentEvent is EmergencyEvent && HomeViewModel.Filter == HomeViewModel.FilterType.Emergency)
                 {
                     ToolBarTitleView.Text = Res.strings.emergency;
                     return;
@@ -306,7 +306,7 @@ namespace GarvaRel.Core.Android.Source.Screens.EventDetails
 
             // An emergency event under the emergency filter hides both arrows; otherwise each
             // arrow is shown only while it is enabled.
-            if (viewModel.CurrentEvent is EmergencyEvent)
+            if (viewModel.CurrentEvent is EmergencyEvent && GarvaRel.Shared.ViewModel.HomeViewModel.Filter == GarvaRel.Shared.ViewModel.HomeViewModel.FilterType.Emergency)
             {
                 upButton.SetVisible(false);
                 downButton.SetVisible(false);

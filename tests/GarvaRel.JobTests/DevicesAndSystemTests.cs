@@ -43,7 +43,7 @@ namespace GarvaRel.Tests.Jobs
 
         static T Front<T>(int timeoutMs = 15000) where T : Activity
         {
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is T, timeoutMs), "expected " + typeof(T).Name + ", front is " + AndroidHost.FrontActivity?.GetType().Name);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is T, timeoutMs), "expected " + typeof(T).Name + ", front is " + GarvaRel.App.Program.Describe(AndroidHost.FrontActivity) + " dialogs: " + string.Join(",", AndroidHost.Dialogs.Where(d => d.IsShowing).Select(d => d.GetType().Name)));
             return (T)AndroidHost.FrontActivity;
         }
 

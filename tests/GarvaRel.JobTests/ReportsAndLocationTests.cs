@@ -184,7 +184,7 @@ namespace GarvaRel.Tests.Jobs
         public void ReportWithMapLocationPhotoRecordedAndCroppedVideosReachesTheServer()
         {
             AndroidHost.Camera.Count = 1;
-            AndroidHost.Camera.Recording = File.ReadAllBytes(TestFile("../Binding/clip.mp4"));
+            AndroidHost.Camera.Recording = File.ReadAllBytes(TestFile("../GarvaRel.Tests/Binding/clip.mp4"));
             var reports = Events("Report").Count;
 
             Click(Home.FindViewById(Resource.Id.reportButton));
