@@ -222,7 +222,8 @@ namespace Android.App
                 bool ok;
                 // Read off the UI thread: a condition that waits on the app's locks must not hold up the work that frees them.
                 try { ok = condition(); } catch (InvalidOperationException) { ok = false; }
-                if (ok) return true;
+                // The host action that made it true may still be running (an activity in the stack before its OnCreate): let it end.
+                if (ok) { Drain(); return true; }
                 if (DateTime.UtcNow > until) return false;
                 Thread.Sleep(10);
             }
