@@ -294,6 +294,32 @@ namespace GarvaRel.Server
             return media;
         }
 
+        /// <summary>
+        /// An administrator's location tracking schedule for a user (UTC start and end, minutes between reports): the alert poll
+        /// returns it as a LOCATION_TRACKING task with the schedule's JSON in AdditionalInfo.
+        /// </summary>
+        public PublishedAlert ScheduleTracking(SeedOrg org, SeedUser user, int scheduleId, DateTime start, DateTime end, int intervalMinutes, bool enforced, string scheduleState = "Start")
+        {
+            var info = new JsonObject
+            {
+                ["ScheduleId"] = scheduleId, ["ScheduleState"] = scheduleState,
+                ["ScheduleStartDate"] = start.ToString("yyyy-MM-dd"), ["ScheduleStartTime"] = start.TimeOfDay.ToString(@"hh\:mm\:ss"),
+                ["ScheduleEndDate"] = end.ToString("yyyy-MM-dd"), ["ScheduleEndTime"] = end.TimeOfDay.ToString(@"hh\:mm\:ss"),
+                ["ScheduleInterval"] = intervalMinutes, ["EnforceAdminPreference"] = enforced
+            };
+            lock (Lock)
+            {
+                var alert = new PublishedAlert
+                {
+                    Id = NextId(), Auid = Guid.NewGuid().ToString(), Org = org, Title = "Location tracking", Body = "", Start = Now(), End = Now() + 86400,
+                    AlertType = "LOCATION_TRACKING", AdditionalInfo = info.ToJsonString()
+                };
+                alert.Deliveries.Add(new Delivery { TaskId = NextId(), User = user, Seq = NextSeq(), StatusUpdatedOn = alert.Start });
+                Alerts.Add(alert);
+                return alert;
+            }
+        }
+
         /// <summary>An accountability event reaches every user of the organization through the alert poll; its publisher is the officer.</summary>
         void StartAccountEvent(SeedOrg org, SeedAccountEvent ev)
         {

@@ -24,6 +24,7 @@ using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Media;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
+using GarvaRel.Shared.ViewModel;
 using Xunit;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Strings = global::Res.strings;
@@ -62,7 +63,10 @@ namespace GarvaRel.Tests.Jobs
         static List<T> Rows<T>() where T : new() => System.Threading.Tasks.Task.Run(() => DiContainer.Default.Resolve<IDao>().LoadAll<T>()).GetAwaiter().GetResult();
 
         static void Wait(Func<bool> condition, string what, int ms = 30000)
-            => Assert.True(AndroidHost.WaitFor(condition, ms), what + "; front: " + Program.Describe(AndroidHost.FrontActivity) + string.Join("\n", AndroidHost.Crashes));
+        {
+            if (!AndroidHost.WaitFor(condition, ms))
+                Assert.Fail(what + "; front: " + Program.Describe(AndroidHost.FrontActivity) + string.Join("\n", AndroidHost.Crashes.ToArray()));
+        }
 
         [Fact]
         public void CheckInAndOutPostEventsWithLocationAndTurnTheButton()
@@ -125,6 +129,41 @@ namespace GarvaRel.Tests.Jobs
             JsonNodeAssert(48.8610, posts + 1);
             Wait(() => Rows<TrackingEvent>().Count(e => e.HasLocation) >= 1, "no TrackingEvent row");
             Wait(() => Home.SupportFragmentManager.FindFragmentByTag("fragment_tracking") == null, "dialog still up");
+        }
+
+        [Fact]
+        public void ScheduledTrackingFromTheAlertPollPostsPositionsUntilItsEndTime()
+        {
+            var org = app.Server.State.OrgByCode("GARVA");
+            var now = DateTime.UtcNow;
+            var schedule = app.Server.State.ScheduleTracking(org, org.UserByEmail(AppFixture.StaffEmail), 9201, now.AddMinutes(-1), now.AddSeconds(12), 1, false);
+            var posts = TrackingPosts();
+            // The server's push makes the app poll its alerts.
+            Firebase.Messaging.FirebaseMessagingService.Deliver<GarvaRel.Core.Android.Source.FCM.AHFirebaseMessagingService>(new Firebase.Messaging.RemoteMessage("fcm",
+                new Dictionary<string, string> { ["alert"] = Pss.PushPayload(schedule, schedule.Deliveries[0]) }));
+            Wait(() => Rows<LocationTrackingEvent>().Any(t => t.ScheduleId == 9201), "schedule not stored");
+
+            // Not enforced by the administrator: the user allows it; the monitor's first fix goes out at once.
+            AppFixture.TapDialog(Strings.ALLOW);
+            Wait(() => TrackingPosts() == posts + 1, "first position not posted");
+            Assert.Equal(ScheduleRunningState.STARTED, Rows<LocationTrackingEvent>().Single(t => t.ScheduleId == 9201).ScheduleRunningState);
+            JsonNodeAssert(48.8584, posts);
+            // Within the minute's interval a fix is kept, not posted.
+            AndroidHost.Gps.SetFix(48.8700, 2.3000, 5);
+            AndroidHost.WaitFor(() => false, 500);
+            Assert.Equal(posts + 1, TrackingPosts());
+
+            // The first fix after the end time sends the kept one and ends the schedule.
+            AndroidHost.WaitFor(() => DateTime.UtcNow > now.AddSeconds(13), 20000);
+            AndroidHost.Gps.SetFix(48.8800, 2.3100, 5);
+            Wait(() => TrackingPosts() == posts + 2, "last position not posted");
+            JsonNodeAssert(48.8700, posts + 1);
+            Wait(() => Rows<LocationTrackingEvent>().Single(t => t.ScheduleId == 9201).ScheduleRunningState == ScheduleRunningState.STOPPED, "schedule not stopped");
+            AppFixture.TapDialog(Strings.OK);
+            Wait(() => !LocationTrackingViewModel.Instance.IsLocationTrackingRunning, "tracking still running");
+            AndroidHost.Gps.SetFix(48.8584, 2.2945, 5);
+            AndroidHost.WaitFor(() => false, 500);
+            Assert.Equal(posts + 2, TrackingPosts());
         }
 
         void JsonNodeAssert(double latitude, int index)
@@ -235,8 +274,7 @@ namespace GarvaRel.Tests.Jobs
             Click(crop.FindViewById(Resource.Id.chooseButton));
             Front<ComposeReportActivity>();
             Wait(() => grid.MediaAdapter.MediaCount == 3, "cropped video not added");
-            // Sent before the crop ends, the video would go out uncropped: wait for it as the user does.
-            Wait(() => grid.MediaAdapter.MediaList.All(m => m.Source != MediaSource.Gallery || m.IsProcessed), "video not cropped");
+            // Sent at once: the upload waits for the crop to end.
 
             AndroidHost.Run(() => compose.FindViewById<EditText>(Resource.Id.messageEdit).Text = "Door forced at the loading bay");
             AndroidHost.Run(() => compose.PerformOptionsItem(Resource.Id.sendButton));

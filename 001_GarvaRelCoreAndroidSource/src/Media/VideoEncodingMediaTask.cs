@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reactive.Linq;
+using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
 using Java.IO;
@@ -30,9 +31,9 @@ namespace GarvaRel.Core.Android.Source.Media
         private ReportMediaInfo mediaInfo;
 
         /// <summary>
-        /// Empty sequence: subscribers get completion at once and no progress values.
+        /// Ends (100, then completion, or the trim's error) when the trim has ended; later subscribers get the same.
         /// </summary>
-        private readonly IObservable<int> subject = Observable.Empty<int>();
+        private readonly ReplaySubject<int> subject = new ReplaySubject<int>();
 
 		public VideoEncodingMediaTask(ReportMediaInfo mediaInfo)
 		{
@@ -53,14 +54,24 @@ namespace GarvaRel.Core.Android.Source.Media
 		public async Task Start(CancellationToken token = default(CancellationToken))
 		{
 			// Parsing and writing the MP4 is blocking work, so it runs on a thread-pool thread.
-			await Task.Run(() => {
-				TrimVideo(srcFilePath, destFilePath, startTimeMs, endTimeMs);
-			});
+			try
+			{
+				await Task.Run(() => {
+					TrimVideo(srcFilePath, destFilePath, startTimeMs, endTimeMs);
+				});
+			}
+			catch (Exception e)
+			{
+				subject.OnError(e);
+				throw;
+			}
 			// Only reached when the trim does not throw, so the path switches to the new file only
 			// after it has been written.
 			mediaInfo.IsProcessed = true;
 
 			mediaInfo.Path = destFilePath;
+			subject.OnNext(100);
+			subject.OnCompleted();
 		}        
 
 		private void TrimVideo(string srcmovie, string destmovie, double startms, double endms)
