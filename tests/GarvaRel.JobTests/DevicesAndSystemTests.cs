@@ -54,6 +54,7 @@ namespace GarvaRel.Tests.Jobs
 
         /// <summary>A view's text, read inside a WaitFor condition (which runs on the UI thread).</summary>
         static string Text(Activity activity, int id) => activity.FindViewById<TextView>(id)?.Text;
+        static string Text(View view, int id) => view.FindViewById<TextView>(id)?.Text;
 
         /// <summary>Back presses until home is in front again.</summary>
         static void BackHome()
@@ -112,6 +113,56 @@ namespace GarvaRel.Tests.Jobs
             }
             finally
             {
+                BackHome();
+            }
+        }
+
+        [Fact]
+        public void A_button_in_reach_is_paired_and_its_triple_click_sends_an_emergency()
+        {
+            var button = new HostBleDevice("C4:7C:8D:6A:11:02", "ALRT-1102")
+                .WithCharacteristic(ButtonService, "fffffff2-00f7-4000-b000-000000000000", new byte[1])
+                .WithCharacteristic(ButtonService, KeyPress, new byte[] { 1 })
+                .WithCharacteristic(ButtonService, "fffffff5-00f7-4000-b000-000000000000", new byte[1])
+                .WithCharacteristic("0000180f-0000-1000-8000-00805f9b34fb", "00002a19-0000-1000-8000-00805f9b34fb", new byte[] { 85 });
+            IDao dao = DiContainer.Default.Resolve<IDao>();
+            try
+            {
+                var paired = OpenPairedDevices();
+                Click(paired, Resource.Id.startPairingButton);
+                var scan = Front<BLEScanDeviceActivity>();
+                AndroidHost.Bluetooth.Offer(button);
+
+                // The button is listed: tap its row, then "Pair".
+                RecyclerView.ViewHolder row = null;
+                Until(() => (row = scan.FindViewById<RecyclerView>(Resource.Id.deviceListView)?.FindViewHolderForAdapterPosition(0)) != null
+                    && Text(row.ItemView, Resource.Id.buttonAddress) == button.Address, "the button listed");
+                AndroidHost.Run(() => row.ItemView.PerformClick());
+                Click(scan, Resource.Id.pairButton);
+
+                // The connecting screen waits a moment, then connects and enables the button's key presses.
+                var connect = Front<BLEConnectDeviceActivity>();
+                AndroidHost.RunDelayed();
+                Until(() => Text(connect, Resource.Id.statusTextView) == global::Res.strings.ble_device_paired_message, "the button paired");
+                var stored = dao.LoadAll<PersonalAlertButton>().Result.Single();
+                Assert.Equal((button.Name, button.Address), (stored.DeviceName, stored.DeviceIdentifier));
+
+                int panics = PanicEvents();
+                for (int i = 0; i < 3; i++)
+                    button.Notify(KeyPress, new byte[] { 0 });
+                Until(() => PanicEvents() == panics + 1, "an emergency by the triple click", 30000);
+
+                // Done, then unpair: the row goes.
+                Click(connect, Resource.Id.bleDoneButton);
+                paired = Front<PairedDeviceActivity>();
+                Until(() => paired.FindViewById<Button>(Resource.Id.bleDoneButton)?.Text == global::Res.strings.ble_unpair_button_text.ToUpper(), "the paired button shown");
+                Click(paired, Resource.Id.bleDoneButton);
+                AppFixture.TapDialog(global::Res.strings.ble_unpair_button_text);
+                Until(() => dao.LoadAll<PersonalAlertButton>().Result.Count == 0, "the button unpaired");
+            }
+            finally
+            {
+                AndroidHost.Bluetooth.Withdraw(button);
                 BackHome();
             }
         }
@@ -194,6 +245,8 @@ namespace GarvaRel.Tests.Jobs
             int id = details.Intent.GetIntExtra("com.garvarel.panic.EXTRA_EVENT_ID", -1);
             var alert = OrganizationConnection.Instance.Events.All.Single(e => e.Id == id && e.Type == EventType.Alert);
             Assert.Equal(title, ((Alert)alert).Title);
+            // The details show it (they load after the screen opens).
+            Until(() => GarvaRel.App.Program.Describe(details).Contains(title), "the alert shown: " + GarvaRel.App.Program.Describe(details));
             BackHome();
         }
 
