@@ -1534,7 +1534,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure you don&apos;t want to keep subscribed to {placeholder}?.
+        ///   Looks up a localized string similar to Are you sure you don&apos;t want to keep subscribed to {0}?.
         /// </summary>
         public static string delete_subscription_confirmation_message {
             get {
@@ -3769,7 +3769,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %s published an alert..
+        ///   Looks up a localized string similar to {0} published an alert..
         /// </summary>
         public static string published_an_alert_title_format {
             get {
@@ -4795,7 +4795,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Updated at {0} - Location {1} at {2}.
+        ///   Looks up a localized string similar to Updated at {0} - Location.
         /// </summary>
         public static string timestamp_updated_location {
             get {

@@ -536,6 +536,7 @@ namespace AndroidX.RecyclerView.Widget
                 holders.Add(vh);
                 if (vh.ItemView.Parent == null) AddView(vh.ItemView);
             }
+            AndroidHost.Relayout(this);
         }
         internal void Rebind(int start, int count)
         {

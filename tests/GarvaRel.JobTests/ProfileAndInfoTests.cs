@@ -187,10 +187,33 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
+        [Fact]
+        public void Subscriptions_RemovingOneInEditModeAsksNamingTheOrg_AndTheUnsubscribeReachesTheServer()
+        {
+            lock (app.Server.State.Lock)
+                Staff.Subscriptions["GARVA-WEST"] = new[] { DateTime.Today.ToString("yyyy-MM-dd"), null };
+            Drawer(Resource.Id.action_subscription);
+            var screen = Front<SubscriptionsActivity>();
+            var list = screen.FindViewById<ViewGroup>(Resource.Id.subscribedOrgsListView);
+            Func<View> west = () => Views(list).FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.orgName)?.Text == "GarvaRel West Campus");
+            Assert.True(AndroidHost.WaitFor(() => west() != null, 20000), Program.Describe(screen));
+
+            Assert.True(screen.PerformOptionsItem(Resource.Id.action_edit));
+            View remove = null;
+            Assert.True(AndroidHost.WaitFor(() => (remove = west()?.FindViewById(Resource.Id.removeButton)) != null), Program.Describe(screen));
+            Click(remove);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.Dialogs.OfType<AlertDialog>().Any(d => d.IsShowing && d.Message?.ToString() == "Are you sure you don't want to keep subscribed to GarvaRel West Campus?")), Debug());
+            TapDialog(global::Res.strings.confirm);
+
+            Assert.True(AndroidHost.WaitFor(() => { lock (app.Server.State.Lock) return !Staff.Subscriptions.ContainsKey("GARVA-WEST"); }, 20000), Debug());
+            Assert.True(AndroidHost.WaitFor(() => west() == null), Program.Describe(screen));
+            BackHome();
+        }
+
         // ---------- J17 collaboration ----------
 
         [Fact]
-        public void Collaboration_FetchesIdsKeyAndConfiguration_AndStoresThem()
+        public void Collaboration_FetchesIdsKeyAndConfiguration_AndItsTabLoadsThePage()
         {
             BackHome();
             var home = Front<HomeActivity>();
@@ -200,6 +223,13 @@ namespace GarvaRel.Tests.Jobs
             Assert.Equal("scs-7001-102", row.ScsUserID);
             Assert.Equal("domain-7001", row.DomainID);
             Assert.Equal(app.Server.Url + "/garvarel-cdn/collaboration/", row.SCSDiscoveryURL);
+
+            // Its tab loads the chat page from the org's API base.
+            Click(home.FindViewById(Resource.Id.collaborationButton));
+            WebView web = null;
+            Assert.True(AndroidHost.WaitFor(() => (web = home.FindViewById<WebView>(Resource.Id.collaborationWebview))?.Url != null), Debug());
+            Assert.Equal(app.Server.Url + "/garvarel-cdn/collaboration/collaboration.html", web.Url);
+            Click(home.FindViewById(Resource.Id.alertsButton));
         }
 
         // ---------- J18 about ----------

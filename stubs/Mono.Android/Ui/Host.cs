@@ -442,6 +442,8 @@ namespace Android.App
             Size(decor, m.WidthPixels, m.HeightPixels);
             decor.ViewTreeObserver.DispatchOnGlobalLayout();
         }
+        /// <summary>Lays a view's children out again within its present size (as a layout pass after they changed).</summary>
+        internal static void Relayout(View v) { if (v.Width > 0) Size(v, v.Width, v.Height); }
         static void Size(View v, int w, int h)
         {
             v.Measure(View.MeasureSpec.MakeMeasureSpec(w, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(h, MeasureSpecMode.Exactly));
@@ -454,6 +456,7 @@ namespace Android.App
                 var lp = c.LayoutParameters;
                 int cw = lp == null || lp.Width < 0 ? w : lp.Width;
                 int ch = lp == null || lp.Height == ViewGroup.LayoutParams.MatchParent ? h : lp.Height == ViewGroup.LayoutParams.WrapContent ? Math.Min(h, rowH) : lp.Height;
+                if (g.PaddingTop != 0 && c.Top == 0) c.Layout(c.Left, g.PaddingTop, c.Right, g.PaddingTop + c.Height);
                 Size(c, cw, ch);
             }
         }

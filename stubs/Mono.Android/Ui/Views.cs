@@ -159,6 +159,7 @@ namespace Android.Views
             if (x.Get("tag") is string tag) Tag = new Java.Lang.String(x.ResolveString(tag));
             if (x.Get("clickable") is string cl) Clickable = cl == "true";
             if (x.Get("focusable") is string fo) Focusable = fo == "true";
+            if (x.Get("paddingTop") is string pt) PaddingTop = (int)ResourceFiles.ParseDimension(pt);
         }
 
         public Context Context { get; }
