@@ -198,6 +198,7 @@ namespace GarvaRel.Tests.Jobs
             Func<View> west = () => Views(list).FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.orgName)?.Text == "GarvaRel West Campus");
             Assert.True(AndroidHost.WaitFor(() => west() != null, 20000), Program.Describe(screen));
 
+            Assert.True(AndroidHost.WaitFor(() => screen.Menu?.FindItem(Resource.Id.action_edit)?.IsVisible == true), "edit item hidden");
             Assert.True(screen.PerformOptionsItem(Resource.Id.action_edit));
             View remove = null;
             Assert.True(AndroidHost.WaitFor(() => (remove = west()?.FindViewById(Resource.Id.removeButton)) != null), Program.Describe(screen));
