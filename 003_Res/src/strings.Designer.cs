@@ -3166,7 +3166,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %d of.
+        ///   Looks up a localized string similar to {0} of {1}.
         /// </summary>
         public static string of_format {
             get {
@@ -3850,7 +3850,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %s Related messages.
+        ///   Looks up a localized string similar to {0} Related messages.
         /// </summary>
         public static string related_messages_format {
             get {
