@@ -301,6 +301,24 @@ namespace GarvaRel.Tests.Jobs
         }
 
         [Fact]
+        public void ReportTextOverTheLimitIsCutToItAndTheUserTold()
+        {
+            Click(Home.FindViewById(Resource.Id.reportButton));
+            var list = Front<ReportListActivity>();
+            AndroidHost.Run(() => list.FindViewById<ListView>(Resource.Id.reportsListView).PerformItemClick(0));
+            var compose = Front<ComposeReportActivity>();
+            var edit = compose.FindViewById<EditText>(Resource.Id.messageEdit);
+            var dialogs = AndroidHost.Dialogs.Count;
+            AndroidHost.Run(() => edit.Text = new string('x', ComposeReportViewModel.MaxReportLength + 1));
+            Assert.Equal(ComposeReportViewModel.MaxReportLength, edit.Text.Length);
+            Wait(() => AndroidHost.Dialogs.Skip(dialogs).OfType<Android.App.AlertDialog>().Any(d => d.IsShowing && d.Message.Contains("262F")), "no error shown");
+            AppFixture.TapDialog(Strings.dismiss);
+            AndroidHost.PressBack();
+            Front<ReportListActivity>();
+            AndroidHost.PressBack();
+        }
+
+        [Fact]
         public void EmergencyCountdownSendsAPanicWithLocationThenItsDescriptionAndPhoto()
         {
             AndroidHost.Camera.Count = 1;

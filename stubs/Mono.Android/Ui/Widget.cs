@@ -94,6 +94,8 @@ namespace Android.Widget
             var editable = new SpannableStringBuilder(value);
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
             foreach (var w in watchers.ToList()) w.AfterTextChanged(editable);
+            // The editable is the view's text: what a watcher changed in it (a cut to a length) is the new text.
+            if (editable.ToString() != value) SetTextCore(editable.ToString(), null);
         }
         protected virtual void OnTextChanged(Java.Lang.ICharSequence text, int start, int lengthBefore, int lengthAfter) { }
 

@@ -176,7 +176,10 @@ namespace GarvaRel.Shared.ViewModel.CellsViewModel
                     if (emergencyEvent.EventUpdateWithLocation != DateTime.MinValue)
                     {
                         {
-                            UpdatedTimeStamp = string.Format(Res.strings.timestamp_updated_location, emergencyEvent.EventUpdateWithLocation.ToLocalizedLongString());
+                            // The text takes the update's time, the position and the position's time.
+                            var location = emergencyEvent.Location;
+                            UpdatedTimeStamp = string.Format(Res.strings.timestamp_updated_location, emergencyEvent.EventUpdateWithLocation.ToLocalizedLongString(),
+                                location == null ? "" : $"{location.Latitude:0.#####}, {location.Longitude:0.#####}", (location?.TimeStamp ?? emergencyEvent.EventUpdateWithLocation).ToLocalizedLongString());
                         }
                     }
                 }
