@@ -4795,7 +4795,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Updated at {0} - Location.
+        ///   Looks up a localized string similar to Updated at {0} - Location {1} at {2}.
         /// </summary>
         public static string timestamp_updated_location {
             get {
