@@ -251,6 +251,30 @@ namespace GarvaRel.Tests.Jobs
         }
 
         [Fact]
+        public void Locale_change_rebuilds_the_shortcuts_in_the_new_language()
+        {
+            Front<HomeActivity>();
+            var device = Java.Util.Locale.Default;
+            var before = Shortcuts.DynamicShortcuts;
+            try
+            {
+                // The user picks French on the device.
+                Java.Util.Locale.SetDefault(new Java.Util.Locale("fr", "FR"));
+                Application.Context.SendBroadcast(new Intent(Intent.ActionLocaleChanged));
+                Until(() => global::Res.strings.Culture?.Name == "fr-FR" && Shortcuts.DynamicShortcuts != before && Shortcuts.DynamicShortcuts.Count == before.Count, "the shortcuts rebuilt");
+                var french = new System.Globalization.CultureInfo("fr-FR");
+                Assert.Equal(global::Res.strings.ResourceManager.GetString("send_emergency", french),
+                    Shortcuts.DynamicShortcuts.Single(s => s.Id == "com.android.launcher.action.shortcut_sendemergency").ShortLabel);
+            }
+            finally
+            {
+                Java.Util.Locale.SetDefault(device);
+                Application.Context.SendBroadcast(new Intent(Intent.ActionLocaleChanged));
+                Until(() => global::Res.strings.Culture?.Name != "fr-FR", "the device's language back");
+            }
+        }
+
+        [Fact]
         public void Boot_opens_the_database_again()
         {
             Front<HomeActivity>();
