@@ -52,9 +52,15 @@ namespace GarvaRel.Tests.Jobs
 
         static void Click(Activity activity, int id) => AndroidHost.Run(() => activity.FindViewById<View>(id).PerformClick());
 
-        /// <summary>A view's text, read inside a WaitFor condition (which runs on the UI thread).</summary>
-        static string Text(Activity activity, int id) => activity.FindViewById<TextView>(id)?.Text;
-        static string Text(View view, int id) => view.FindViewById<TextView>(id)?.Text;
+        /// <summary>Reads the screen on the UI thread (a WaitFor condition runs off it, while the app may change its views).</summary>
+        static T OnUi<T>(Func<T> read)
+        {
+            T value = default;
+            AndroidHost.Run(() => value = read());
+            return value;
+        }
+
+        static string Text(Activity activity, int id) => OnUi(() => activity.FindViewById<TextView>(id)?.Text);
 
         /// <summary>Back presses until home is in front again.</summary>
         static void BackHome()
@@ -109,7 +115,7 @@ namespace GarvaRel.Tests.Jobs
 
                 // The scan period passes with nothing in reach.
                 AndroidHost.RunDelayed();
-                Until(() => Text(scan, Resource.Id.errorMsgLine1) == global::Res.strings.no_devices_message_text1, "the empty scan screen: " + GarvaRel.App.Program.Describe(scan));
+                Until(() => Text(scan, Resource.Id.errorMsgLine1) == global::Res.strings.no_devices_message_text1, "the empty scan screen");
             }
             finally
             {
@@ -135,8 +141,8 @@ namespace GarvaRel.Tests.Jobs
 
                 // The button is listed: tap its row, then "Pair".
                 RecyclerView.ViewHolder row = null;
-                Until(() => (row = scan.FindViewById<RecyclerView>(Resource.Id.deviceListView)?.FindViewHolderForAdapterPosition(0)) != null
-                    && Text(row.ItemView, Resource.Id.buttonAddress) == button.Address, "the button listed");
+                Until(() => OnUi(() => (row = scan.FindViewById<RecyclerView>(Resource.Id.deviceListView)?.FindViewHolderForAdapterPosition(0)) != null
+                    && row.ItemView.FindViewById<TextView>(Resource.Id.buttonAddress)?.Text == button.Address), "the button listed");
                 AndroidHost.Run(() => row.ItemView.PerformClick());
                 Click(scan, Resource.Id.pairButton);
 
@@ -151,11 +157,12 @@ namespace GarvaRel.Tests.Jobs
                 for (int i = 0; i < 3; i++)
                     button.Notify(KeyPress, new byte[] { 0 });
                 Until(() => PanicEvents() == panics + 1, "an emergency by the triple click", 30000);
+                Until(() => AndroidHost.Notifications.Posted.ToList().Any(n => n.ContentText == global::Res.strings.emergency_notification_success_message), "the user told it was sent");
 
                 // Done, then unpair: the row goes.
                 Click(connect, Resource.Id.bleDoneButton);
                 paired = Front<PairedDeviceActivity>();
-                Until(() => paired.FindViewById<Button>(Resource.Id.bleDoneButton)?.Text == global::Res.strings.ble_unpair_button_text.ToUpper(), "the paired button shown");
+                Until(() => Text(paired, Resource.Id.bleDoneButton) == global::Res.strings.ble_unpair_button_text.ToUpper(), "the paired button shown");
                 Click(paired, Resource.Id.bleDoneButton);
                 AppFixture.TapDialog(global::Res.strings.ble_unpair_button_text);
                 Until(() => dao.LoadAll<PersonalAlertButton>().Result.Count == 0, "the button unpaired");
@@ -246,7 +253,7 @@ namespace GarvaRel.Tests.Jobs
             var alert = OrganizationConnection.Instance.Events.All.Single(e => e.Id == id && e.Type == EventType.Alert);
             Assert.Equal(title, ((Alert)alert).Title);
             // The details show it (they load after the screen opens).
-            Until(() => GarvaRel.App.Program.Describe(details).Contains(title), "the alert shown: " + GarvaRel.App.Program.Describe(details));
+            Until(() => OnUi(() => GarvaRel.App.Program.Describe(details)).Contains(title), "the alert shown");
             BackHome();
         }
 
