@@ -180,6 +180,8 @@ namespace GarvaRel.Tests.Jobs
             Front<HomeActivity>();
             AndroidHost.Gps.SetFix(52.37, 4.89);
             var connection = OrganizationConnection.Instance;
+            // The key does nothing while a check-in is still being sent.
+            Until(() => !connection.IsCheckingIn, "no check-in under way", 30000);
             var was = connection.PrimaryOrganization.CheckinCheckoutStatus;
             var toggled = was == CheckinCheckoutStatus.CheckOut ? CheckinCheckoutStatus.CheckIn : CheckinCheckoutStatus.CheckOut;
             string sentType = was == CheckinCheckoutStatus.CheckOut ? "Checkin" : "Checkout";
