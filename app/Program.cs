@@ -12,7 +12,10 @@ namespace GarvaRel.App
 {
     /// <summary>
     /// Does the host's part and no more: gives the app its data folder and manifest, creates the
-    /// application, starts the launcher activity and prints the screen in front.
+    /// application, starts the launcher activity and prints the screen in front. With the argument
+    /// "boot" the device has just booted instead: no launcher, the BOOT_COMPLETED broadcast; it runs
+    /// until its input ends, then prints the services running. GARVAREL_FIX ("lat,lon") is the
+    /// device's position fix.
     /// </summary>
     public static class Program
     {
@@ -23,7 +26,17 @@ namespace GarvaRel.App
             var dataDir = Environment.GetEnvironmentVariable("GARVAREL_DATA");
             if (string.IsNullOrEmpty(dataDir))
                 dataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".garvarel");
-            Start(dataDir, Environment.GetEnvironmentVariable("GARVAREL_PSS_URL"));
+            var fix = Environment.GetEnvironmentVariable("GARVAREL_FIX")?.Split(',');
+            if (fix?.Length == 2)
+                AndroidHost.Gps.SetFix(double.Parse(fix[0], System.Globalization.CultureInfo.InvariantCulture), double.Parse(fix[1], System.Globalization.CultureInfo.InvariantCulture));
+            bool boot = args.Contains("boot");
+            Start(dataDir, Environment.GetEnvironmentVariable("GARVAREL_PSS_URL"), boot);
+            if (boot)
+            {
+                Console.In.ReadToEnd();
+                Console.Write(string.Concat(AndroidHost.RunningServices.Select(s => s.GetType().Name + Environment.NewLine)));
+                return 0;
+            }
             AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is LauncherActivity), 30000);
             Console.Write(Describe(AndroidHost.FrontActivity));
             return 0;
@@ -31,9 +44,10 @@ namespace GarvaRel.App
 
         /// <summary>
         /// Starts the app on the host stand-in with its data under <paramref name="dataDir"/>; a
-        /// <paramref name="pssUrl"/> is stored as the app's PssUrl setting.
+        /// <paramref name="pssUrl"/> is stored as the app's PssUrl setting. On <paramref name="boot"/>
+        /// the device sends BOOT_COMPLETED instead of starting the launcher.
         /// </summary>
-        public static Activity Start(string dataDir, string pssUrl)
+        public static Activity Start(string dataDir, string pssUrl, bool boot = false)
         {
             Directory.CreateDirectory(dataDir);
             // The app's own folder is its home, as on the device.
@@ -53,6 +67,11 @@ namespace GarvaRel.App
                 IsolatedStorageSettings.ApplicationSettings.Save();
             }
             AndroidHost.Start(new GarvaRelApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            if (boot)
+            {
+                Application.Context.SendBroadcast(new global::Android.Content.Intent(global::Android.Content.Intent.ActionBootCompleted));
+                return null;
+            }
             return AndroidHost.StartLauncher();
         }
 

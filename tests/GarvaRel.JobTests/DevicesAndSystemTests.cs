@@ -1,4 +1,7 @@
 using System;
+using ProcessStartInfo = System.Diagnostics.ProcessStartInfo;
+using Process = System.Diagnostics.Process;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -8,6 +11,7 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Views;
 using Android.Widget;
+using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;
 using GarvaRel.Core.Android;
 using GarvaRel.Core.Android.Source.Screens.EventDetails;
@@ -292,6 +296,78 @@ namespace GarvaRel.Tests.Jobs
             Until(() => DbContext.DbConnection() != before, "the database opened by the boot receiver");
             var organizations = DiContainer.Default.Resolve<IDao>().LoadAll<Organization>().Result;
             Assert.Contains(organizations, o => o.Id == Settings.Instance.PrimaryOrganizationId);
+        }
+    
+
+        /// <summary>The action bar's tracking button, then the dialog's start/stop button.</summary>
+        static void TapTrackMe()
+        {
+            var home = Front<HomeActivity>();
+            AndroidHost.Run(() => ((AppCompatActivity)home).SupportActionBar.CustomView.FindViewById(Resource.Id.trackingButton).PerformClick());
+            AndroidX.Fragment.App.Fragment dialog = null;
+            Until(() => (dialog = home.SupportFragmentManager.FindFragmentByTag("fragment_tracking")) != null && dialog.View != null, "the tracking dialog");
+            AndroidHost.Run(() => dialog.View.FindViewById(Resource.Id.trackMeButton).PerformClick());
+        }
+
+        /// <summary>The app's data as it is now, in a folder of its own (the device switched off).</summary>
+        string CopyOfData()
+        {
+            AndroidHost.Drain();
+            var copy = Path.Combine(Path.GetTempPath(), "garvarel-boot-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(copy);
+            foreach (var file in Directory.GetFiles(app.DataDir))
+                File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+            return copy;
+        }
+
+        bool TrackingPosted(double latitude)
+        {
+            lock (app.Server.State.Lock)
+                return app.Server.State.TrackingEvents.Any(e => Math.Abs((double)e["Location"]["Latitude"] - latitude) < 1e-4);
+        }
+
+        /// <summary>
+        /// Boots a device on <paramref name="dataDir"/> with a position fix at <paramref name="latitude"/>
+        /// (the app in a process of its own, no launcher started) until the server got that position.
+        /// </summary>
+        string BootAndAwaitPosition(string dataDir, double latitude)
+        {
+            var info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+            info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GarvaRel.App.dll"));
+            info.ArgumentList.Add("boot");
+            info.Environment["GARVAREL_DATA"] = dataDir;
+            info.Environment["GARVAREL_PSS_URL"] = app.Server.Url;
+            info.Environment["GARVAREL_FIX"] = FormattableString.Invariant($"{latitude},4.89");
+            using var process = Process.Start(info);
+            var output = process.StandardOutput.ReadToEndAsync();
+            process.StandardError.ReadToEndAsync();
+            bool posted = AndroidHost.WaitFor(() => TrackingPosted(latitude), 60000);
+            process.StandardInput.Close();
+            if (!process.WaitForExit(30000)) process.Kill(true);
+            Assert.True(posted, "no position from the booted device: " + output.Result);
+            return output.Result;
+        }
+
+        [Fact]
+        public void Boot_resumes_a_pending_track_me()
+        {
+            var connection = OrganizationConnection.Instance;
+            IDao dao = DiContainer.Default.Resolve<IDao>();
+            string copy;
+            AndroidHost.Gps.SetFix(52.37, 4.89);
+            TapTrackMe();
+            try
+            {
+                Until(() => connection.IsTracking && dao.FindAll<TrackingEvent>(e => e.TrackingEventType == TrackingEventType.TrackingStarted && e.Status == UserEventStatus.InProgress).Result.Any(), "track me started");
+                copy = CopyOfData();
+            }
+            finally
+            {
+                TapTrackMe();
+                Until(() => !connection.IsTracking, "track me stopped");
+                BackHome();
+            }
+            BootAndAwaitPosition(copy, 51.5007);
         }
     }
 }
