@@ -22,6 +22,7 @@ using GarvaRel.Shared.Db;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
+using GarvaRel.Shared.ViewModel;
 using Google.Android.Material.Navigation;
 using Xunit;
 
@@ -330,7 +331,7 @@ namespace GarvaRel.Tests.Jobs
         /// Boots a device on <paramref name="dataDir"/> with a position fix at <paramref name="latitude"/>
         /// (the app in a process of its own, no launcher started) until the server got that position.
         /// </summary>
-        string BootAndAwaitPosition(string dataDir, double latitude)
+        void BootAndAwaitPosition(string dataDir, double latitude)
         {
             var info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
             info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GarvaRel.App.dll"));
@@ -345,7 +346,6 @@ namespace GarvaRel.Tests.Jobs
             process.StandardInput.Close();
             if (!process.WaitForExit(30000)) process.Kill(true);
             Assert.True(posted, "no position from the booted device: " + output.Result);
-            return output.Result;
         }
 
         [Fact]
@@ -368,6 +368,39 @@ namespace GarvaRel.Tests.Jobs
                 BackHome();
             }
             BootAndAwaitPosition(copy, 51.5007);
+        }
+
+        [Fact]
+        public void Boot_restarts_a_running_tracking_schedule()
+        {
+            IDao dao = DiContainer.Default.Resolve<IDao>();
+            var org = app.Server.State.OrgByCode("GARVA");
+            var end = DateTime.UtcNow.AddSeconds(20);
+            var schedule = app.Server.State.ScheduleTracking(org, org.UserByEmail(AppFixture.StaffEmail), 9301, end.AddMinutes(-2), end, 1, false);
+            AndroidHost.Gps.SetFix(52.37, 4.89);
+            Front<HomeActivity>();
+            try
+            {
+                // The schedule reaches the app by push; the user allows it.
+                Firebase.Messaging.FirebaseMessagingService.Deliver<GarvaRel.Core.Android.Source.FCM.AHFirebaseMessagingService>(new Firebase.Messaging.RemoteMessage("fcm",
+                    new System.Collections.Generic.Dictionary<string, string> { ["alert"] = GarvaRel.Server.Pss.PushPayload(schedule, schedule.Deliveries[0]) }));
+                Until(() => dao.FindAll<LocationTrackingEvent>(t => t.ScheduleId == 9301).Result.Any(), "the schedule stored");
+                AppFixture.TapDialog(global::Res.strings.ALLOW);
+                Until(() => dao.Find<Organization>(Settings.Instance.PrimaryOrganizationId).Result.LocationTrackingRunning
+                    && dao.Find<LocationTrackingEvent>(t => t.ScheduleId == 9301).Result.ScheduleRunningState == ScheduleRunningState.STARTED, "tracking on the schedule");
+                // No track me is pending: only the schedule can make the booted device report.
+                Assert.Empty(dao.FindAll<TrackingEvent>(e => e.TrackingEventType == TrackingEventType.TrackingStarted && e.Status == UserEventStatus.InProgress).Result);
+                BootAndAwaitPosition(CopyOfData(), 51.5014);
+            }
+            finally
+            {
+                // In the app the first fix after the end time ends the schedule.
+                AndroidHost.WaitFor(() => DateTime.UtcNow > end.AddSeconds(1), 30000);
+                AndroidHost.Gps.SetFix(52.37, 4.89);
+                AppFixture.TapDialog(global::Res.strings.OK);
+                Until(() => !LocationTrackingViewModel.Instance.IsLocationTrackingRunning, "the schedule ended");
+                BackHome();
+            }
         }
     }
 }
