@@ -53,6 +53,8 @@ namespace GarvaRel.App
                 IsolatedStorageSettings.ApplicationSettings.Save();
             }
             AndroidHost.Start(new GarvaRelApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            // Play services hands a new install its push token, as on the device's first start.
+            Firebase.Messaging.FirebaseMessaging.AppStarted();
             return AndroidHost.StartLauncher();
         }
 

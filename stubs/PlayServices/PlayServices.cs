@@ -441,5 +441,19 @@ namespace Firebase.Messaging
     {
         public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
         public bool AutoInitEnabled { get; set; } = true;
+
+        /// <summary>
+        /// Play services when the app starts: with auto-init on, an install without a token gets one (kept in the app's
+        /// data folder) and the app's messaging service (the service filtering MESSAGING_EVENT) hears of it in OnNewToken.
+        /// </summary>
+        public static void AppStarted()
+        {
+            var file = System.IO.Path.Combine(AndroidHost.DataDir, "fcm-token");
+            var type = AndroidHost.ResolveType<Service>(new Intent("com.google.firebase.MESSAGING_EVENT"));
+            if (!Instance.AutoInitEnabled || type == null || System.IO.File.Exists(file)) return;
+            var token = "fcm-" + Guid.NewGuid().ToString("N");
+            System.IO.File.WriteAllText(file, token);
+            AndroidHost.Run(() => { var s = (FirebaseMessagingService)Activator.CreateInstance(type); s.OnCreate(); s.OnNewToken(token); s.OnDestroy(); });
+        }
     }
 }

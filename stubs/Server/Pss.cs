@@ -398,7 +398,7 @@ namespace GarvaRel.Server
                 {
                     AlertMessageId = a.Id, AlertId = a.Id, MessageTitle = a.Title, MessageBody = a.Body, MessageOrg = a.Org.Name,
                     StartDate = a.Start, EndDate = a.End, SentDate = a.Start, a.AlertType, a.AdditionalInfo, a.GeoJson, Emergency = false,
-                    a.Publisher, Priority = a.Severity, Category = a.Type,
+                    a.Publisher, SystemName = a.Org.Name, Priority = a.Severity, Category = a.Type,
                     ResponseOptions = a.Responses.Select((text, i) => new { OptionId = i + 1, ResponseText = text, CallBridgeNumber = (string)null }),
                     AlertAttachments = a.Attachments.Select(m => new { MediaId = m.Id, MimeType = m.ContentType, Filename = m.FileName, ThumbnailId = (string)null }),
                     PaEventInfo = ev == null ? null : new

@@ -81,6 +81,7 @@ namespace GarvaRel.Server
         public string Name { get; set; }
         public string Description { get; set; }
         public string PublishedBy { get; set; }
+        public string Severity { get; set; }
         public Dictionary<string, string> Statuses { get; set; } = new Dictionary<string, string>();
         /// <summary>Login to the user's current status, comment, time and the officer who set it.</summary>
         public Dictionary<string, UserStatusEntry> UserStatuses { get; } = new Dictionary<string, UserStatusEntry>();
@@ -299,7 +300,7 @@ namespace GarvaRel.Server
         {
             var alert = new PublishedAlert
             {
-                Id = NextId(), Auid = Guid.NewGuid().ToString(), Org = org, Title = ev.Name, Body = ev.Description,
+                Id = NextId(), Auid = Guid.NewGuid().ToString(), Org = org, Title = ev.Name, Body = ev.Description, Severity = ev.Severity,
                 Publisher = org.UserByLogin(ev.PublishedBy)?.DisplayName, Start = Now(), End = Now() + 86400, AccountEvent = ev,
                 // A recipient answers with a status (option n = the n-th status); no-response is the unanswered state.
                 Responses = ev.Statuses.Where(p => p.Key != "NORESPONSE").Select(p => p.Value).ToList()

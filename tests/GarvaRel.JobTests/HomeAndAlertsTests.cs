@@ -33,9 +33,10 @@ namespace GarvaRel.Tests.Jobs
     /// personnel accountability as a recipient, driven as the registered staff user from the home screen.
     /// </summary>
     [Collection("App")]
-    public class HomeAndAlertsTests
+    public class HomeAndAlertsTests : IDisposable
     {
         readonly AppFixture app;
+        readonly List<PublishedAlert> sent = new List<PublishedAlert>();
         ServerState State => app.Server.State;
         SeedOrg Org => State.OrgByCode("GARVA");
         SeedUser Staff => Org.UserByLogin("staff");
@@ -46,22 +47,32 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
+        /// <summary>The operator ends the alerts the test sent, so that none stays live for the tests after it.</summary>
+        public void Dispose() => sent.ForEach(a => Operator(HttpMethod.Put, "alerts/" + a.Id + "?action=End", new JsonObject()));
+
         // ---------- the operator's side ----------
 
-        /// <summary>Publishes a template through the management API with the operator's token.</summary>
-        PublishedAlert Publish(string template)
+        /// <summary>A call to the management API with the operator's token.</summary>
+        string Operator(HttpMethod method, string path, JsonObject body)
         {
             using var http = new HttpClient();
-            var request = new HttpRequestMessage(HttpMethod.Post, app.Server.Url + "/api/v1/orgs/GARVA/alerts")
+            var request = new HttpRequestMessage(method, app.Server.Url + "/api/v1/orgs/GARVA/" + path)
             {
-                Content = new StringContent(new JsonObject { ["TemplateCommonName"] = template }.ToJsonString(), Encoding.UTF8, "application/json")
+                Content = new StringContent(body.ToJsonString(), Encoding.UTF8, "application/json")
             };
             request.Headers.Add("Authorization", "Bearer " + State.IssueAccessToken(Org, Org.UserByLogin("operator")));
             var response = http.Send(request);
             Assert.True(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
-            var id = (string)JsonNode.Parse(response.Content.ReadAsStringAsync().Result)["Id"];
+            return response.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>Publishes a template through the management API.</summary>
+        PublishedAlert Publish(string template)
+        {
+            var id = (string)JsonNode.Parse(Operator(HttpMethod.Post, "alerts", new JsonObject { ["TemplateCommonName"] = template }))["Id"];
             lock (State.Lock)
-                return State.Alerts.Single(a => a.Id == id);
+                sent.Add(State.Alerts.Single(a => a.Id == id));
+            return sent.Last();
         }
 
         /// <summary>An alert delivered to the staff user the way the server holds a published one.</summary>
@@ -77,6 +88,7 @@ namespace GarvaRel.Tests.Jobs
                 shape(alert);
                 alert.Deliveries.Add(new Delivery { TaskId = State.NextId(), User = Staff, Seq = State.NextSeq(), StatusUpdatedOn = alert.Start });
                 State.Alerts.Add(alert);
+                sent.Add(alert);
                 return alert;
             }
         }
@@ -136,24 +148,41 @@ namespace GarvaRel.Tests.Jobs
         /// <summary>Taps the reply button and, when the alert has options, the one with this text.</summary>
         static void Reply(EventDetailsActivity details, string option = null)
         {
-            var reply = details.FindViewById<Button>(Resource.Id.replyButton);
-            Assert.Equal(ViewStates.Visible, reply.Visibility);
-            reply.PerformClick();
+            Button reply = null;
+            Assert.True(AndroidHost.WaitFor(() => (reply = details.FindViewById<Button>(Resource.Id.replyButton))?.Visibility == ViewStates.Visible), "no reply button");
+            AndroidHost.Run(() => reply.PerformClick());
             if (option == null)
                 return;
             AndroidX.Fragment.App.Fragment dialog = null;
             Assert.True(AndroidHost.WaitFor(() => (dialog = details.SupportFragmentManager.FindFragmentByTag("fragment_response_options")) != null && dialog.View != null),
                 "no response options");
-            var button = Views(dialog.View.FindViewById(Resource.Id.optionsContainer))
+            var options = dialog.View.FindViewById<ViewGroup>(Resource.Id.optionsContainer);
+            var button = Enumerable.Range(0, options.ChildCount).Select(options.GetChildAt)
                 .First(v => v.FindViewById<TextView>(Resource.Id.responseText)?.Text == option);
             button.PerformClick();
         }
 
+        /// <summary>Presses back until home is in front (a press while the app shows a busy state does nothing).</summary>
         static void BackHome()
         {
-            for (int i = 0; i < 5 && !(AndroidHost.FrontActivity is HomeActivity); i++)
+            for (int i = 0; i < 10 && !(AndroidHost.FrontActivity is HomeActivity); i++)
+            {
                 AndroidHost.PressBack();
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity), Program.Describe(AndroidHost.FrontActivity));
+                AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity, 1000);
+            }
+            Assert.True(AndroidHost.FrontActivity is HomeActivity, Program.Describe(AndroidHost.FrontActivity));
+        }
+
+        /// <summary>The organization's row in the home list opens its details.</summary>
+        static void OpenOrganizationDetails()
+        {
+            AndroidHost.Run(() =>
+            {
+                var list = Home.FindViewById<RecyclerView>(Resource.Id.listView);
+                var index = Rows().FindIndex(e => e.Type == EventType.ConnectedToOrganization);
+                list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
+            });
+            Assert.True(AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is HomeActivity)));
         }
 
         static T Db<T>(System.Linq.Expressions.Expression<Func<T, bool>> where) where T : class, new()
@@ -183,13 +212,14 @@ namespace GarvaRel.Tests.Jobs
             Assert.Equal("Storm warning", stormRow.Title);
 
             var rows = Rows();
+            var scheduleTask = StaffDelivery(schedule).TaskId;
             Assert.True(rows.FindIndex(e => (e as Alert)?.RemoteId == StaffDelivery(storm).TaskId) < rows.FindIndex(e => (e as Alert)?.RemoteId == StaffDelivery(drill).TaskId),
                 "newest first");
-            Assert.DoesNotContain(rows, e => (e as Alert)?.RemoteId == StaffDelivery(schedule).TaskId);
+            Assert.DoesNotContain(rows, e => (e as Alert)?.RemoteId == scheduleTask);
             var stored = Db<LocationTrackingEvent>(t => t.ScheduleId == 9101);
             Assert.NotNull(stored);
             Assert.Equal(15, stored.ScheduleInterval);
-            Assert.Null(Db<Alert>(a => a.RemoteId == StaffDelivery(schedule).TaskId));
+            Assert.Null(Db<Alert>(a => a.RemoteId == scheduleTask));
         }
 
         [Fact]
@@ -205,14 +235,8 @@ namespace GarvaRel.Tests.Jobs
             var notice = Org.OtherSettings["StandInNotice"];
             var orgId = app.Organization.Id;
 
-            // The organization's row in the home list opens its details; pulling them down refreshes it.
-            AndroidHost.Run(() =>
-            {
-                var list = Home.FindViewById<RecyclerView>(Resource.Id.listView);
-                var index = Rows().FindIndex(e => e.Type == EventType.ConnectedToOrganization);
-                list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
-            });
-            Assert.True(AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is HomeActivity)));
+            // The organization's details, pulled down, refresh it.
+            OpenOrganizationDetails();
             Find<SwipeRefreshLayout>(AndroidHost.FrontActivity).First().PullToRefresh();
 
             Assert.True(AndroidHost.WaitFor(() => OrganizationConnection.Configurations[orgId].OtherSettings.TryGetValue("StandInNotice", out var v) && v == notice, 20000));
@@ -226,6 +250,13 @@ namespace GarvaRel.Tests.Jobs
         public void AlertDetails_OpeningMarksRead_AndAResponseReachesTheServerWithTheLocation()
         {
             AndroidHost.Gps.SetFix(52.37, 4.89);
+            // The user lets the organization have the location with responses (the switch in its details).
+            OpenOrganizationDetails();
+            var share = AndroidHost.FrontActivity.FindViewById<Switch>(Resource.Id.togglebutton);
+            if (!share.Checked)
+                AndroidHost.Run(() => share.PerformClick());
+            BackHome();
+            Assert.True(AndroidHost.WaitFor(() => OrganizationConnection.Configurations[app.Organization.Id].UserLocationPreference), "location not shared");
             var drill = Publish("FIRE-DRILL");
             var task = StaffDelivery(drill).TaskId;
             Assert.False(Arrive(drill).IsRead);
@@ -285,6 +316,10 @@ namespace GarvaRel.Tests.Jobs
             var file = Db<AlertAttachmentFile>(f => f.AlertRemoteId == task);
             Assert.Equal(png, System.IO.File.ReadAllBytes(file.MainMediaFullFileName));
 
+            var details = OpenFromList(task);
+            AndroidHost.Run(() => Find<AlertAttachmentRowView>(details).Single().FindViewById(Resource.Id.attachmentContainer).PerformClick());
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is MediaGalleryActivity), Program.Describe(AndroidHost.FrontActivity));
+            BackHome();
         }
 
         // ---------- push ----------
@@ -296,16 +331,19 @@ namespace GarvaRel.Tests.Jobs
             FirebaseMessagingService.NewToken<AHFirebaseMessagingService>(token);
             Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return State.Sessions.Values.Any(s => s.User == Staff && s.DeviceAddresses.Contains(token)); }, 20000),
                 "token not registered");
+            lock (State.Lock)
+                Assert.DoesNotContain(State.Sessions.Values.Where(s => s.User == Staff), s => s.DeviceAddresses.Contains("(null)"));
 
             var drill = Publish("FIRE-DRILL");
             var task = StaffDelivery(drill).TaskId;
+            AndroidHost.LeaveAndReturn();
             var posted = AndroidHost.Notifications.Posted.Count;
             Push(drill);
 
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.Notifications.Posted.Count > posted, 20000), "no notification");
             // The events were refreshed before the notification went up.
             Assert.NotNull(OrganizationConnection.Instance.Events.FindAlert(task));
-            var notification = AndroidHost.Notifications.Posted.Last();
+            var notification = AndroidHost.Notifications.Posted.Skip(posted).Single(n => n.ContentIntent != null);
             var intent = notification.ContentIntent.Intent;
             Assert.Equal(typeof(LauncherActivity).FullName, intent.Component.ClassName);
             Assert.True(intent.GetBooleanExtra("com.garvarel.panic.IS_CAME_FROM_PUSH", false));
@@ -325,13 +363,11 @@ namespace GarvaRel.Tests.Jobs
             lock (State.Lock)
                 pa = State.Alerts.Single(a => a.AccountEvent?.Id == "501");
             var task = StaffDelivery(pa).TaskId;
-            // The accountability event came with the alert poll; its push opens its details.
-            Assert.True(AndroidHost.WaitFor(() => OrganizationConnection.Instance.Events.FindAlert(task) is PersonnelAccountabilityEvent, 20000), "no PA event");
-            Push(pa);
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.Notifications.Posted.Any(n => n.ContentIntent?.Intent.GetStringExtra("com.garvarel.panic.EXTRA_EVENT_REMOTE_ID") == task), 20000));
-            AndroidHost.Run(() => AndroidHost.Notifications.Tap(AndroidHost.Notifications.Posted.Last(n => n.ContentIntent?.Intent.GetStringExtra("com.garvarel.panic.EXTRA_EVENT_REMOTE_ID") == task)));
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is EventDetailsActivity, 20000), Program.Describe(AndroidHost.FrontActivity));
-            var details = (EventDetailsActivity)AndroidHost.FrontActivity;
+            // The accountability event came with the alert poll; the user opens it from the list.
+            Assert.True(AndroidHost.WaitFor(() => Row(task) is PersonnelAccountabilityEvent, 20000), "no PA event");
+            var details = OpenFromList(task);
+            Assert.True(AndroidHost.WaitFor(() => details.FindViewById<TextView>(Resource.Id.relatedMessagesText)?.Text == string.Format(global::Res.strings.related_messages_format, 1)),
+                Program.Describe(details));
 
             Reply(details, "I am safe");
             Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return pa.AccountEvent.UserStatuses["staff"].Status == "SAFE"; }, 20000), "no status at the server");

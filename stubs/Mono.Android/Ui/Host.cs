@@ -458,6 +458,16 @@ namespace Android.App
             }
         }
 
+        /// <summary>The user presses the home key and opens the app again: the front activity stops, then restarts and resumes.</summary>
+        public static void LeaveAndReturn() => Run(() =>
+        {
+            if (FrontActivity is not Activity a) return;
+            if (a.State == Activity.LifeState.Resumed) Pause(a);
+            if (a.State == Activity.LifeState.Paused) Stop(a);
+            StartOrRestart(a);
+            Resume(a);
+        });
+
         // ---------- permissions ----------
         /// <summary>Permissions the user granted.</summary>
         public static HashSet<string> GrantedPermissions { get; } = new HashSet<string>();
