@@ -129,7 +129,7 @@ namespace GarvaRel.Tests.Jobs
                 var index = Rows().FindIndex(e => (e as Alert)?.RemoteId == remoteId);
                 list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
             });
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is EventDetailsActivity), Program.Describe(AndroidHost.FrontActivity));
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity.FindViewById<ListView>(Resource.Id.events_list)?.ChildCount > 0), Program.Describe(AndroidHost.FrontActivity));
             return (EventDetailsActivity)AndroidHost.FrontActivity;
         }
 
@@ -368,6 +368,7 @@ namespace GarvaRel.Tests.Jobs
             var details = OpenFromList(task);
             Assert.True(AndroidHost.WaitFor(() => details.FindViewById<TextView>(Resource.Id.relatedMessagesText)?.Text == string.Format(global::Res.strings.related_messages_format, 1)),
                 Program.Describe(details));
+            Assert.True(AndroidHost.WaitFor(() => Db<PersonnelAccountabilityEvent>(e => e.RemoteId == task)?.IsRead == true), "not marked read");
 
             Reply(details, "I am safe");
             Assert.True(AndroidHost.WaitFor(() => { lock (State.Lock) return pa.AccountEvent.UserStatuses["staff"].Status == "SAFE"; }, 20000), "no status at the server");

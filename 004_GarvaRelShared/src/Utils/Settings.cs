@@ -295,7 +295,9 @@ namespace GarvaRel.Shared.Utils
         {
             get
             {
-                return settings.Contains(verifyingEmailKey) ? (string)settings[verifyingEmailKey] : null;
+                // One read: the e-mail verifier may clear the key between a Contains and an indexer read.
+                string email;
+                return settings.TryGetValue(verifyingEmailKey, out email) ? email : null;
             }
             set
             {
