@@ -121,14 +121,13 @@ namespace GarvaRel.Tests.Jobs
             return Row(task);
         }
 
+        /// <summary>Taps the home list's row of the first event that matches.</summary>
+        static void TapRow(Predicate<OrganizationRelatedEvent> match) => AndroidHost.Run(() =>
+            Home.FindViewById<RecyclerView>(Resource.Id.listView).FindViewHolderForAdapterPosition(Rows().FindIndex(match)).ItemView.PerformClick());
+
         static EventDetailsActivity OpenFromList(string remoteId)
         {
-            AndroidHost.Run(() =>
-            {
-                var list = Home.FindViewById<RecyclerView>(Resource.Id.listView);
-                var index = Rows().FindIndex(e => (e as Alert)?.RemoteId == remoteId);
-                list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
-            });
+            TapRow(e => (e as Alert)?.RemoteId == remoteId);
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity.FindViewById<ListView>(Resource.Id.events_list)?.ChildCount > 0), Program.Describe(AndroidHost.FrontActivity));
             return (EventDetailsActivity)AndroidHost.FrontActivity;
         }
@@ -176,12 +175,7 @@ namespace GarvaRel.Tests.Jobs
         /// <summary>The organization's row in the home list opens its details.</summary>
         static void OpenOrganizationDetails()
         {
-            AndroidHost.Run(() =>
-            {
-                var list = Home.FindViewById<RecyclerView>(Resource.Id.listView);
-                var index = Rows().FindIndex(e => e.Type == EventType.ConnectedToOrganization);
-                list.FindViewHolderForAdapterPosition(index).ItemView.PerformClick();
-            });
+            TapRow(e => e.Type == EventType.ConnectedToOrganization);
             Assert.True(AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is HomeActivity)));
         }
 
