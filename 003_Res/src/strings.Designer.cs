@@ -1534,7 +1534,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure you don&apos;t want to keep subscribed to {placeholder}?.
+        ///   Looks up a localized string similar to Are you sure you don&apos;t want to keep subscribed to {0}?.
         /// </summary>
         public static string delete_subscription_confirmation_message {
             get {
@@ -3166,7 +3166,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %d of.
+        ///   Looks up a localized string similar to {0} of {1}.
         /// </summary>
         public static string of_format {
             get {
@@ -3769,7 +3769,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %s published an alert..
+        ///   Looks up a localized string similar to {0} published an alert..
         /// </summary>
         public static string published_an_alert_title_format {
             get {
@@ -3850,7 +3850,7 @@ namespace Res {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %s Related messages.
+        ///   Looks up a localized string similar to {0} Related messages.
         /// </summary>
         public static string related_messages_format {
             get {

@@ -52,8 +52,15 @@ namespace GarvaRel.Tests.Jobs
 
         static void Click(Activity activity, int id) => AndroidHost.Run(() => activity.FindViewById<View>(id).PerformClick());
 
-        /// <summary>A view's text, read inside a WaitFor condition (which runs on the UI thread).</summary>
-        static string Text(Activity activity, int id) => activity.FindViewById<TextView>(id)?.Text;
+        /// <summary>Reads the screen on the UI thread (a WaitFor condition runs off it, while the app may change its views).</summary>
+        static T OnUi<T>(Func<T> read)
+        {
+            T value = default;
+            AndroidHost.Run(() => value = read());
+            return value;
+        }
+
+        static string Text(Activity activity, int id) => OnUi(() => activity.FindViewById<TextView>(id)?.Text);
 
         /// <summary>Back presses until home is in front again.</summary>
         static void BackHome()
@@ -108,10 +115,61 @@ namespace GarvaRel.Tests.Jobs
 
                 // The scan period passes with nothing in reach.
                 AndroidHost.RunDelayed();
-                Until(() => Text(scan, Resource.Id.errorMsgLine1) == global::Res.strings.no_devices_message_text1, "the empty scan screen: " + GarvaRel.App.Program.Describe(scan));
+                Until(() => Text(scan, Resource.Id.errorMsgLine1) == global::Res.strings.no_devices_message_text1, "the empty scan screen");
             }
             finally
             {
+                BackHome();
+            }
+        }
+
+        [Fact]
+        public void A_button_in_reach_is_paired_and_its_triple_click_sends_an_emergency()
+        {
+            var button = new HostBleDevice("C4:7C:8D:6A:11:02", "ALRT-1102")
+                .WithCharacteristic(ButtonService, "fffffff2-00f7-4000-b000-000000000000", new byte[1])
+                .WithCharacteristic(ButtonService, KeyPress, new byte[] { 1 })
+                .WithCharacteristic(ButtonService, "fffffff5-00f7-4000-b000-000000000000", new byte[1])
+                .WithCharacteristic("0000180f-0000-1000-8000-00805f9b34fb", "00002a19-0000-1000-8000-00805f9b34fb", new byte[] { 85 });
+            IDao dao = DiContainer.Default.Resolve<IDao>();
+            try
+            {
+                var paired = OpenPairedDevices();
+                Click(paired, Resource.Id.startPairingButton);
+                var scan = Front<BLEScanDeviceActivity>();
+                AndroidHost.Bluetooth.Offer(button);
+
+                // The button is listed: tap its row, then "Pair".
+                RecyclerView.ViewHolder row = null;
+                Until(() => OnUi(() => (row = scan.FindViewById<RecyclerView>(Resource.Id.deviceListView)?.FindViewHolderForAdapterPosition(0)) != null
+                    && row.ItemView.FindViewById<TextView>(Resource.Id.buttonAddress)?.Text == button.Address), "the button listed");
+                AndroidHost.Run(() => row.ItemView.PerformClick());
+                Click(scan, Resource.Id.pairButton);
+
+                // The connecting screen waits a moment, then connects and enables the button's key presses.
+                var connect = Front<BLEConnectDeviceActivity>();
+                AndroidHost.RunDelayed();
+                Until(() => Text(connect, Resource.Id.statusTextView) == global::Res.strings.ble_device_paired_message, "the button paired");
+                var stored = dao.LoadAll<PersonalAlertButton>().Result.Single();
+                Assert.Equal((button.Name, button.Address), (stored.DeviceName, stored.DeviceIdentifier));
+
+                int panics = PanicEvents();
+                for (int i = 0; i < 3; i++)
+                    button.Notify(KeyPress, new byte[] { 0 });
+                Until(() => PanicEvents() == panics + 1, "an emergency by the triple click", 30000);
+                Until(() => AndroidHost.Notifications.Posted.ToList().Any(n => n.ContentText == global::Res.strings.emergency_notification_success_message), "the user told it was sent");
+
+                // Done, then unpair: the row goes.
+                Click(connect, Resource.Id.bleDoneButton);
+                paired = Front<PairedDeviceActivity>();
+                Until(() => Text(paired, Resource.Id.bleDoneButton) == global::Res.strings.ble_unpair_button_text.ToUpper(), "the paired button shown");
+                Click(paired, Resource.Id.bleDoneButton);
+                AppFixture.TapDialog(global::Res.strings.ble_unpair_button_text);
+                Until(() => dao.LoadAll<PersonalAlertButton>().Result.Count == 0, "the button unpaired");
+            }
+            finally
+            {
+                AndroidHost.Bluetooth.Withdraw(button);
                 BackHome();
             }
         }
@@ -122,6 +180,8 @@ namespace GarvaRel.Tests.Jobs
             Front<HomeActivity>();
             AndroidHost.Gps.SetFix(52.37, 4.89);
             var connection = OrganizationConnection.Instance;
+            // The key does nothing while a check-in is still being sent.
+            Until(() => !connection.IsCheckingIn, "no check-in under way", 30000);
             var was = connection.PrimaryOrganization.CheckinCheckoutStatus;
             var toggled = was == CheckinCheckoutStatus.CheckOut ? CheckinCheckoutStatus.CheckIn : CheckinCheckoutStatus.CheckOut;
             string sentType = was == CheckinCheckoutStatus.CheckOut ? "Checkin" : "Checkout";
@@ -194,7 +254,33 @@ namespace GarvaRel.Tests.Jobs
             int id = details.Intent.GetIntExtra("com.garvarel.panic.EXTRA_EVENT_ID", -1);
             var alert = OrganizationConnection.Instance.Events.All.Single(e => e.Id == id && e.Type == EventType.Alert);
             Assert.Equal(title, ((Alert)alert).Title);
+            // The details show it (they load after the screen opens).
+            Until(() => OnUi(() => GarvaRel.App.Program.Describe(details)).Contains(title), "the alert shown");
             BackHome();
+        }
+
+        [Fact]
+        public void Locale_change_rebuilds_the_shortcuts_in_the_new_language()
+        {
+            Front<HomeActivity>();
+            var device = Java.Util.Locale.Default;
+            var before = Shortcuts.DynamicShortcuts;
+            try
+            {
+                // The user picks French on the device.
+                Java.Util.Locale.SetDefault(new Java.Util.Locale("fr", "FR"));
+                Application.Context.SendBroadcast(new Intent(Intent.ActionLocaleChanged));
+                Until(() => global::Res.strings.Culture?.Name == "fr-FR" && Shortcuts.DynamicShortcuts != before && Shortcuts.DynamicShortcuts.Count == before.Count, "the shortcuts rebuilt");
+                var french = new System.Globalization.CultureInfo("fr-FR");
+                Assert.Equal(global::Res.strings.ResourceManager.GetString("send_emergency", french),
+                    Shortcuts.DynamicShortcuts.Single(s => s.Id == "com.android.launcher.action.shortcut_sendemergency").ShortLabel);
+            }
+            finally
+            {
+                Java.Util.Locale.SetDefault(device);
+                Application.Context.SendBroadcast(new Intent(Intent.ActionLocaleChanged));
+                Until(() => global::Res.strings.Culture?.Name != "fr-FR", "the device's language back");
+            }
         }
 
         [Fact]
