@@ -190,16 +190,7 @@ namespace GarvaRel.Tests.Jobs
             var drill = Publish("FIRE-DRILL");
             Thread.Sleep(1100);
             var storm = Publish("WEATHER");
-            var schedule = Deliver("Location tracking", a =>
-            {
-                a.AlertType = "LOCATION_TRACKING";
-                a.AdditionalInfo = new JsonObject
-                {
-                    ["ScheduleId"] = 9101, ["ScheduleState"] = "Start", ["ScheduleStartDate"] = DateTime.UtcNow.Date.AddDays(1).ToString("yyyy-MM-dd"),
-                    ["ScheduleStartTime"] = "08:00:00", ["ScheduleEndDate"] = DateTime.UtcNow.Date.AddDays(2).ToString("yyyy-MM-dd"), ["ScheduleEndTime"] = "17:00:00",
-                    ["ScheduleInterval"] = 15, ["EnforceAdminPreference"] = false
-                }.ToJsonString();
-            });
+            var schedule = State.ScheduleTracking(Org, Staff, 9101, DateTime.UtcNow.Date.AddDays(1).AddHours(8), DateTime.UtcNow.Date.AddDays(2).AddHours(17), 15, false);
 
             Arrive(drill);
             var stormRow = Arrive(storm);
