@@ -190,7 +190,8 @@ namespace GarvaRel.Tests.Jobs
             var drill = Publish("FIRE-DRILL");
             Thread.Sleep(1100);
             var storm = Publish("WEATHER");
-            var schedule = State.ScheduleTracking(Org, Staff, 9101, DateTime.UtcNow.Date.AddDays(1).AddHours(8), DateTime.UtcNow.Date.AddDays(2).AddHours(17), 15, false);
+            DateTime start = DateTime.UtcNow.Date.AddDays(1).AddHours(8), end = start.AddDays(1).AddHours(9);
+            var schedule = State.ScheduleTracking(Org, Staff, 9101, start, end, 15, false);
 
             Arrive(drill);
             var stormRow = Arrive(storm);
@@ -205,6 +206,12 @@ namespace GarvaRel.Tests.Jobs
             Assert.NotNull(stored);
             Assert.Equal(15, stored.ScheduleInterval);
             Assert.Null(Db<Alert>(a => a.RemoteId == scheduleTask));
+
+            // The user allows it; withdrawn again, it stops, so that no later test finds it running.
+            AppFixture.TapDialog(global::Res.strings.ALLOW);
+            Push(State.ScheduleTracking(Org, Staff, 9101, start, end, 15, false, "Delete"));
+            Assert.True(AndroidHost.WaitFor(() => Db<LocationTrackingEvent>(t => t.ScheduleId == 9101)?.ScheduleRunningState == ScheduleRunningState.STOPPED, 20000), "schedule not withdrawn");
+            Assert.True(AndroidHost.WaitFor(() => !GarvaRel.Shared.ViewModel.LocationTrackingViewModel.Instance.IsLocationTrackingRunning, 20000), "tracking still running");
         }
 
         [Fact]

@@ -330,7 +330,7 @@ namespace GarvaRel.Tests.Jobs
             Assert.Equal(48.8584, (double)sent.Location["Latitude"], 4);
 
             // The details of the sent emergency open; text and a photo are added to it.
-            Wait(() => AndroidHost.FrontActivity.FindViewById(Resource.Id.messageEdit) != null && !(AndroidHost.FrontActivity is EmergencyActivity), "no emergency details");
+            Wait(() => { View edit = null; AndroidHost.Run(() => edit = AndroidHost.FrontActivity.FindViewById(Resource.Id.messageEdit)); return edit != null && !(AndroidHost.FrontActivity is EmergencyActivity); }, "no emergency details");
             var details = AndroidHost.FrontActivity;
             AndroidHost.Run(() => details.FindViewById<EditText>(Resource.Id.messageEdit).Text = "Intruder in block C");
             Click(details.FindViewById(Resource.Id.sendButton));
