@@ -7,6 +7,8 @@ using Android.App;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using Firebase.Messaging;
+using GarvaRel.Core.Android.Source.FCM;
 
 namespace GarvaRel.App
 {
@@ -53,6 +55,13 @@ namespace GarvaRel.App
                 IsolatedStorageSettings.ApplicationSettings.Save();
             }
             AndroidHost.Start(new GarvaRelApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+            // Play Services gives a new install its push token once: the app's messaging service receives it.
+            var tokenFile = Path.Combine(dataDir, "fcm-token");
+            if (!File.Exists(tokenFile))
+            {
+                File.WriteAllText(tokenFile, Guid.NewGuid().ToString("N"));
+                FirebaseMessagingService.NewToken<AHFirebaseMessagingService>(File.ReadAllText(tokenFile));
+            }
             return AndroidHost.StartLauncher();
         }
 

@@ -58,11 +58,11 @@ namespace GarvaRel.Tests.Jobs
             var screen = AndroidHost.FrontActivity;
             AndroidHost.Run(() => screen.FindViewById<EditText>(Resource.Id.emailEntry).Text = email);
             screen.PerformOptionsItem(Resource.Id.submitButton);
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is VerifyEmailActivity, 30000), "no verify screen: " + Program.Describe(AndroidHost.FrontActivity));
+            Screen<VerifyEmailActivity>();
             ClickVerificationLink(email);
             // An address of a mapped mail domain opens the organization's confirmation over home.
-            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is OrgConfirmationActivity, 60000), "no confirmation: " + Program.Describe(AndroidHost.FrontActivity));
-            AndroidHost.FrontActivity.FindViewById(Resource.Id.button).PerformClick();
+            var confirmation = Screen<OrgConfirmationActivity>(60000);
+            AndroidHost.Run(() => confirmation.FindViewById(Resource.Id.button).PerformClick());
             AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is OrgConfirmationActivity), 30000);
             // With a profile page, continuing shows the profile first; leaving it with back asks
             // whether to continue without saving the filled-in form.
@@ -76,6 +76,15 @@ namespace GarvaRel.Tests.Jobs
                     TapDialog(global::Res.strings.continue_word);
             }
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity, 30000), "no home: " + Program.Describe(AndroidHost.FrontActivity));
+        }
+
+        /// <summary>Waits until a <typeparamref name="T"/> is in front and done with its creation; gives it.</summary>
+        public static T Screen<T>(int timeoutMs = 30000) where T : Activity
+        {
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is T, timeoutMs), "no " + typeof(T).Name + ": " + Program.Describe(AndroidHost.FrontActivity));
+            // The host puts an activity in front before creating it; its creation ends with the host action under way.
+            AndroidHost.Drain();
+            return Assert.IsType<T>(AndroidHost.FrontActivity);
         }
 
         /// <summary>Taps the button with this label on the dialog showing.</summary>

@@ -1,18 +1,28 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using Android.App;
 using Android.Content;
+using Android.Views;
 using Android.Widget;
 using GarvaRel.App;
 using GarvaRel.Core.Android;
+using GarvaRel.Core.Android.Source.Screens;
 using GarvaRel.Core.Android.Source.Screens.Home;
+using GarvaRel.Core.Android.Source.Screens.OrganizationsDetails;
+using GarvaRel.Core.Android.Source.Screens.PublishAlert;
 using GarvaRel.Core.Android.Source.Screens.Registration;
+using GarvaRel.Core.Android.Source.Screens.SwitchOrganization;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
+using Google.Android.Material.Navigation;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 namespace GarvaRel.Tests.Jobs
 {
@@ -41,8 +51,7 @@ namespace GarvaRel.Tests.Jobs
             lock (state.Lock)
             {
                 Assert.Contains(state.Registrations, r => r.Email == AppFixture.StaffEmail && r.Verified);
-                var session = state.Sessions.Values.Single(s => s.User.Email == AppFixture.StaffEmail && s.Udid == Settings.Instance.Udid);
-                Assert.NotEmpty(session.DeviceAddresses);
+                Assert.Contains(state.Sessions.Values, s => s.Org.Code == "GARVA" && s.User.Email == AppFixture.StaffEmail && s.Udid == Settings.Instance.Udid && s.DeviceAddresses.Contains(Settings.Instance.RegistrationToken));
             }
         }
 
@@ -89,15 +98,24 @@ namespace GarvaRel.Tests.Jobs
             var empty = Path.Combine(Path.GetTempPath(), "garvarel-start-" + Guid.NewGuid().ToString("N"));
             Assert.Equal(nameof(FirstTimeRegistrationActivity), Start(empty));
 
+            Assert.Equal(nameof(HomeActivity), Start(CopyOfData(app)));
+        }
+
+        /// <summary>A copy of the running app's data folder.</summary>
+        internal static string CopyOfData(AppFixture app)
+        {
             var copy = Path.Combine(Path.GetTempPath(), "garvarel-start-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(copy);
             AndroidHost.Drain();
             foreach (var file in Directory.GetFiles(app.DataDir))
                 File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
-            Assert.Equal(nameof(HomeActivity), Start(copy));
+            return copy;
         }
 
-        string Start(string dataDir)
+        string Start(string dataDir) => Start(app, dataDir);
+
+        /// <summary>Starts the app as README.md gives it, in a process of its own; gives the screen it ends on.</summary>
+        internal static string Start(AppFixture app, string dataDir)
         {
             var info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "GarvaRel.App.dll"))
             {
@@ -116,6 +134,179 @@ namespace GarvaRel.Tests.Jobs
             Assert.True(ended, "the app did not end: " + output.Result);
             // Program prints the activity in front on a line of its own, after the app's log.
             return output.Result.Split('\n').LastOrDefault(l => l.EndsWith("Activity"));
+        }
+    }
+
+    /// <summary>Orders a class's tests by name: the organization jobs go on from one another's state.</summary>
+    public class ByName : ITestCaseOrderer
+    {
+        public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase => testCases.OrderBy(t => t.TestMethod.Method.Name);
+    }
+
+    /// <summary>
+    /// Managing organizations (issue 9, J3, J21): a second organization added by its code, its details, log out,
+    /// switching the primary one, disconnecting it, and disconnecting the last one. Ends with the first organization
+    /// primary and home in front.
+    /// </summary>
+    [Collection("App"), TestCaseOrderer("GarvaRel.Tests.Jobs.ByName", "GarvaRel.JobTests")]
+    public class OrganizationTests
+    {
+        const string SecondCode = "GARVA-EAST";
+        readonly AppFixture app;
+
+        public OrganizationTests(AppFixture app) => this.app = app;
+
+        static IDao Dao => DiContainer.Default.Resolve<IDao>();
+        static Organization Second => Dao.Find<Organization>(o => o.Code == SecondCode).GetAwaiter().GetResult();
+        static AlertDialog ShowingDialog() => AndroidHost.Dialogs.LastOrDefault(d => d.IsShowing) as AlertDialog;
+
+        /// <summary>Home → manage organization (the collaboration page has loaded, as it does on home).</summary>
+        static SwitchOrganizationActivity ManageOrganizations()
+        {
+            var home = AppFixture.Screen<HomeActivity>();
+            var page = home.FindViewById<Android.Webkit.WebView>(Resource.Id.collaborationWebview);
+            if (page != null && page.JavascriptInterfaces.TryGetValue("GarvaRelApp", out var bridge))
+                AndroidHost.Run(() => bridge.GetType().GetMethod("CollabInitCompleted").Invoke(bridge, null));
+            AndroidHost.Run(() => home.FindViewById(Resource.Id.manageOrganization).PerformClick());
+            var screen = AppFixture.Screen<SwitchOrganizationActivity>();
+            Assert.True(AndroidHost.WaitFor(() => screen.FindViewById<ListView>(Resource.Id.listView).Adapter?.Count > 0));
+            return screen;
+        }
+
+        [Fact]
+        public void A_AnOrganizationAddedByItsCodeIsConnectedAndPrimary()
+        {
+            var manage = ManageOrganizations();
+            manage.PerformOptionsItem(Resource.Id.action_add_organization);
+            var add = AppFixture.Screen<RegisterAdditionalActivity>();
+            AndroidHost.Run(() => add.FindViewById<EditText>(Resource.Id.emailEntry).Text = AppFixture.StaffEmail);
+            add.PerformOptionsItem(Resource.Id.submitButton);
+            var code = AppFixture.Screen<AddOrganisationActivity>();
+            var field = code.FindViewById<EditText>(Resource.Id.codeEdit);
+            AndroidHost.Run(() => field.Text = SecondCode);
+            field.PerformEditorAction(Android.Views.InputMethods.ImeAction.Go);
+            AppFixture.Screen<HomeActivity>();
+
+            Assert.Equal(SecondCode, OrganizationConnection.Instance.PrimaryOrganization.Code);
+            Assert.True(OrganizationConnection.Configurations.ContainsKey(First.Id));
+            lock (app.Server.State.Lock)
+                Assert.Contains(app.Server.State.Sessions.Values, s => s.Org.Code == SecondCode && s.User.Email == AppFixture.StaffEmail && s.DeviceAddresses.Count > 0);
+        }
+
+        [Fact]
+        public void B_TheListShowsEachOrganizationsDetails()
+        {
+            var manage = ManageOrganizations();
+            var second = Second;
+            var info = Row(manage, second.Name).FindViewById(Resource.Id.infoButton);
+            AndroidHost.Run(() => info.PerformClick());
+            var shown = AppFixture.Screen<OrganizationsInfoActivity>();
+            Assert.True(AndroidHost.WaitFor(() => shown.FindViewById<TextView>(Resource.Id.organizationTitleText).Text == second.Name), Program.Describe(shown));
+            Assert.Equal(AppFixture.StaffEmail, shown.FindViewById<TextView>(Resource.Id.emailEntry).Text);
+            AndroidHost.PressBack();
+
+            var row = Row(AppFixture.Screen<SwitchOrganizationActivity>(), First.Name);
+            AndroidHost.Run(() => row.PerformClick());
+            var details = AppFixture.Screen<OrganizationDetailsActivity>();
+            Assert.Equal(First.Name, details.FindViewById<TextView>(Resource.Id.organizationTitleText).Text);
+            Assert.Equal(ViewStates.Visible, details.FindViewById(Resource.Id.disconnectButton).Visibility);
+            BackToHome();
+        }
+
+        /// <summary>The staff user is an operator of the second organization: signing in to publish stores a token; logging out deletes it.</summary>
+        [Fact]
+        public void C_LoggingOutDeletesTheStoredToken()
+        {
+            var org = OrganizationConnection.Instance.PrimaryOrganization;
+            Assert.Equal(SecondCode, org.Code);
+            using (var http = new HttpClient())
+                http.GetStringAsync(app.Server.Url + "/stand-in/signin?tenant=" + SecondCode + "&username=staff&password=staff-pass").GetAwaiter().GetResult();
+            var home = AppFixture.Screen<HomeActivity>();
+            AndroidHost.Run(() => home.FindViewById(Resource.Id.publishingButton).PerformClick());
+            AppFixture.Screen<ScenariosListActivity>();
+            Func<APITokenTable> token = () => Dao.Find<APITokenTable>(t => t.UserID == org.User.UserId && t.IWSID == org.IwsID).GetAwaiter().GetResult();
+            Assert.NotNull(token());
+            BackToHome();
+
+            Assert.True(AppFixture.Screen<HomeActivity>().FindViewById<NavigationView>(Resource.Id.nav_view).Select(Resource.Id.action_user_logout));
+            AppFixture.TapDialog(global::Res.strings.OK);
+            Assert.True(AndroidHost.WaitFor(() => token() == null));
+        }
+
+        /// <summary>Manage organization → the first organization → "make primary" → continue.</summary>
+        [Fact]
+        public void D_SwitchingMakesTheFirstOrganizationPrimaryAgain()
+        {
+            var first = First;
+            var row = Row(ManageOrganizations(), first.Name);
+            AndroidHost.Run(() => row.PerformClick());
+            var toggle = AppFixture.Screen<OrganizationDetailsActivity>().FindViewById<Android.Widget.Switch>(Resource.Id.primaryOrgToggle);
+            AndroidHost.Run(() => toggle.Checked = true);
+            AppFixture.TapDialog(global::Res.strings.continue_word);
+            Assert.True(AndroidHost.WaitFor(() => OrganizationConnection.Instance.PrimaryOrganization.Id == first.Id));
+            Assert.Equal(first.Id, Settings.Instance.PrimaryOrganizationId);
+            BackToHome();
+        }
+
+        [Fact]
+        public void E_DisconnectingTellsTheServerAndDeletesTheOrganizationsEvents()
+        {
+            var second = Second;
+            Assert.NotEmpty(Dao.FindAll<ConnectedToOrganizationEvent>(e => e.OrganizationId == second.Id).GetAwaiter().GetResult());
+            Disconnect(second);
+
+            Assert.False(OrganizationConnection.Configurations.ContainsKey(second.Id));
+            Assert.Equal(First.Id, OrganizationConnection.Instance.PrimaryOrganization.Id);
+            lock (app.Server.State.Lock)
+                Assert.All(app.Server.State.Sessions.Values.Where(s => s.Org.Code == SecondCode), s => Assert.Empty(s.DeviceAddresses));
+            Assert.Empty(Dao.FindAll<ConnectedToOrganizationEvent>(e => e.OrganizationId == second.Id).GetAwaiter().GetResult());
+            BackToHome();
+        }
+
+        /// <summary>With none connected, the app (and a new start of it) asks for an organization; choosing one connects it and opens home.</summary>
+        [Fact]
+        public void F_WithNoOrganizationLeftTheAppAsksToChooseOne()
+        {
+            var first = First;
+            Disconnect(first);
+            var choose = AppFixture.Screen<SwitchOrganizationActivity>();
+            Assert.False(OrganizationConnection.IsConnected);
+            Assert.Equal(nameof(SwitchOrganizationActivity), StartAndRegistrationTests.Start(app, StartAndRegistrationTests.CopyOfData(app)));
+
+            var row = Row(choose, first.Name);
+            AndroidHost.Run(() => row.PerformClick());
+            AppFixture.Screen<HomeActivity>();
+            Assert.Equal(first.Id, OrganizationConnection.Instance.PrimaryOrganization.Id);
+        }
+
+        static Organization First => Dao.Find<Organization>(o => o.Code == "GARVA").GetAwaiter().GetResult();
+
+        /// <summary>Manage organization → the organization → disconnect → confirm; the list of organizations is then in front.</summary>
+        static void Disconnect(Organization org)
+        {
+            var row = Row(ManageOrganizations(), org.Name);
+            AndroidHost.Run(() => row.PerformClick());
+            var details = AppFixture.Screen<OrganizationDetailsActivity>();
+            AndroidHost.Run(() => details.FindViewById(Resource.Id.disconnectButton).PerformClick());
+            AppFixture.TapDialog(global::Res.strings.disconnect);
+            AppFixture.Screen<SwitchOrganizationActivity>();
+        }
+
+        /// <summary>The row of the organization with this name in the list of organizations.</summary>
+        static View Row(SwitchOrganizationActivity screen, string name)
+        {
+            var list = screen.FindViewById<ListView>(Resource.Id.listView);
+            View row = null;
+            Assert.True(AndroidHost.WaitFor(() => (row = Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt)
+                .FirstOrDefault(r => r.FindViewById<TextView>(Resource.Id.orgNameText)?.Text == name)) != null), "no row " + name + ": " + Program.Describe(screen));
+            return row;
+        }
+
+        static void BackToHome()
+        {
+            for (int i = 0; i < 5 && !AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity && ShowingDialog() == null, 5000); i++)
+                if (ShowingDialog() == null) AndroidHost.PressBack();
+            AppFixture.Screen<HomeActivity>();
         }
     }
 }
