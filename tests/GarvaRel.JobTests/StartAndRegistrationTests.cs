@@ -173,18 +173,54 @@ namespace GarvaRel.Tests.Jobs
             return screen;
         }
 
-        [Fact]
-        public void A_AnOrganizationAddedByItsCodeIsConnectedAndPrimary()
+        /// <summary>Manage organization → add organization → the verified e-mail → the code screen.</summary>
+        static EditText CodeField()
         {
-            var manage = ManageOrganizations();
-            manage.PerformOptionsItem(Resource.Id.action_add_organization);
+            ManageOrganizations().PerformOptionsItem(Resource.Id.action_add_organization);
             var add = AppFixture.Screen<RegisterAdditionalActivity>();
             AndroidHost.Run(() => add.FindViewById<EditText>(Resource.Id.emailEntry).Text = AppFixture.StaffEmail);
             add.PerformOptionsItem(Resource.Id.submitButton);
-            var code = AppFixture.Screen<AddOrganisationActivity>();
-            var field = code.FindViewById<EditText>(Resource.Id.codeEdit);
-            AndroidHost.Run(() => field.Text = SecondCode);
+            return AppFixture.Screen<AddOrganisationActivity>().FindViewById<EditText>(Resource.Id.codeEdit);
+        }
+
+        static void Enter(EditText field, string code)
+        {
+            // The field takes a new entry once the last one's throttle time is over.
+            Assert.True(AndroidHost.WaitFor(() => field.Enabled));
+            AndroidHost.Run(() => field.Text = code);
             field.PerformEditorAction(Android.Views.InputMethods.ImeAction.Go);
+        }
+
+        [Fact]
+        public void A0_TheCodeScreenRefusesAnEmptyOrUnknownCode()
+        {
+            var field = CodeField();
+            var screen = AndroidHost.FrontActivity;
+            int organizations = Dao.LoadAll<Organization>().GetAwaiter().GetResult().Count;
+            try
+            {
+                foreach (var code in new[] { "  ", "NO-SUCH-ORG" })
+                {
+                    Enter(field, code);
+                    // The error, with a button to close it (the other one, if any, sends the log).
+                    Button close = null;
+                    Assert.True(AndroidHost.WaitFor(() => (close = AndroidHost.Dialogs.OfType<AlertDialog>().Where(d => d.IsShowing)
+                        .Select(d => d.GetButton(DialogButtonType.Negative) ?? d.GetButton(DialogButtonType.Positive)).LastOrDefault(b => b != null)) != null), "[" + code + "] " + Program.Describe(AndroidHost.FrontActivity));
+                    AndroidHost.Run(() => close.PerformClick());
+                    Assert.Same(screen, AndroidHost.FrontActivity);
+                }
+                Assert.Equal(organizations, Dao.LoadAll<Organization>().GetAwaiter().GetResult().Count);
+            }
+            finally
+            {
+                BackToHome();
+            }
+        }
+
+        [Fact]
+        public void A_AnOrganizationAddedByItsCodeIsConnectedAndPrimary()
+        {
+            Enter(CodeField(), SecondCode);
             AppFixture.Screen<HomeActivity>();
 
             Assert.Equal(SecondCode, OrganizationConnection.Instance.PrimaryOrganization.Code);
@@ -304,7 +340,7 @@ namespace GarvaRel.Tests.Jobs
 
         static void BackToHome()
         {
-            for (int i = 0; i < 5 && !AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity && ShowingDialog() == null, 5000); i++)
+            for (int i = 0; i < 10 && !AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity && ShowingDialog() == null, 1500); i++)
                 if (ShowingDialog() == null) AndroidHost.PressBack();
             AppFixture.Screen<HomeActivity>();
         }
