@@ -78,12 +78,10 @@ namespace GarvaRel.Tests.Jobs
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is HomeActivity, 30000), "no home: " + Program.Describe(AndroidHost.FrontActivity));
         }
 
-        /// <summary>Waits until a <typeparamref name="T"/> is in front and done with its creation; gives it.</summary>
+        /// <summary>Waits until a <typeparamref name="T"/> is in front; gives it.</summary>
         public static T Screen<T>(int timeoutMs = 30000) where T : Activity
         {
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is T, timeoutMs), "no " + typeof(T).Name + ": " + Program.Describe(AndroidHost.FrontActivity));
-            // The host puts an activity in front before creating it; its creation ends with the host action under way.
-            AndroidHost.Drain();
             return Assert.IsType<T>(AndroidHost.FrontActivity);
         }
 
