@@ -209,6 +209,7 @@ namespace GarvaRel.Tests.Jobs
 
             // The user allows it; withdrawn again, it stops, so that no later test finds it running.
             AppFixture.TapDialog(global::Res.strings.ALLOW);
+            Assert.True(AndroidHost.WaitFor(() => GarvaRel.Shared.ViewModel.LocationTrackingViewModel.Instance.IsLocationTrackingRunning, 20000), "tracking not started");
             Push(State.ScheduleTracking(Org, Staff, 9101, start, end, 15, false, "Delete"));
             Assert.True(AndroidHost.WaitFor(() => Db<LocationTrackingEvent>(t => t.ScheduleId == 9101)?.ScheduleRunningState == ScheduleRunningState.STOPPED, 20000), "schedule not withdrawn");
             Assert.True(AndroidHost.WaitFor(() => !GarvaRel.Shared.ViewModel.LocationTrackingViewModel.Instance.IsLocationTrackingRunning, 20000), "tracking still running");
