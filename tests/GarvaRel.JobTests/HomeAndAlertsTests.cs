@@ -207,11 +207,14 @@ namespace GarvaRel.Tests.Jobs
             Assert.Equal(15, stored.ScheduleInterval);
             Assert.Null(Db<Alert>(a => a.RemoteId == scheduleTask));
 
-            // The user allows it; withdrawn again, it stops, so that no later test finds it running.
+            // With the device's location on, the user allows it; withdrawn again, the app tells the user it stopped (OK),
+            // so that no later test finds it running or its dialog pending.
+            AndroidHost.Gps.SetFix(52.37, 4.89);
             AppFixture.TapDialog(global::Res.strings.ALLOW);
             Assert.True(AndroidHost.WaitFor(() => GarvaRel.Shared.ViewModel.LocationTrackingViewModel.Instance.IsLocationTrackingRunning, 20000), "tracking not started");
             Push(State.ScheduleTracking(Org, Staff, 9101, start, end, 15, false, "Delete"));
             Assert.True(AndroidHost.WaitFor(() => Db<LocationTrackingEvent>(t => t.ScheduleId == 9101)?.ScheduleRunningState == ScheduleRunningState.STOPPED, 20000), "schedule not withdrawn");
+            AppFixture.TapDialog(global::Res.strings.OK);
             Assert.True(AndroidHost.WaitFor(() => !GarvaRel.Shared.ViewModel.LocationTrackingViewModel.Instance.IsLocationTrackingRunning, 20000), "tracking still running");
         }
 
