@@ -312,7 +312,7 @@ namespace GarvaRel.Server
             {
                 var alert = new PublishedAlert
                 {
-                    Id = NextId(), Auid = Guid.NewGuid().ToString(), Org = org, Title = "Location tracking", Body = "", Start = Now(), End = Now() + 86400,
+                    Id = NextId(), Auid = Guid.NewGuid().ToString(), Org = org, Title = "Location tracking", Body = "", Severity = "Low", Start = Now(), End = Now() + 86400,
                     AlertType = "LOCATION_TRACKING", AdditionalInfo = info.ToJsonString()
                 };
                 alert.Deliveries.Add(new Delivery { TaskId = NextId(), User = user, Seq = NextSeq(), StatusUpdatedOn = alert.Start });
