@@ -43,7 +43,8 @@ namespace AndroidX.Fragment.App
         protected override void OnStart() { base.OnStart(); Move(Fragment.State.Started); }
         protected override void OnResume() { base.OnResume(); Move(Fragment.State.Resumed); }
         protected override void OnPause() { Move(Fragment.State.Started); base.OnPause(); }
-        protected override void OnStop() { Move(Fragment.State.Created); base.OnStop(); }
+        // A stopped activity's fragments stop but keep their views (as AndroidX's ACTIVITY_CREATED).
+        protected override void OnStop() { Move(Fragment.State.ViewCreated); base.OnStop(); }
         protected override void OnDestroy() { Move(Fragment.State.None); base.OnDestroy(); }
         public override void OnBackPressed()
         {
@@ -262,7 +263,7 @@ namespace AndroidX.Fragment.App
                 switch (CurrentState)
                 {
                     case State.Resumed: children?.MoveAll(State.Started); OnPause(); CurrentState = State.Started; break;
-                    case State.Started: children?.MoveAll(State.Created); OnStop(); CurrentState = State.ViewCreated; break;
+                    case State.Started: children?.MoveAll(State.ViewCreated); OnStop(); CurrentState = State.ViewCreated; break;
                     case State.ViewCreated:
                         if (target > State.Created) { CurrentState = State.Created; break; }
                         children?.MoveAll(State.None);

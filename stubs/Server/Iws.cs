@@ -366,13 +366,13 @@ namespace GarvaRel.Server
         static void MapAccountEvents(RouteGroupBuilder api, ServerState state)
         {
             SeedAccountEvent Find(SeedOrg org, string id) => org.AccountEvents.FirstOrDefault(e => e.Id == id);
-            object UserRow(SeedOrg org, SeedAccountEvent ev, SeedUser u)
+            object UserRow(SeedOrg org, SeedAccountEvent ev, SeedUser u, Dictionary<string, string> properties = null)
             {
                 var s = ev.UserStatuses[u.Login];
                 return new
                 {
                     LOGIN_ID = u.Login,
-                    UserProperties = new Dictionary<string, string>(u.Profile) { ["DISPLAYNAME"] = u.DisplayName, ["LOGIN_ID"] = u.Login },
+                    UserProperties = properties ?? new Dictionary<string, string>(u.Profile) { ["DISPLAYNAME"] = u.DisplayName, ["LOGIN_ID"] = u.Login },
                     EventUserStatus = new
                     {
                         CommonName = s.Status, Name = ev.Statuses.GetValueOrDefault(s.Status), s.Comments,
@@ -421,14 +421,17 @@ namespace GarvaRel.Server
                 }
             });
 
-            api.MapGet("/orgs/{o}/AccountEvents/{id}/Users/{login}", (HttpContext ctx, string o, string id, string login) =>
+            // UserProperties = the properties wanted, under the names asked for ("DisplayName" or a device's common name).
+            api.MapGet("/orgs/{o}/AccountEvents/{id}/Users/{login}", (HttpContext ctx, string o, string id, string login, string userProperties) =>
             {
                 if (Caller(ctx, state, o, out var org) == null) return Results.Unauthorized();
                 var ev = Find(org, id);
                 var user = org.UserByLogin(login);
                 if (ev == null || user == null || !ev.UserStatuses.ContainsKey(user.Login)) return Results.NotFound();
+                var asked = (userProperties ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
                 lock (state.Lock)
-                    return StandIn.Json(UserRow(org, ev, user));
+                    return StandIn.Json(UserRow(org, ev, user, asked.Count == 0 ? null
+                        : asked.ToDictionary(p => p, p => p == "DisplayName" ? user.DisplayName : user.Profile.GetValueOrDefault(p))));
             });
 
             api.MapPut("/orgs/{o}/AccountEvents/{id}/EventUserStatus", async (HttpContext ctx, string o, string id) =>

@@ -85,6 +85,13 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
                 switch (orgEvent.Type)
                 {
                     case EventType.Alert:
+                    case EventType.PersonnelAccountabilityEvent:
+                    case EventType.Emergency:
+                    case EventType.Checkin:
+                    case EventType.Tracking:
+                    case EventType.Checkout:
+                    case EventType.Report:
+                    case EventType.Publish:
                         eventDetailActivity = new Intent(context, typeof(EventDetailsActivity));                        
                         eventDetailActivity.PutExtra("com.garvarel.panic.EXTRA_EVENT_ID", orgEvent.Id);
                         eventDetailActivity.PutExtra("com.garvarel.panic.EXTRA_EVENT_TYPE", (int)orgEvent.Type);

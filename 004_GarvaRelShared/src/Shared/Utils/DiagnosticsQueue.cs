@@ -8,8 +8,8 @@ using GarvaRel.Shared;
 namespace Shared.Utils
 {
     /// <summary>
-    /// Process-wide buffer of API request/response records kept for diagnostics; Queue is not
-    /// thread-safe, so only the instance creation is locked.
+    /// Process-wide buffer of API request/response records kept for diagnostics; requests end on
+    /// several threads, so records are added under a lock.
     /// </summary>
     public class DiagnosticsQueue
     {
@@ -48,7 +48,7 @@ namespace Shared.Utils
 
         public void Enqueue(ApiRequestResponseDiagnostics record)
         {
-            queue.Enqueue(record);
+            lock (queue) queue.Enqueue(record);
         }
 
         public void Enqueue(HttpRequestMessage requestMessage, HttpResponseMessage responseMessage)
@@ -62,7 +62,7 @@ namespace Shared.Utils
                     return;
                 }
                 ApiRequestResponseDiagnostics record = MapHttpRequestAndResponse(requestMessage, responseMessage);
-                queue.Enqueue(record);
+                lock (queue) queue.Enqueue(record);
             }catch (Exception ex)
             {
                 // Capture failures are only logged verbosely, so diagnostics can never break the
