@@ -134,6 +134,11 @@ namespace GarvaRel.Tests.Jobs
             Assert.True(AndroidHost.WaitFor(() => !OrganizationConnection.Configurations.Values.Any(o => o.User.IsOperator), 20000));
             BackToHome();
             Assert.False(OrganizationConnection.Instance.PrimaryOrganization.User.IsOperator);
+            // The refresh the change of organizations started has ended (a pull meanwhile would be ignored).
+            var home = AndroidHost.FrontActivity as HomeActivity;
+            var fragment = home.SupportFragmentManager.Fragments.OfType<HomeFragment>().Single();
+            var model = (GarvaRel.Shared.ViewModel.HomeViewModel)typeof(HomeFragment).GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(fragment);
+            Assert.True(AndroidHost.WaitFor(() => !model.IsRefreshing, 20000));
         }
 
         /// <summary>The operator, primary, with the browser signed in to the management server.</summary>
@@ -252,6 +257,14 @@ namespace GarvaRel.Tests.Jobs
                 return app.Server.State.Alerts.Skip(before).Single();
         }
 
+        /// <summary>The push of an ended alert's staff delivery: the device polls and stores the end (no other job finds it live).</summary>
+        static void EndedOnTheDevice(PublishedAlert alert)
+        {
+            var staff = alert.Deliveries.First(d => d.User.Login == "staff");
+            FirebaseMessagingService.Deliver<AHFirebaseMessagingService>(new RemoteMessage("fcm", new Dictionary<string, string> { ["alert"] = Pss.PushPayload(alert, staff) }));
+            Assert.True(AndroidHost.WaitFor(() => Db<Alert>(a => a.RemoteId == staff.TaskId)?.HasEnded == true, 30000));
+        }
+
         // ---------- J6 sign-in ----------
 
         [Fact]
@@ -319,9 +332,7 @@ namespace GarvaRel.Tests.Jobs
                     end.Headers.Add("Authorization", "Bearer " + app.Server.State.IssueAccessToken(Org, Org.UserByLogin("operator")));
                     Assert.True(http.Send(end).IsSuccessStatusCode);
                 }
-                var staff = alert.Deliveries.First(d => d.User.Login == "staff");
-                FirebaseMessagingService.Deliver<AHFirebaseMessagingService>(new RemoteMessage("fcm", new Dictionary<string, string> { ["alert"] = Pss.PushPayload(alert, staff) }));
-                Assert.True(AndroidHost.WaitFor(() => Db<Alert>(a => a.RemoteId == staff.TaskId)?.HasEnded == true, 30000));
+                EndedOnTheDevice(alert);
             });
         }
 
@@ -370,6 +381,7 @@ namespace GarvaRel.Tests.Jobs
                 Front<HomeActivity>();
                 lock (app.Server.State.Lock) Assert.True(alert.End <= ServerState.Now());
                 Assert.True(AndroidHost.WaitFor(() => Db<PublishEvent>(e => e.Auid == alert.Auid).HasEnded, 10000));
+                EndedOnTheDevice(alert);
             });
         }
 
