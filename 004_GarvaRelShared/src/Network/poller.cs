@@ -213,11 +213,12 @@ namespace GarvaRel.Shared.Network
 
 		/// <summary>
 		/// Cancels this instance's token, which also stops any in-flight poll for other
-		/// organizations that uses it.
+		/// organizations that uses it; their later polls run with a fresh token.
 		/// </summary>
 		public void TimerDispose(int orgId)
         {
             tokenSource.Cancel();
+            tokenSource = new CancellationTokenSource();
             if (Timers.ContainsKey(orgId) && Timers[orgId] != null)
             {
                 //Dispose the timer if it exists so as to avoid multiple timers. start timer is called when restore and connection, so timer has to be killed first 
@@ -274,7 +275,7 @@ namespace GarvaRel.Shared.Network
 
 
         #region poller
-        private readonly CancellationTokenSource tokenSource;
+        private CancellationTokenSource tokenSource;
 
 		protected abstract Task<long> HandleResponseAsync(int orgId, RemoteResponse<TRemoteResult> response, CancellationToken token);
 
