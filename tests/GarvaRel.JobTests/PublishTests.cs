@@ -344,6 +344,18 @@ namespace GarvaRel.Tests.Jobs
                 var edit = EditTitle(OpenFireDrill(), " Hi ");
                 Assert.True(AndroidHost.WaitFor(() => Text(edit, Res.errors.publishing_short_title_message) != null, 5000));
                 Assert.Same(edit, AndroidHost.FrontActivity);
+                BackToHome();
+                var shortcuts = (Android.Content.PM.ShortcutManager)Application.Context.GetSystemService(Context.ShortcutService);
+                Android.Content.PM.ShortcutInfo shortcut = null;
+                Assert.True(AndroidHost.WaitFor(() => (shortcut = shortcuts.DynamicShortcuts.FirstOrDefault(s => s.Id == "com.android.launcher.action.shortcut_alert")) != null, 20000), "no publishing shortcut");
+                AndroidHost.Launch(shortcut.Intent);
+                Front<ScenariosListActivity>();
+                // The shortcut starts a new launcher, whose view model clears the message bus under the reused home:
+                // the user backs out of the app and opens it again from its icon.
+                BackToHome();
+                AndroidHost.PressBack();
+                Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity == null, 5000));
+                AndroidHost.StartLauncher();
             });
         }
 
