@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net.Http;
 using Android.App;
 using Android.Content;
+using Android.Views;
 using Android.Widget;
 using GarvaRel.App;
 using GarvaRel.Core.Android;
@@ -83,6 +84,17 @@ namespace GarvaRel.Tests.Jobs
         {
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is T, timeoutMs), "no " + typeof(T).Name + ": " + Program.Describe(AndroidHost.FrontActivity));
             return Assert.IsType<T>(AndroidHost.FrontActivity);
+        }
+
+        /// <summary>A view and all the views inside it.</summary>
+        public static System.Collections.Generic.IEnumerable<View> Views(View view)
+        {
+            if (view == null) yield break;
+            yield return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var child in Views(group.GetChildAt(i)))
+                        yield return child;
         }
 
         /// <summary>Taps the button with this label on the dialog showing.</summary>

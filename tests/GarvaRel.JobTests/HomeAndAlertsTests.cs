@@ -132,17 +132,8 @@ namespace GarvaRel.Tests.Jobs
             return (EventDetailsActivity)AndroidHost.FrontActivity;
         }
 
-        static IEnumerable<View> Views(View view)
-        {
-            if (view == null) yield break;
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (var child in Views(group.GetChildAt(i)))
-                        yield return child;
-        }
 
-        static IEnumerable<T> Find<T>(Activity activity) where T : View => Views(activity.Window.DecorView).OfType<T>();
+        static IEnumerable<T> Find<T>(Activity activity) where T : View => AppFixture.Views(activity.Window.DecorView).OfType<T>();
 
         /// <summary>Taps the reply button and, when the alert has options, the one with this text.</summary>
         static void Reply(EventDetailsActivity details, string option = null)

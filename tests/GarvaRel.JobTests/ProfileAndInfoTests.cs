@@ -94,19 +94,10 @@ namespace GarvaRel.Tests.Jobs
             + "\nDialogs: " + string.Join("; ", AndroidHost.Dialogs.Where(d => d.IsShowing).Select(d => d.Title + "/" + (d as AlertDialog)?.Message))
             + "\nCrashes: " + string.Join("\n", AndroidHost.Crashes) + "\n" + Program.Describe(AndroidHost.FrontActivity);
 
-        static IEnumerable<View> Views(View view)
-        {
-            if (view == null) yield break;
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (var child in Views(group.GetChildAt(i)))
-                        yield return child;
-        }
 
         /// <summary>The profile form's row whose label starts with this text.</summary>
         static View Field(MyProfileActivity profile, string label) =>
-            Views(profile.FindViewById(Resource.Id.form_container)).First(v => v.Id != Resource.Id.form_container && v.FindViewById<TextView>(Resource.Id.displayLabel)?.Text?.StartsWith(label) == true);
+            AppFixture.Views(profile.FindViewById(Resource.Id.form_container)).First(v => v.Id != Resource.Id.form_container && v.FindViewById<TextView>(Resource.Id.displayLabel)?.Text?.StartsWith(label) == true);
 
         static MyProfileActivity OpenProfile()
         {
@@ -171,7 +162,7 @@ namespace GarvaRel.Tests.Jobs
             // The organizations on offer; the user picks one.
             Click(add);
             View row = null;
-            Assert.True(AndroidHost.WaitFor(() => (row = Views(screen.Window.DecorView).OfType<RecyclerView>().SelectMany(r => Enumerable.Range(0, r.ChildCount).Select(r.GetChildAt))
+            Assert.True(AndroidHost.WaitFor(() => (row = AppFixture.Views(screen.Window.DecorView).OfType<RecyclerView>().SelectMany(r => Enumerable.Range(0, r.ChildCount).Select(r.GetChildAt))
                 .FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.userName)?.Text == "GarvaRel East Campus")) != null, 20000), Program.Describe(screen));
             Click(row);
             var save = screen.FindViewById<Button>(Resource.Id.saveButton);
@@ -179,7 +170,7 @@ namespace GarvaRel.Tests.Jobs
             Click(save);
 
             var list = screen.FindViewById<ViewGroup>(Resource.Id.subscribedOrgsListView);
-            Assert.True(AndroidHost.WaitFor(() => Views(list).OfType<TextView>().Any(t => t.Id == Resource.Id.orgName && t.Text == "GarvaRel East Campus")
+            Assert.True(AndroidHost.WaitFor(() => AppFixture.Views(list).OfType<TextView>().Any(t => t.Id == Resource.Id.orgName && t.Text == "GarvaRel East Campus")
                 && save.Visibility == ViewStates.Gone, 20000), Program.Describe(screen));
             lock (app.Server.State.Lock)
                 Assert.True(Staff.Subscriptions.ContainsKey("GARVA-EAST"));
@@ -195,7 +186,7 @@ namespace GarvaRel.Tests.Jobs
             Drawer(Resource.Id.action_subscription);
             var screen = Front<SubscriptionsActivity>();
             var list = screen.FindViewById<ViewGroup>(Resource.Id.subscribedOrgsListView);
-            Func<View> west = () => Views(list).FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.orgName)?.Text == "GarvaRel West Campus");
+            Func<View> west = () => AppFixture.Views(list).FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.orgName)?.Text == "GarvaRel West Campus");
             Assert.True(AndroidHost.WaitFor(() => west() != null, 20000), Program.Describe(screen));
 
             Assert.True(AndroidHost.WaitFor(() => screen.Menu?.FindItem(Resource.Id.action_edit)?.IsVisible == true), "edit item hidden");
@@ -377,20 +368,20 @@ namespace GarvaRel.Tests.Jobs
         {
             BackHome();
             var home = Front<HomeActivity>();
-            var button = AndroidHost.OverlayViews.Where(v => v.Context == home).SelectMany(Views)
+            var button = AndroidHost.OverlayViews.Where(v => v.Context == home).SelectMany(AppFixture.Views)
                 .OfType<Google.Android.Material.FloatingActionButton.FloatingActionButton>().LastOrDefault();
             Assert.NotNull(button);
             Click(button);
 
             var list = Front<DiagnosticsListActivity>();
-            var listView = Views(list.Window.DecorView).OfType<ListView>().Single();
+            var listView = AppFixture.Views(list.Window.DecorView).OfType<ListView>().Single();
             Assert.True(listView.Count > 0);
-            var first = Views(listView.GetViewForPosition(0)).OfType<TextView>().First().Text;
+            var first = AppFixture.Views(listView.GetViewForPosition(0)).OfType<TextView>().First().Text;
             Assert.Contains(app.Server.Url, first);
             AndroidHost.Run(() => listView.PerformItemClick(0));
 
             var details = Front<DiagnosticsDetailsActivity>();
-            Assert.Contains(Views(details.Window.DecorView).OfType<TextView>(), t => t.Text.Contains(app.Server.Url));
+            Assert.Contains(AppFixture.Views(details.Window.DecorView).OfType<TextView>(), t => t.Text.Contains(app.Server.Url));
             BackHome();
         }
     }

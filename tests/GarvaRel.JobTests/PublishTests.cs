@@ -176,18 +176,9 @@ namespace GarvaRel.Tests.Jobs
         static T Db<T>(System.Linq.Expressions.Expression<Func<T, bool>> where) where T : class, new()
             => System.Threading.Tasks.Task.Run(() => DiContainer.Default.Resolve<IDao>().Find(where)).GetAwaiter().GetResult();
 
-        static IEnumerable<View> Views(View view)
-        {
-            if (view == null) yield break;
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (var child in Views(group.GetChildAt(i)))
-                        yield return child;
-        }
 
         static TextView Text(Activity a, string text) =>
-            Views(a.Window.DecorView).OfType<TextView>().FirstOrDefault(t => t.Visibility == ViewStates.Visible && t.Text == text);
+            AppFixture.Views(a.Window.DecorView).OfType<TextView>().FirstOrDefault(t => t.Visibility == ViewStates.Visible && t.Text == text);
 
         /// <summary>Taps the row showing this text (the nearest clickable view holding it).</summary>
         static void Tap(string text)

@@ -180,19 +180,11 @@ namespace GarvaRel.Tests.Jobs
             return (T)AndroidHost.FrontActivity;
         }
 
-        static IEnumerable<View> Views(View view)
-        {
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (var child in Views(group.GetChildAt(i)))
-                        yield return child;
-        }
 
         static GoogleMap MapOf(Activity activity)
         {
             GoogleMap map = null;
-            Wait(() => (map = Views(activity.Window.DecorView).OfType<MapView>().Select(m => m.Map).FirstOrDefault(m => m != null)) != null, "no map");
+            Wait(() => (map = AppFixture.Views(activity.Window.DecorView).OfType<MapView>().Select(m => m.Map).FirstOrDefault(m => m != null)) != null, "no map");
             return map;
         }
 
