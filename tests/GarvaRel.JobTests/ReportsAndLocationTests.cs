@@ -73,13 +73,13 @@ namespace GarvaRel.Tests.Jobs
         {
             var organization = OrganizationConnection.Instance.PrimaryOrganization;
             var button = (ImageButton)ActionBarButton(Resource.Id.checkinButton);
-            var checkins = Events("Checkin").Count;
             var wasCheckedOut = organization.CheckinCheckoutStatus == CheckinCheckoutStatus.CheckOut;
             var first = wasCheckedOut ? "Checkin" : "Checkout";
             var second = wasCheckedOut ? "Checkout" : "Checkin";
 
+            var firsts = Events(first).Count;
             Click(button);
-            Wait(() => Events(first).Count > (first == "Checkin" ? checkins : 0) && button.Enabled, "no " + first);
+            Wait(() => Events(first).Count > firsts && button.Enabled, "no " + first);
             var sent = Events(first).Last();
             Assert.Equal(48.8584, (double)sent.Location["Latitude"], 4);
             Assert.Equal(2.2945, (double)sent.Location["Longitude"], 4);
