@@ -229,8 +229,11 @@ namespace GarvaRel.Tests.Jobs
         [Fact]
         public void About_ShowsVersionDeviceAndLink_AndFiveTapsOnTheVersionToggleScreenCaptureBlocking()
         {
+            int crashes = AndroidHost.Crashes.Count;
             Drawer(Resource.Id.action_about_us);
             var about = Front<AboutUsActivity>();
+            Assert.Equal(crashes, AndroidHost.Crashes.Count);
+            Assert.NotEmpty(AndroidHost.OverlayViews.Where(v => v.Context == about).SelectMany(AppFixture.Views).OfType<Google.Android.Material.FloatingActionButton.FloatingActionButton>());
             Assert.Contains(Settings.Instance.VersionAndBuild, about.FindViewById<TextView>(Resource.Id.versionText).Text);
             Assert.Contains(Settings.Instance.Udid, about.FindViewById<TextView>(Resource.Id.udidValue).Text);
 
@@ -239,6 +242,12 @@ namespace GarvaRel.Tests.Jobs
             AndroidHost.ExternalIntents.Clear();
             Click(website);
             Assert.Equal("https://www.vendor.example/", AndroidHost.ExternalIntents.Last(i => i.Action == Intent.ActionView).Data.ToString());
+            // The patent notice's link words open the patent page.
+            var patent = about.FindViewById<TextView>(Resource.Id.patentNotice_textview);
+            int start = patent.Text.IndexOf(Res.strings.patent_notice_link);
+            var link = ((Android.Text.SpannableString)patent.TextFormatted).GetSpans<Android.Text.Style.ClickableSpan>(start, start + Res.strings.patent_notice_link.Length).Single();
+            AndroidHost.Run(() => link.OnClick(patent));
+            Assert.StartsWith("https://patents.example/", AndroidHost.ExternalIntents.Last(i => i.Action == Intent.ActionView).Data.ToString());
 
             var version = about.FindViewById(Resource.Id.versionLayout);
             var before = Settings.Instance.IsDataObfuscationEnabled;

@@ -24,7 +24,6 @@ using GarvaRel.Core.Android.Source.Screens.SwitchOrganization;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
-using GarvaRel.Shared.ViewModel.AO;
 using Xunit;
 
 namespace GarvaRel.Tests.Jobs
@@ -407,19 +406,24 @@ namespace GarvaRel.Tests.Jobs
                 var user = Front<ViewUserStatusActivity>();
                 Assert.True(AndroidHost.WaitFor(() => user.FindViewById<TextView>(Resource.Id.userName).Text == "Sam Staff", 20000));
 
-                // The officer sets the user's status (no screen of the app calls this yet: through the screen's view model).
-                var model = (APIAOUserDetailViewModel)typeof(ViewUserStatusActivity).GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(user);
-                Assert.True(System.Threading.Tasks.Task.Run(() => model.UpdateUserStatus("GARVA", "501", "staff", "NEEDHELP", "Called from the lobby")).GetAwaiter().GetResult());
+                // The officer sets the user's status: Update Status, one of the event's statuses, a comment.
+                AndroidHost.Run(() => user.FindViewById(Resource.Id.updateStatusButton).PerformClick());
+                AndroidX.Fragment.App.Fragment statuses = null;
+                Assert.True(AndroidHost.WaitFor(() => (statuses = user.SupportFragmentManager.FindFragmentByTag("fragment_response_options"))?.View != null, 10000), "no statuses");
+                var options = statuses.View.FindViewById<ViewGroup>(Resource.Id.optionsContainer);
+                var needHelp = Enumerable.Range(0, options.ChildCount).Select(options.GetChildAt).Single(v => v.FindViewById<TextView>(Resource.Id.responseText).Text == "I need help");
+                AndroidHost.Run(() => needHelp.PerformClick());
+                AlertDialog comment = null;
+                Assert.True(AndroidHost.WaitFor(() => (comment = ShowingDialog())?.View is EditText, 10000), "no comment dialog");
+                AndroidHost.Run(() => ((EditText)comment.View).Text = "Called from the lobby");
+                comment.Click(DialogButtonType.Positive);
+                ViewUserStatusActivity again = null;
+                Assert.True(AndroidHost.WaitFor(() => (again = AndroidHost.FrontActivity as ViewUserStatusActivity) != user && again != null && Text(again, "I need help") != null, 20000), GarvaRel.App.Program.Describe(AndroidHost.FrontActivity));
                 lock (app.Server.State.Lock)
                 {
                     var status = Org.AccountEvents.Single(e => e.Id == "501").UserStatuses["staff"];
                     Assert.Equal(("NEEDHELP", "Called from the lobby", "operator"), (status.Status, status.Comments, status.UpdatedBy));
                 }
-                AndroidHost.PressBack();
-                Front<UserStatusActivity>();
-                Tap("Sam Staff");
-                var again = Front<ViewUserStatusActivity>();
-                Assert.True(AndroidHost.WaitFor(() => again.FindViewById<TextView>(Resource.Id.userStatus).Text == "I need help", 20000), GarvaRel.App.Program.Describe(again));
             });
         }
     }

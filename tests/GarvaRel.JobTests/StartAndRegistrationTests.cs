@@ -38,6 +38,8 @@ namespace GarvaRel.Tests.Jobs
         public void FirstStartOpensRegistrationWhichReachesHomeConnectedToTheOrganization()
         {
             Assert.IsType<FirstTimeRegistrationActivity>(app.FirstScreen);
+            // A new install is on the new registration flow: no "cannot connect" dialog over the registration screen.
+            Assert.DoesNotContain(AndroidHost.Dialogs.OfType<AlertDialog>(), d => d.Message?.Contains("[222623]") == true);
             Assert.IsType<HomeActivity>(AndroidHost.FrontActivity);
 
             var dao = DiContainer.Default.Resolve<IDao>();

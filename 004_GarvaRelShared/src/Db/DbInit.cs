@@ -77,7 +77,11 @@ namespace GarvaRel.Shared.Db
                 Settings.Instance.UsedNewAlgoForAuthToken = true;
             }
 
-            await ImportOldDatabaseAsync();
+            // A new install has no old app's registration to move over: it starts on the new flow.
+            if (!await ImportOldDatabaseAsync() && newDatabase)
+            {
+                Settings.Instance.UpgradeToNewRegistrationFlow = true;
+            }
 
             foreach (var migration in pending)
             {
@@ -89,9 +93,9 @@ namespace GarvaRel.Shared.Db
 
         /// <summary>
         /// Moves the organizations, e-mails, categories and events of the app's first database (if
-        /// the platform registered a reader for it and it is still there) into the tables.
+        /// the platform registered a reader for it and it is still there) into the tables; true when it did.
         /// </summary>
-        private static async Task ImportOldDatabaseAsync()
+        private static async Task<bool> ImportOldDatabaseAsync()
         {
             IOldDb oldDb;
             try
@@ -100,11 +104,11 @@ namespace GarvaRel.Shared.Db
             }
             catch (InvalidOperationException)
             {
-                return;
+                return false;
             }
             if (oldDb == null || !oldDb.ShouldUpgrade())
             {
-                return;
+                return false;
             }
 
             oldDb.LoadDb();
@@ -135,6 +139,7 @@ namespace GarvaRel.Shared.Db
             }
             oldDb.UpgradeFinished();
             Logger.Info("DbInit: old database imported");
+            return true;
         }
     }
 }

@@ -113,6 +113,42 @@ namespace GarvaRel.Tests.Shared
             }
         }
 
+        /// <summary>The old app's database as its reader gives it: empty, with or without a move still to do.</summary>
+        class OldAppDb : GarvaRel.Shared.Db.Upgrade.IOldDb
+        {
+            public bool Left;
+            public List<Organization> Organizations { get; } = new List<Organization>();
+            public List<VerifiedEmail> VerifiedEmails { get; } = new List<VerifiedEmail>();
+            public Organization ActiveOrganization => null;
+            public DateTime ConnectedTime => DateTime.UtcNow;
+            public List<PublishEvent> PublishEvents { get; } = new List<PublishEvent>();
+            public List<TrackingEvent> TrackingEvents { get; } = new List<TrackingEvent>();
+            public List<EventCategory> Categories { get; } = new List<EventCategory>();
+            public List<EmergencyEvent> EmergencyEvents { get; } = new List<EmergencyEvent>();
+            public string Udid => null;
+            public string PssPublicKey => null;
+            public string PssUrl => null;
+            public void UpgradeFinished() => Left = false;
+            public bool ShouldUpgrade() => Left;
+            public void LoadDb() { }
+        }
+
+        [Fact]
+        public async Task A_new_database_starts_on_the_new_registration_flow_unless_an_old_apps_data_was_moved_into_it()
+        {
+            foreach (var (left, upgraded) in new[] { (false, true), (true, false) })
+            {
+                using (Use<global::Shared.Interface.IEnvironment>(new TestEnvironment(NewFolder())))
+                using (Use<IDao>(new Dao()))
+                using (Use<GarvaRel.Shared.Db.Upgrade.IOldDb>(new OldAppDb { Left = left }))
+                {
+                    Settings.Instance.UpgradeToNewRegistrationFlow = false;
+                    await new DbInit().InitAsync();
+                    Assert.Equal(upgraded, Settings.Instance.UpgradeToNewRegistrationFlow);
+                }
+            }
+        }
+
         [Fact]
         public async Task Saving_a_stored_event_again_replaces_its_row_and_a_new_event_gets_a_new_row()
         {

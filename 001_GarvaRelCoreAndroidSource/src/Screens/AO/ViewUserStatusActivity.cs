@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -12,6 +13,7 @@ using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Shared;
 using GarvaRel.Shared.ErrorManagement;
+using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.ViewModel.AO;
@@ -74,6 +76,9 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
             userStatusComment = FindViewById<AHTextView>(Resource.Id.userStatusComment);
             statusUpdatedBy = FindViewById<AHTextView>(Resource.Id.statusUpdatedBy);
             devicesGridView = FindViewById<GridView>(Resource.Id.devicesGridView);
+            var updateStatusButton = FindViewById<Button>(Resource.Id.updateStatusButton);
+            updateStatusButton.Text = strings.update_status;
+            updateStatusButton.Click += (sender, e) => ChooseStatus();
 
             deviceAdapter = new UserDeviceAdapter(this, devices);
             devicesGridView.Adapter = deviceAdapter;
@@ -117,6 +122,27 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
         {
             SetUserDetails();
             UpdateHistory();
+        }
+
+        /// <summary>
+        /// The officer picks one of the event's statuses and types a comment; once the server has
+        /// taken the status, the screen is created again and loads the user's details anew.
+        /// </summary>
+        private void ChooseStatus()
+        {
+            var statuses = viewModel.eventSummaryModel.eventSummaryList;
+            var options = statuses.Select((status, index) => new ResponseOption { Id = index, Text = status.StatusDescription }).ToList();
+            AHResponseDialogFragment.newInstance(this, options, index =>
+            {
+                var comment = new EditText(this);
+                AHInfoDialogFragment.newInstance(true).SetCustomView(comment, false).ShowTwoButtonDialog(this, strings.update_user_comment_header, string.Empty, strings.cancel, strings.update_status, async () =>
+                {
+                    if (await viewModel.UpdateUserStatus(paEventOrgCode, paEventId, loginId, statuses[index].CommonName, comment.Text))
+                    {
+                        Recreate();
+                    }
+                });
+            }).Show(SupportFragmentManager.BeginTransaction(), "fragment_response_options");
         }
 
         protected override void OnResume()
