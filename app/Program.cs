@@ -86,7 +86,8 @@ namespace GarvaRel.App
             return (activity?.GetType().Name ?? "(no activity)") + Environment.NewLine + string.Concat(texts.Select(t => t + Environment.NewLine));
         }
 
-        static System.Collections.Generic.IEnumerable<View> Views(View view)
+        /// <summary>A view and all the views inside it.</summary>
+        public static System.Collections.Generic.IEnumerable<View> Views(View view)
         {
             if (view == null) yield break;
             yield return view;

@@ -86,19 +86,8 @@ namespace GarvaRel.Tests.Jobs
             return Assert.IsType<T>(AndroidHost.FrontActivity);
         }
 
-        /// <summary>A view and all the views inside it.</summary>
-        public static System.Collections.Generic.IEnumerable<View> Views(View view)
-        {
-            if (view == null) yield break;
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (var child in Views(group.GetChildAt(i)))
-                        yield return child;
-        }
-
-        /// <summary>Taps the button with this label on the dialog showing.</summary>
-        public static void TapDialog(string label)
+        /// <summary>Taps the button with this label on the dialog showing (waiting for it up to <paramref name="timeoutMs"/>).</summary>
+        public static void TapDialog(string label, int timeoutMs = 10000)
         {
             AlertDialog dialog = null;
             DialogButtonType which = default;
@@ -108,7 +97,7 @@ namespace GarvaRel.Tests.Jobs
                     foreach (var type in new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral })
                         if (d.GetButton(type)?.Text == label) { dialog = d; which = type; return true; }
                 return false;
-            }, 10000), "no dialog with " + label + " on " + Program.Describe(AndroidHost.FrontActivity) + ": " + string.Join("; ", AndroidHost.Dialogs.OfType<AlertDialog>().Where(d => d.IsShowing)
+            }, timeoutMs), "no dialog with " + label + " on " + Program.Describe(AndroidHost.FrontActivity) + ": " + string.Join("; ", AndroidHost.Dialogs.OfType<AlertDialog>().Where(d => d.IsShowing)
                 .Select(d => string.Join("|", new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }.Select(t => d.GetButton(t)?.Text)))));
             dialog.Click(which);
         }

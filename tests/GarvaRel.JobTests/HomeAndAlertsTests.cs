@@ -133,7 +133,7 @@ namespace GarvaRel.Tests.Jobs
         }
 
 
-        static IEnumerable<T> Find<T>(Activity activity) where T : View => AppFixture.Views(activity.Window.DecorView).OfType<T>();
+        static IEnumerable<T> Find<T>(Activity activity) where T : View => Program.Views(activity.Window.DecorView).OfType<T>();
 
         /// <summary>Taps the reply button and, when the alert has options, the one with this text.</summary>
         static void Reply(EventDetailsActivity details, string option = null)

@@ -75,20 +75,7 @@ namespace GarvaRel.Tests.Jobs
 
         static void Type(EditText field, string text) => AndroidHost.Run(() => field.Text = text);
 
-        /// <summary>Taps the button with this label on the dialog showing.</summary>
-        static void TapDialog(string label)
-        {
-            AlertDialog dialog = null;
-            DialogButtonType which = default;
-            Assert.True(AndroidHost.WaitFor(() =>
-            {
-                foreach (var d in AndroidHost.Dialogs.ToList().OfType<AlertDialog>().Where(d => d.IsShowing).Reverse())
-                    foreach (var type in new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral })
-                        if (d.GetButton(type)?.Text == label) { dialog = d; which = type; return true; }
-                return false;
-            }, 20000), "no dialog with " + label);
-            dialog.Click(which);
-        }
+        static void TapDialog(string label) => AppFixture.TapDialog(label, 20000);
 
         static string Debug() => "\nDIAG " + string.Join("\n", global::Shared.Utils.DiagnosticsQueue.Instance.GetQueue().Select(r => r.Method + " " + r.Url + " " + (int)r.ResponseCode))
             + "\nDialogs: " + string.Join("; ", AndroidHost.Dialogs.Where(d => d.IsShowing).Select(d => d.Title + "/" + (d as AlertDialog)?.Message))
@@ -97,7 +84,7 @@ namespace GarvaRel.Tests.Jobs
 
         /// <summary>The profile form's row whose label starts with this text.</summary>
         static View Field(MyProfileActivity profile, string label) =>
-            AppFixture.Views(profile.FindViewById(Resource.Id.form_container)).First(v => v.Id != Resource.Id.form_container && v.FindViewById<TextView>(Resource.Id.displayLabel)?.Text?.StartsWith(label) == true);
+            Program.Views(profile.FindViewById(Resource.Id.form_container)).First(v => v.Id != Resource.Id.form_container && v.FindViewById<TextView>(Resource.Id.displayLabel)?.Text?.StartsWith(label) == true);
 
         static MyProfileActivity OpenProfile()
         {
@@ -162,7 +149,7 @@ namespace GarvaRel.Tests.Jobs
             // The organizations on offer; the user picks one.
             Click(add);
             View row = null;
-            Assert.True(AndroidHost.WaitFor(() => (row = AppFixture.Views(screen.Window.DecorView).OfType<RecyclerView>().SelectMany(r => Enumerable.Range(0, r.ChildCount).Select(r.GetChildAt))
+            Assert.True(AndroidHost.WaitFor(() => (row = Program.Views(screen.Window.DecorView).OfType<RecyclerView>().SelectMany(r => Enumerable.Range(0, r.ChildCount).Select(r.GetChildAt))
                 .FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.userName)?.Text == "GarvaRel East Campus")) != null, 20000), Program.Describe(screen));
             Click(row);
             var save = screen.FindViewById<Button>(Resource.Id.saveButton);
@@ -170,7 +157,7 @@ namespace GarvaRel.Tests.Jobs
             Click(save);
 
             var list = screen.FindViewById<ViewGroup>(Resource.Id.subscribedOrgsListView);
-            Assert.True(AndroidHost.WaitFor(() => AppFixture.Views(list).OfType<TextView>().Any(t => t.Id == Resource.Id.orgName && t.Text == "GarvaRel East Campus")
+            Assert.True(AndroidHost.WaitFor(() => Program.Views(list).OfType<TextView>().Any(t => t.Id == Resource.Id.orgName && t.Text == "GarvaRel East Campus")
                 && save.Visibility == ViewStates.Gone, 20000), Program.Describe(screen));
             lock (app.Server.State.Lock)
                 Assert.True(Staff.Subscriptions.ContainsKey("GARVA-EAST"));
@@ -186,7 +173,7 @@ namespace GarvaRel.Tests.Jobs
             Drawer(Resource.Id.action_subscription);
             var screen = Front<SubscriptionsActivity>();
             var list = screen.FindViewById<ViewGroup>(Resource.Id.subscribedOrgsListView);
-            Func<View> west = () => AppFixture.Views(list).FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.orgName)?.Text == "GarvaRel West Campus");
+            Func<View> west = () => Program.Views(list).FirstOrDefault(v => v.FindViewById<TextView>(Resource.Id.orgName)?.Text == "GarvaRel West Campus");
             Assert.True(AndroidHost.WaitFor(() => west() != null, 20000), Program.Describe(screen));
 
             Assert.True(AndroidHost.WaitFor(() => screen.Menu?.FindItem(Resource.Id.action_edit)?.IsVisible == true), "edit item hidden");
@@ -233,7 +220,7 @@ namespace GarvaRel.Tests.Jobs
             Drawer(Resource.Id.action_about_us);
             var about = Front<AboutUsActivity>();
             Assert.Equal(crashes, AndroidHost.Crashes.Count);
-            Assert.NotEmpty(AndroidHost.OverlayViews.Where(v => v.Context == about).SelectMany(AppFixture.Views).OfType<Google.Android.Material.FloatingActionButton.FloatingActionButton>());
+            Assert.NotEmpty(AndroidHost.OverlayViews.Where(v => v.Context == about).SelectMany(Program.Views).OfType<Google.Android.Material.FloatingActionButton.FloatingActionButton>());
             Assert.Contains(Settings.Instance.VersionAndBuild, about.FindViewById<TextView>(Resource.Id.versionText).Text);
             Assert.Contains(Settings.Instance.Udid, about.FindViewById<TextView>(Resource.Id.udidValue).Text);
 
@@ -377,20 +364,20 @@ namespace GarvaRel.Tests.Jobs
         {
             BackHome();
             var home = Front<HomeActivity>();
-            var button = AndroidHost.OverlayViews.Where(v => v.Context == home).SelectMany(AppFixture.Views)
+            var button = AndroidHost.OverlayViews.Where(v => v.Context == home).SelectMany(Program.Views)
                 .OfType<Google.Android.Material.FloatingActionButton.FloatingActionButton>().LastOrDefault();
             Assert.NotNull(button);
             Click(button);
 
             var list = Front<DiagnosticsListActivity>();
-            var listView = AppFixture.Views(list.Window.DecorView).OfType<ListView>().Single();
+            var listView = Program.Views(list.Window.DecorView).OfType<ListView>().Single();
             Assert.True(listView.Count > 0);
-            var first = AppFixture.Views(listView.GetViewForPosition(0)).OfType<TextView>().First().Text;
+            var first = Program.Views(listView.GetViewForPosition(0)).OfType<TextView>().First().Text;
             Assert.Contains(app.Server.Url, first);
             AndroidHost.Run(() => listView.PerformItemClick(0));
 
             var details = Front<DiagnosticsDetailsActivity>();
-            Assert.Contains(AppFixture.Views(details.Window.DecorView).OfType<TextView>(), t => t.Text.Contains(app.Server.Url));
+            Assert.Contains(Program.Views(details.Window.DecorView).OfType<TextView>(), t => t.Text.Contains(app.Server.Url));
             BackHome();
         }
     }

@@ -177,7 +177,7 @@ namespace GarvaRel.Tests.Jobs
 
 
         static TextView Text(Activity a, string text) =>
-            AppFixture.Views(a.Window.DecorView).OfType<TextView>().FirstOrDefault(t => t.Visibility == ViewStates.Visible && t.Text == text);
+            GarvaRel.App.Program.Views(a.Window.DecorView).OfType<TextView>().FirstOrDefault(t => t.Visibility == ViewStates.Visible && t.Text == text);
 
         /// <summary>Taps the row showing this text (the nearest clickable view holding it).</summary>
         static void Tap(string text)

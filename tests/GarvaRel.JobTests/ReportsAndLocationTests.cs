@@ -184,7 +184,7 @@ namespace GarvaRel.Tests.Jobs
         static GoogleMap MapOf(Activity activity)
         {
             GoogleMap map = null;
-            Wait(() => (map = AppFixture.Views(activity.Window.DecorView).OfType<MapView>().Select(m => m.Map).FirstOrDefault(m => m != null)) != null, "no map");
+            Wait(() => (map = Program.Views(activity.Window.DecorView).OfType<MapView>().Select(m => m.Map).FirstOrDefault(m => m != null)) != null, "no map");
             return map;
         }
 
