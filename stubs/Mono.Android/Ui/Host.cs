@@ -504,6 +504,8 @@ namespace Android.App
         {
             var type = ResolveType<Service>(intent);
             if (type == null) return null;
+            // As on Android, the start is handed to the main thread: a caller on another thread does not wait for it
+            // (it may hold a lock that the main thread's work is waiting for).
             Run(() =>
             {
                 if (!services.TryGetValue(type, out var s))
@@ -513,7 +515,7 @@ namespace Android.App
                     s.OnCreate();
                 }
                 s.OnStartCommand(intent, StartCommandFlags.None, ++startId);
-            });
+            }, false);
             return new ComponentName(PackageName, type.FullName) { ComponentType = type };
         }
         internal static bool StopService(Intent intent)
@@ -530,7 +532,7 @@ namespace Android.App
                 if (!services.TryGetValue(s.GetType(), out var running) || running != s) return;
                 services.Remove(s.GetType());
                 s.OnDestroy();
-            });
+            }, false);
         }
 
         // ---------- broadcasts ----------
