@@ -52,6 +52,8 @@ namespace GarvaRel.Tests.Jobs
         static View ActionBarButton(int id) => ((AppCompatActivity)AndroidHost.FrontActivity).SupportActionBar.CustomView.FindViewById(id);
 
         static void Click(View view) => AndroidHost.Run(() => view.PerformClick());
+        /// <summary>Taps the screen's view with this id, found on the UI thread (the app may be changing the screen's views).</summary>
+        static void Click(Activity activity, int id) => AndroidHost.Run(() => activity.FindViewById(id).PerformClick());
 
         List<StoredEvent> Events(string type)
         {
@@ -218,7 +220,7 @@ namespace GarvaRel.Tests.Jobs
             AndroidHost.Camera.Recording = File.ReadAllBytes(TestFile("../GarvaRel.Tests/Binding/clip.mp4"));
             var reports = Events("Report").Count;
 
-            Click(Home.FindViewById(Resource.Id.reportButton));
+            Click(Home, Resource.Id.reportButton);
             var list = Front<ReportListActivity>();
             var categories = OrganizationConnection.Instance.EventCategories.Reports;
             var category = categories.First(c => c.Title == "Suspicious activity");
@@ -226,7 +228,7 @@ namespace GarvaRel.Tests.Jobs
             var compose = Front<ComposeReportActivity>();
 
             // The location: tap the map, long-press the place on the full map, go back.
-            Click(compose.FindViewById(Resource.Id.locationButton));
+            Click(compose, Resource.Id.locationButton);
             AndroidHost.Run(() => MapOf(compose).Tap(new LatLng(48.85, 2.29)));
             var map = Front<ReportMapActivity>();
             AndroidHost.Run(() => MapOf(map).Tap(new LatLng(45.764, 4.8357), true));
@@ -235,7 +237,7 @@ namespace GarvaRel.Tests.Jobs
             Front<ComposeReportActivity>();
 
             // A photo from the camera app.
-            Click(compose.FindViewById(Resource.Id.addPhotoVideoButton));
+            Click(compose, Resource.Id.addPhotoVideoButton);
             AppFixture.TapDialog(Strings.photo);
             AppFixture.TapDialog(Strings.capture_photo);
             TakePicture();
@@ -243,27 +245,27 @@ namespace GarvaRel.Tests.Jobs
             Wait(() => grid.MediaAdapter.MediaCount == 1, "photo not added");
 
             // A video recorded on the app's own recorder.
-            Click(compose.FindViewById(Resource.Id.addPhotoVideoButton));
+            Click(compose, Resource.Id.addPhotoVideoButton);
             AppFixture.TapDialog(Strings.video);
             AppFixture.TapDialog(Strings.capture_video);
             var recorder = Front<VideoRecorderActivity>();
-            Click(recorder.FindViewById(Resource.Id.record_video_button));
-            Click(recorder.FindViewById(Resource.Id.stop_recording_button));
-            Click(recorder.FindViewById(Resource.Id.done_record_button));
+            Click(recorder, Resource.Id.record_video_button);
+            Click(recorder, Resource.Id.stop_recording_button);
+            Click(recorder, Resource.Id.done_record_button);
             Front<ComposeReportActivity>();
             Wait(() => grid.MediaAdapter.MediaCount == 2, "recorded video not added");
 
             // A 75 s video from the gallery, too long: cropped to a minute first.
             var longClip = Path.Combine(app.DataDir, "long-clip.mp4");
             File.Copy(TestFile("long-clip.mp4"), longClip, true);
-            Click(compose.FindViewById(Resource.Id.addPhotoVideoButton));
+            Click(compose, Resource.Id.addPhotoVideoButton);
             AppFixture.TapDialog(Strings.video);
             AppFixture.TapDialog(Strings.existing_video);
             Wait(() => AndroidHost.ExternalIntents.LastOrDefault()?.Action == Intent.ActionGetContent, "no video picker");
             AndroidHost.ExternalIntents.Clear();
             AndroidHost.AnswerExternal(Result.Ok, new Intent().SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(longClip)), "video/mp4"));
             var crop = Front<VideoCropActivity>();
-            Click(crop.FindViewById(Resource.Id.chooseButton));
+            Click(crop, Resource.Id.chooseButton);
             Front<ComposeReportActivity>();
             Wait(() => grid.MediaAdapter.MediaCount == 3, "cropped video not added");
             // Sent at once: the upload waits for the crop to end.
@@ -295,7 +297,7 @@ namespace GarvaRel.Tests.Jobs
         [Fact]
         public void ReportTextOverTheLimitIsCutToItAndTheUserTold()
         {
-            Click(Home.FindViewById(Resource.Id.reportButton));
+            Click(Home, Resource.Id.reportButton);
             var list = Front<ReportListActivity>();
             AndroidHost.Run(() => list.FindViewById<ListView>(Resource.Id.reportsListView).PerformItemClick(0));
             var compose = Front<ComposeReportActivity>();
@@ -315,7 +317,7 @@ namespace GarvaRel.Tests.Jobs
         {
             AndroidHost.Camera.Count = 1;
             var panics = Events("Panic").Count;
-            Click(Home.FindViewById(Resource.Id.emergencyButton));
+            Click(Home, Resource.Id.emergencyButton);
             // No tap: the countdown runs out and sends.
             Wait(() => Events("Panic").Count > panics, "no panic event", 20000);
             var sent = Events("Panic").Last();
@@ -325,9 +327,9 @@ namespace GarvaRel.Tests.Jobs
             Wait(() => { View edit = null; AndroidHost.Run(() => edit = AndroidHost.FrontActivity.FindViewById(Resource.Id.messageEdit)); return edit != null && !(AndroidHost.FrontActivity is EmergencyActivity); }, "no emergency details");
             var details = AndroidHost.FrontActivity;
             AndroidHost.Run(() => details.FindViewById<EditText>(Resource.Id.messageEdit).Text = "Intruder in block C");
-            Click(details.FindViewById(Resource.Id.sendButton));
+            Click(details, Resource.Id.sendButton);
             Wait(() => Events("Panic").Last().Description == "Intruder in block C", "no description");
-            Click(details.FindViewById(Resource.Id.mediaButton));
+            Click(details, Resource.Id.mediaButton);
             AppFixture.TapDialog(Strings.photo);
             AppFixture.TapDialog(Strings.capture_photo);
             TakePicture();
