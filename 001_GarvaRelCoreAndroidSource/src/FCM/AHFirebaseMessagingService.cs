@@ -12,7 +12,7 @@ namespace GarvaRel.Core.Android.Source.FCM
     /// <summary>
     /// Responsible for listening on the FCM events - Token Refresh and Message Received
     /// </summary>
-    [Service(Exported = true)]
+    [Service(Exported = false)]
     [IntentFilter(new[] { "com.google.firebase.MESSAGING_EVENT" })]
     public class AHFirebaseMessagingService : FirebaseMessagingService
     {
