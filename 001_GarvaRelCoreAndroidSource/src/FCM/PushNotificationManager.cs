@@ -20,11 +20,13 @@ namespace GarvaRel.Core.Android.Source.FCM
                 // sent to an organization.
                 if (!Settings.Instance.UpgradeToNewRegistrationFlow) return;
 
-                // A live connection registers the token at once, so ShouldUpgradeToFCM is not set
-                // on this path.
+                // A live connection registers the token at once; ShouldUpgradeToFCM stays set on
+                // this path only if that call throws.
                 if (OrganizationConnection.Instance != null)
                 {
+                    Settings.Instance.ShouldUpgradeToFCM = true;
                     await OrganizationConnection.Instance.RegisterDeviceAddress(pushToken, Settings.Instance.PrimaryOrganizationId);
+                    Settings.Instance.ShouldUpgradeToFCM = false;
                 }
                 else if (Settings.Instance.ConnectedOrganizations.Count != 0)
                 {
