@@ -24,7 +24,17 @@ namespace GarvaRel.Core.Android.Source.FileSystem
         /// <summary>
         /// The cache is static, so every helper instance shares one set of bitmaps.
         /// </summary>
-        private static readonly LruCache memoryCache = new LruCache(3686400);
+        private static readonly LruCache memoryCache = new BitmapLruCache(3686400);
+
+        private class BitmapLruCache : LruCache
+        {
+            public BitmapLruCache(int maxSize) : base(maxSize) { }
+
+            protected override int SizeOf(Java.Lang.Object key, Java.Lang.Object value)
+            {
+                return ((global::Android.Graphics.Bitmap)value).ByteCount;
+            }
+        }
 
         public Java.IO.File GetFile(string filePath)
         {
@@ -84,8 +94,12 @@ namespace GarvaRel.Core.Android.Source.FileSystem
             Logger.Info("Refresh Bitmap");
             global::Android.Graphics.Bitmap previousBitmap = (global::Android.Graphics.Bitmap)memoryCache.Remove(fullFileName);
             // The replacement is decoded before the old bitmap is recycled. If DecodeFile returns
-            // null, Put may throw, because LruCache does not accept null values.
-            memoryCache.Put(fullFileName, global::Android.Graphics.BitmapFactory.DecodeFile(fullFileName));
+            // null, nothing is cached, because LruCache does not accept null values.
+            global::Android.Graphics.Bitmap refreshedBitmap = global::Android.Graphics.BitmapFactory.DecodeFile(fullFileName);
+            if (refreshedBitmap != null)
+            {
+                memoryCache.Put(fullFileName, refreshedBitmap);
+            }
             // Checking IsRecycled avoids recycling the same bitmap twice.
             if (previousBitmap != null && !previousBitmap.IsRecycled)
             {
