@@ -35,12 +35,21 @@ namespace GarvaRel.Core.Android.Source.Implementation.Location
         private AuthorizedPssServer server;
         private TrackingEvent activeTrackingEvent;
         private Organization activeOrganization;
+        private bool trackingStopped;
 
-        // async void returns to the system at the first await, so Android may treat the broadcast
-        // as finished before the database load completes.
+        // async void returns to the system at the first await, so the broadcast is kept pending
+        // through GoAsync until the database load completes.
         public override async void OnReceive(Context context, Intent intent)
         {
-            await LoadDataAndStartServiceAsync();
+            var pendingResult = GoAsync();
+            try
+            {
+                await LoadDataAndStartServiceAsync();
+            }
+            finally
+            {
+                pendingResult.Finish();
+            }
         }
 
         private async Task LoadDataAndStartServiceAsync()
@@ -140,8 +149,9 @@ namespace GarvaRel.Core.Android.Source.Implementation.Location
         private void StopTracking()
         {
             Logger.Verbose("##### BootCompleteReceiver tracking finished. Will send this location update and stop. #####");
-            if (OrganizationConnection.Instance == null)
+            if (OrganizationConnection.Instance == null && !trackingStopped)
             {
+                trackingStopped = true;
                 // Insert and update are fire-and-forget async void calls; SendTrackingPosition
                 // runs without waiting for them to finish.
                 CreateStopEvent();
