@@ -154,7 +154,7 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
 
         private void GetBatteryRemaining(string deviceAddress)
         {
-            mDeviceGattCallBack.DoReadBatteryLevel(mBluetoothGatt);
+            mDeviceGattCallBack?.DoReadBatteryLevel(mBluetoothGatt);
         }
 
         private void DisconnectDeviceManual(string deviceAddress)
@@ -305,6 +305,11 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
         public override void OnDestroy()
         {
             Logger.Info("####### AlertButtonService is being Destroyed ########");
+            if (mBluetoothGatt != null)
+            {
+                mBluetoothGatt.Disconnect();
+                ResetBluetoothConnectionObjects();
+            }
             base.OnDestroy();
         }
 
@@ -353,11 +358,11 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
 
         void DisableTestMode()
         {
-            mDeviceGattCallBack.DisableTestMode();
+            mDeviceGattCallBack?.DisableTestMode();
         }
         void EnableTestMode()
         {
-            mDeviceGattCallBack.EnableTestMode();
+            mDeviceGattCallBack?.EnableTestMode();
         }
 
         /// <summary>
@@ -615,18 +620,26 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
 
         private void HandleServicesDiscoveryError(BluetoothGatt gatt, GattStatus status)
         {
-            // Discovery failed, so the link is torn down here. The service fields are not reset,
-            // so mBluetoothGatt still refers to this now-closed object.
+            // Discovery failed, so the link is torn down here. The service fields are reset and
+            // the failure is reported, so a later connect starts fresh.
             gatt.Disconnect();
             gatt.Close();
+            alertButtonService.serviceState = ServiceState.Disconnected;
+            alertButtonService.isManualConnect = false;
+            if (alertButtonService.mBluetoothGatt != null)
+            {
+                alertButtonService.ResetBluetoothConnectionObjects();
+            }
+            SendBroadCast("com.garvarel.bluetooth.le.connection.failed");
         }
 
         public override void OnCharacteristicRead(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic,
            GattStatus status)
         {
-            // Failed reads are dropped silently, and the operation queue is not advanced for them.
+            // Failed reads are dropped silently, but the operation queue is still advanced for them.
             if (status != GattStatus.Success)
             {
+                OperationManager.Instance.ExecuteNextOperation();
                 return;
             }
 
