@@ -458,9 +458,9 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
             else
             {
                 // Find returns null when the selected CommonName is no longer in the refreshed
-                // list, and that null becomes the first entry.
+                // list, and in that case "All" becomes the first entry.
                 APIEventSummary item = eventSummaryModel.Find(u => u.CommonName.Equals(selectedValue.CommonName));
-                userStatusList.Add(item);
+                userStatusList.Add(item ?? GetStatusAll());
             }
             userStatusList.Add(GetStatusAll());
             for (int i = 0; i < eventSummaryModel.Count; i++)
