@@ -169,9 +169,11 @@ namespace GarvaRel.Core.Android.Source.Screens.AO
 
         private void SetUserDetails()
         {
-            // Indexes UserProperties without a null check, although UpdateHistory does check it
-            // before reading devices.
-            userName.Text = viewModel.userDetailModel.UserProperties["DisplayName"];
+            // Reads the display name only when UserProperties exists and holds that entry.
+            if (viewModel.userDetailModel.UserProperties != null && viewModel.userDetailModel.UserProperties.TryGetValue("DisplayName", out var displayName))
+            {
+                userName.Text = displayName;
+            }
         }
 
         /// <summary>
