@@ -473,6 +473,7 @@ namespace GarvaRel.Core.Android.Source.Screens
                     ManageThemeChange();
                 }
             }
+            previousConfig = new Configuration(newConfig);
         }
         protected override void OnDestroy()
         {
