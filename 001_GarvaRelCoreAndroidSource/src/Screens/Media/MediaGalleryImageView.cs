@@ -238,10 +238,14 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 			// The progress bar is shown, without blocking Back, until the stored status is read.
 			InitializeDownloading (false);
 			var curDownloadStatus = await this.viewmodel.GetDownloadStatus (OrganizationId, MediaId);
-			// A NotStarted download keeps the progress view showing.
+			// A NotStarted download shows the button again without blocking Back.
 			if (curDownloadStatus != Shared.Media.MediaInfo.MediaStatus.NotStarted)
 			{
 				UpdateUIElements (this.viewmodel.IsDownloadCompleted ());
+			}
+			else
+			{
+				UpdateUIElements (true);
 			}
 		}
 
@@ -430,7 +434,14 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 		/// </summary>
 		protected override void OnDetachedFromWindow()
 		{
-			audioPlayer.Stop();
+			try
+			{
+				audioPlayer.Stop();
+			}
+			catch (Java.Lang.IllegalStateException)
+			{
+				// The player was never prepared; there is nothing to stop.
+			}
 			audioPlayer.Release();
 			image.Recycle();
 			viewmodel.Clear();
