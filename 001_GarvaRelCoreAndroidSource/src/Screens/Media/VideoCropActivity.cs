@@ -88,6 +88,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
             // paused so it can resume.
             if (IsFinishing)
             {
+                StopTimers();
                 videoTrimScrubberView.CleanThumbnails();
             }
             else
@@ -157,7 +158,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         void StartimerTasks()
         {
             int pauseAt = videoTrimScrubberView.GetScrubberEndTime();
-            int currentPosition = mediaPlayer.CurrentPosition;
+            int currentPosition = scrubbedSincePlay ? videoTrimScrubberView.GetScrubberStartTime() : mediaPlayer.CurrentPosition;
             int clippedDuration = pauseAt - currentPosition;
 
             // Old timers are disposed first so that only one stop and one update schedule run at a
@@ -186,8 +187,8 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
             // seek back to the start marker instead of continuing past the end.
             RunOnUiThread(() =>
             {
-                stopTimer.Dispose();
-                updateTimer.Dispose();
+                if (state != updateTimer) return;
+                StopTimers();
                 scrubbedSincePlay = true;
                 Pause();
             });
@@ -292,7 +293,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
             updateTimer = new Timer(UpdateScrubber, null, 0, 100);
             // The first firing is at the clip end; the period matches, but StopVideoTimer disposes
             // the timer on its first run.
-            stopTimer = new Timer(StopVideoTimer, null, clippedDuration, clippedDuration);
+            stopTimer = new Timer(StopVideoTimer, updateTimer, clippedDuration, clippedDuration);
         }
 
         void StopTimers()
@@ -314,7 +315,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         {
             // Any change to the bounds makes the next Play restart from the start marker.
             scrubbedSincePlay = true;
-            if (mediaPlayer.IsPlaying)
+            if (mediaPlayer != null && mediaPlayer.IsPlaying)
             {
                 Pause();
             }
@@ -324,6 +325,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         {
             // Pauses directly without setting isPaused, so Play is needed afterwards to restart
             // the update timer.
+            if (mediaPlayer == null) return;
             playPauseButton.SetImageResource(global::Android.Resource.Drawable.IcMediaPlay);
             mediaPlayer.Pause();
             StopTimers();
@@ -331,12 +333,14 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 
         public void OnScrubberSeekComplete(int seekTime)
         {
-            mediaPlayer.SeekTo(seekTime);
+            if (mediaPlayer != null)
+                mediaPlayer.SeekTo(seekTime);
         }
 
         public void OnScrubberSeek(int seekTime)
         {
-            mediaPlayer.SeekTo(seekTime);
+            if (mediaPlayer != null)
+                mediaPlayer.SeekTo(seekTime);
         }
 
         public void OnSeekComplete(MediaPlayer mp)
