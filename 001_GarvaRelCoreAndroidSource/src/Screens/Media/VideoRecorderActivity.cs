@@ -468,8 +468,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
             catch (Exception ex)
             {
                 Logger.Error(new LoggerParams().WithMessage("Failed to Prepate MediaRecorder").WithExcpetion(ex));
-                // Finish does not stop Record, which still goes on to call Start after a failed
-                // Prepare.
+                // Finish marks the activity as finishing, which Record checks before calling Start.
                 Finish();
             }
         }
@@ -477,6 +476,8 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         private void Record()
         {
             PrepareRecorder();
+            if (IsFinishing)
+                return;
 
             isRecording = true;
 
@@ -600,6 +601,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         private void Retake()
         {
             videoView.StopPlayback();
+            isPlaying = false;
             FindViewById<View>(Resource.Id.cameraView).Visibility = ViewStates.Visible;
             videoView.Visibility = ViewStates.Gone;
             durationTextView.Text = "00:00";
