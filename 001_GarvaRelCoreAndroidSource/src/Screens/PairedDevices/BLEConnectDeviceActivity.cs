@@ -123,7 +123,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
         {
             isConnecting = false;
             SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            if (!returnToPairDeviceActivity)
+            if (!returnToPairDeviceActivity || cancelConnection)
             {
                 bLEConnectingFragment.OnBLEDeviceConnectedAsync(cancelConnection);
             }
