@@ -145,7 +145,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
             base.OnWindowFocusChanged(hasFocus);
             if (hasFocus)
             {
-                if (noPairedDeviceFragment != null)
+                if (noPairedDeviceFragment != null && noPairedDeviceFragment.IsAdded)
                 {
                     noPairedDeviceFragment.UpdateActivityBluetoothStatus();
                 }
