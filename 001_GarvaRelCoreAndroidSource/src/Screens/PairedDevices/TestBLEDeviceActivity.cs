@@ -104,7 +104,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
         void LaunchTestDeviceFragment()
         {
             SupportFragmentManager.BeginTransaction()
-                   .Add(Resource.Id.main_container, bleTestFragment, "TestBLEDeviceFragment").Commit();
+                   .Replace(Resource.Id.main_container, bleTestFragment, "TestBLEDeviceFragment").Commit();
         }
 
         
