@@ -181,8 +181,8 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
             {
                 // Only row 0 is flagged to skip validation, and only when rows are rebuilt after
                 // restore or delete. The flag is still set while the later rows' text is assigned,
-                // so setting their text does not trigger validation either; it clears on the next
-                // AfterTextChanged run with a different value.
+                // so setting their text does not trigger validation either; it is cleared once all
+                // rows are built.
                 CanSkipFirstErrorText = (i == 0 && CanExecuteFirstErrorTextSkip) ? true : false;
 
                 // Get the string
@@ -194,6 +194,8 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
                     this.responsesContainer.AddView(itemView);
                 }
             }
+
+            CanSkipFirstErrorText = false;
         }
 
         private void AddEmptyRow()
