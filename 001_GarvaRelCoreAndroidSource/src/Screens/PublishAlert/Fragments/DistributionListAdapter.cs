@@ -21,6 +21,8 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
              
              set{
                 distributionDataSource=value;
+                if (distributionDataSource != null && distributionDataSource.Count > 0)
+                    BuildSectionIndexer();
                 NotifyDataSetChanged();
             }
         }

@@ -199,7 +199,16 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
             {
                 // ReloadData may be called off the UI thread, so the adapter update is posted to
                 // it.
-                Activity.RunOnUiThread(() => adapter.DataSource = viewModel.WorkingDistributionList);
+                Activity.RunOnUiThread(() =>
+                {
+                    adapter.DataSource = viewModel.WorkingDistributionList;
+                    // The side selector copies the sections, so it reads the rebuilt ones again.
+                    if (adapter.Count > 0)
+                    {
+                        sideSelector.Invalidate();
+                        sideSelector.SetListView(listView);
+                    }
+                });
 
             }
 
