@@ -108,6 +108,8 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
         }
         private void OnSearch(string searchText)
         {
+            // A new search changes the rows shown, so a row position picked before it no longer applies.
+            SelectedIndex = -1;
             viewModel.SearchString = searchText;
         }
 
