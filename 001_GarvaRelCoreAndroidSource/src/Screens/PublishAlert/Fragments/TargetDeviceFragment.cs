@@ -59,7 +59,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
         public override void OnSaveInstanceState(Bundle outState)
         {
             base.OnSaveInstanceState(outState);
-            if (outState != null)
+            if (outState != null && viewModel != null)
             {
                 // Management of orientation change
                 outState.PutString(PersonalDeviceListKey, viewModel.GetSerializedWorkingDeviceDictionary());
