@@ -164,7 +164,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Registration
                 AHInfoDialogFragment.newInstance(false)
                .ShowOneButtonDialog(this, errors.cannot_connect_title, errors.cannot_connect_message + " [222623]", strings.close, () =>
                {
-                   System.Diagnostics.Process.GetCurrentProcess().CloseMainWindow();
+                   FinishAffinity();
                }, null);
                 return;
             }
