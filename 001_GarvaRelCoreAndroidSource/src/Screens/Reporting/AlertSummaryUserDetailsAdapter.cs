@@ -51,6 +51,11 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
                 RowItem rowItem = responsedUserDetails.GetRow();
                 rowViewHolder.RowTitleTextView.Text = rowItem.Title;
                 rowViewHolder.RowValueTextView.Text = rowItem.Value;
+                if (rowViewHolder.ValueClickHandler != null)
+                {
+                    rowViewHolder.RowValueTextView.Click -= rowViewHolder.ValueClickHandler;
+                    rowViewHolder.ValueClickHandler = null;
+                }
 
                 // Row backgrounds form rounded groups. Single, top, bottom and center each choose
                 // their own drawable, and only bottom and center rows show the divider.
@@ -87,13 +92,13 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
                     if (IsRadioServiceEnabled())
                     {
                         rowViewHolder.RowValueTextView.SetTextColor(new Color(ContextCompat.GetColor(activity, Resource.Color.colorAccent)));
-                        // Each bind adds another Click handler to a recycled view and never
-                        // removes the old one. A reused holder can therefore fire several
-                        // handlers, including ones from earlier items.
-                        rowViewHolder.RowValueTextView.Click += delegate
+                        // The holder keeps the current Click handler so that the next bind can
+                        // remove it before adding its own.
+                        rowViewHolder.ValueClickHandler = delegate
                         {
                             OpenCallMessageAlertDialog(rowItem.Value);
                         };
+                        rowViewHolder.RowValueTextView.Click += rowViewHolder.ValueClickHandler;
                     }
                     else
                     {
@@ -102,10 +107,11 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
                 }
                 else if(rowItem.Type == ViewType.EMAIL)
                 {
-                    rowViewHolder.RowValueTextView.Click += delegate
+                    rowViewHolder.ValueClickHandler = delegate
                     {
                         OpenEmailClient(rowItem.Value);
                     };
+                    rowViewHolder.RowValueTextView.Click += rowViewHolder.ValueClickHandler;
                 }
             }
             else
@@ -117,6 +123,8 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
                 if (sectionItem.IsRequired)
                 {
                     sectionViewHolder.SectionTitleTextView.Text = sectionItem.Section;
+                    sectionViewHolder.itemView.LayoutParameters = sectionViewHolder.DefaultLayoutParameters;
+                    sectionViewHolder.itemView.Visibility = ViewStates.Visible;
                 }
                 else
                 {
@@ -241,10 +249,12 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
     {
         public AHTextView SectionTitleTextView { get; set; }
         public View itemView { get; set; }
+        public ViewGroup.LayoutParams DefaultLayoutParameters { get; set; }
 
         public SectionViewHolder(View itemView) : base(itemView)
         {
             this.itemView = itemView;
+            DefaultLayoutParameters = itemView.LayoutParameters;
             SectionTitleTextView = itemView.FindViewById<AHTextView>(Resource.Id.sectionTextViewId);
         }
     }
@@ -255,6 +265,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Reporting
         public AHTextView RowValueTextView { get; set; }
         public LinearLayout ParentLayout { get; set; }
         public View DeviderView { get; set; }
+        public EventHandler ValueClickHandler { get; set; }
         public RowViewHolder(View itemView) : base(itemView)
         {
             ParentLayout = itemView.FindViewById<LinearLayout>(Resource.Id.parentLayout);
