@@ -89,7 +89,10 @@ namespace GarvaRel.Core.Android.Source.Screens.SelfService
                     }
                     break;
                 default:
-                    UpdateActiveSubscriptionsList();
+                    if (viewModel.Subscriptions != null)
+                    {
+                        UpdateActiveSubscriptionsList();
+                    }
                     break;
             }
         }
