@@ -74,8 +74,8 @@ namespace GarvaRel.Core.Android.Source.Screens
                 catch (Exception e)
                 {
                     Shared.Logger.Verbose($"Fail to show dialog error = {e.Message}");
-                    // A failed dialog reports 0, as if the first button had been pressed.
-                    tcs.SetResult(0);
+                    // A failed dialog faults the task with the error.
+                    tcs.TrySetException(e);
                 }
             });
             return tcs.Task;
