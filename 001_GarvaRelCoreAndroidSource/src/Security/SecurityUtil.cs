@@ -54,9 +54,12 @@ namespace GarvaRel.Core.Android.Source.Security
         private Javax.Crypto.Cipher GetAESCipher(SupportedAESAlgorithm algorithm, CipherMode cipherMode, IKey key,
             IAlgorithmParameterSpec spec)
         {
-            // Relies on the enum's ToString result as the transformation name passed to
+            // Maps the enum member to the transformation name passed to
             // Cipher.GetInstance.
-            Javax.Crypto.Cipher cipher = Javax.Crypto.Cipher.GetInstance(algorithm.ToString());
+            Javax.Crypto.Cipher cipher = Javax.Crypto.Cipher.GetInstance(
+                algorithm == SupportedAESAlgorithm.ALGORITHM_AES_CBC_PKCS7PADDING
+                    ? "AES/CBC/PKCS7Padding"
+                    : "AES/CBC/PKCS5Padding");
             cipher.Init(cipherMode, key, spec);
             return cipher;
         }
