@@ -138,7 +138,7 @@ namespace GarvaRel.Core.Android.Source.Security
                 if (stringBool | stringBool2)
                     returnValue = true;
             }
-            catch (Exception e)
+            catch (global::System.Exception e)
             {
                 // Any failure while checking counts as an emulator, so errors lean towards
                 // tampered.
