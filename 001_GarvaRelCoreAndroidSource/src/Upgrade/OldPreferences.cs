@@ -19,7 +19,8 @@ namespace GarvaRel.Core.Android.Source.Upgrade
 			InitSettings();
 		}
 
-		public bool IsOperator => !string.IsNullOrEmpty(OperatorUserName);
+		public bool IsOperator => settings.TryGetValue("ACTIVE_ORG_OPERATOR_USERNAME", out var operatorUserName) &&
+		                          !string.IsNullOrEmpty(operatorUserName);
 
 		/// <summary>
 		/// The indexer throws KeyNotFoundException if this key was never written to either file.
