@@ -188,10 +188,11 @@ namespace GarvaRel.Core.Android.Source.Utils
 		{
 			tv.Tag = tv.Text;
 			var vto = tv.ViewTreeObserver;
-			l = new GlobalLayoutListener(()=>
+			GlobalLayoutListener listener = null;
+			l = listener = new GlobalLayoutListener(()=>
 			{
 
-				tv.ViewTreeObserver.RemoveOnGlobalLayoutListener(l);
+				tv.ViewTreeObserver.RemoveOnGlobalLayoutListener(listener);
 				var text = tv.Text;
 				if (maxLines <= 0 && tv.LineCount > 5)
 				{
