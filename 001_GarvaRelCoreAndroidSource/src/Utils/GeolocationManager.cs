@@ -25,6 +25,7 @@ namespace GarvaRel.Core.Android.Source.Utils
         private volatile bool isRecieverregistered;
         private Action<object, PositionEventArgs> HandleSilentPingPositionChanged;
         private Action<object, PositionEventArgs> HandleTrackingPositionChanged;
+        private EventHandler<PositionEventArgs> listeningPositionChangedHandler;
 
         public GeolocationManager()
         {
@@ -62,7 +63,13 @@ namespace GarvaRel.Core.Android.Source.Utils
 
         public async void StartListening(Action<object, PositionEventArgs> handleUpdateLocationEventAction)
         {
-            geolocator.PositionChanged += (sender, e) => handleUpdateLocationEventAction(sender, e);
+            if (listeningPositionChangedHandler != null)
+            {
+                geolocator.PositionChanged -= listeningPositionChangedHandler;
+            }
+
+            listeningPositionChangedHandler = (sender, e) => handleUpdateLocationEventAction(sender, e);
+            geolocator.PositionChanged += listeningPositionChangedHandler;
             try
             {
                 if (!geolocator.IsListening)
@@ -78,6 +85,12 @@ namespace GarvaRel.Core.Android.Source.Utils
 
         public void StopListening()
         {
+            if (listeningPositionChangedHandler != null)
+            {
+                geolocator.PositionChanged -= listeningPositionChangedHandler;
+                listeningPositionChangedHandler = null;
+            }
+
             geolocator.StopListeningAsync();
         }
 
@@ -237,7 +250,11 @@ namespace GarvaRel.Core.Android.Source.Utils
         internal void TrackingStopped()
         {
             Logger.Info("GeolocationManager:TrackingStopped");
-            UnRegisterBroadCastReciever();
+            HandleTrackingPositionChanged = null;
+            if (HandleSilentPingPositionChanged == null)
+            {
+                UnRegisterBroadCastReciever();
+            }
         }
 
         internal void SilentPingStarted(double latitudeVal, double longitudeval, double altitudeVal, double accuracyVal)
@@ -254,7 +271,11 @@ namespace GarvaRel.Core.Android.Source.Utils
         internal void SilentPingStopped()
         {
             Logger.Info("GeolocationManager:SilentPingStopped");
-            UnRegisterBroadCastReciever();
+            HandleSilentPingPositionChanged = null;
+            if (HandleTrackingPositionChanged == null)
+            {
+                UnRegisterBroadCastReciever();
+            }
         }
 
         public void StopLocationService()
