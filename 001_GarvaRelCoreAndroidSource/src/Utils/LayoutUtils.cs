@@ -61,6 +61,9 @@ namespace GarvaRel.Core.Android.Source.Utils
             }
 
             int totalHeight = gridView.PaddingTop + gridView.PaddingBottom;
+            int columns = System.Math.Max(1, gridView.NumColumns);
+            int rows = (listAdapter.Count + columns - 1) / columns;
+            int rowHeight = 0;
 
             for (int i = 0; i < listAdapter.Count; i++)
             {
@@ -71,11 +74,16 @@ namespace GarvaRel.Core.Android.Source.Utils
                 }
 
                 listItem.Measure(0, 0);
-                totalHeight += listItem.MeasuredHeight;
+                rowHeight = System.Math.Max(rowHeight, listItem.MeasuredHeight);
+                if ((i + 1) % columns == 0 || i == listAdapter.Count - 1)
+                {
+                    totalHeight += rowHeight;
+                    rowHeight = 0;
+                }
             }
 
             ViewGroup.LayoutParams layoutParams = gridView.LayoutParameters;
-            layoutParams.Height = totalHeight + (gridView.VerticalSpacing * (listAdapter.Count - 1));
+            layoutParams.Height = totalHeight + (gridView.VerticalSpacing * (rows - 1));
 
             gridView.LayoutParameters = layoutParams;
         }
