@@ -142,13 +142,16 @@ namespace GarvaRel.Core.Android.Source.Utils
         private void RegisterForegroundService()
         {
             Logger.Info("####### LocationMonitor RegisterForegroundService is Called ########");
-            var channel = new NotificationChannel("garvarel.location.monitor.service.channelId",
-                "LocationMonitorChannel", NotificationImportance.Default)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
-                Description = "Location Monitor Service Channel"
-            };
-            var manager = (NotificationManager)GetSystemService(NotificationService);
-            manager.CreateNotificationChannel(channel);
+                var channel = new NotificationChannel("garvarel.location.monitor.service.channelId",
+                    "LocationMonitorChannel", NotificationImportance.Default)
+                {
+                    Description = "Location Monitor Service Channel"
+                };
+                var manager = (NotificationManager)GetSystemService(NotificationService);
+                manager.CreateNotificationChannel(channel);
+            }
             var notification = new NotificationCompat.Builder(this, "garvarel.location.monitor.service.channelId")
                 .SetContentTitle(ResourceManager.app_name)
                 .SetContentText(Res.strings.your_location_is_being_shared_with_the_system)
