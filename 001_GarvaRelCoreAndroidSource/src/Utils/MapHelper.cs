@@ -158,6 +158,8 @@ namespace GarvaRel.Core.Android.Source.Utils
                 // Camera changes must run on the UI thread; callers may be on any thread.
                 activity.RunOnUiThread(() =>
                 {
+                    if (bering == Bering.Off)
+                        cameraUpdate = CameraUpdateFactory.NewCameraPosition(builder.Bearing(googleMap.CameraPosition.Bearing).Build());
                     if (animation)
                         googleMap.AnimateCamera(cameraUpdate);
                     else
