@@ -256,6 +256,11 @@ namespace GarvaRel.Core.Android.Source.Utils
                                     resultBitmap = Bitmap.CreateBitmap(bitmap, 0, 0,
                                         bitmap.Width, bitmap.Height, matrix, false);
                                     break;
+                                case "3":
+                                    matrix.PreRotate(180);
+                                    resultBitmap = Bitmap.CreateBitmap(bitmap, 0, 0,
+                                        bitmap.Width, bitmap.Height, matrix, false);
+                                    break;
                                 case "6":
                                     matrix.PreRotate(90);
                                     resultBitmap = Bitmap.CreateBitmap(bitmap, 0, 0,
@@ -263,14 +268,12 @@ namespace GarvaRel.Core.Android.Source.Utils
                                     break;
                                 case "8":
                                     matrix.PreRotate(270);
-                                    matrix.PostScale(-1, 1);
                                     resultBitmap = Bitmap.CreateBitmap(bitmap, 0, 0,
                                         bitmap.Width, bitmap.Height, matrix, false);
                                     break;
                                 default:
-                                    // Unlisted orientations, including a missing tag, are rotated
-                                    // 90 degrees, the same as "6".
-                                    matrix.PreRotate(90);
+                                    // Unlisted orientations, including a missing tag, are copied
+                                    // without a transform, the same as "0" and "1".
                                     resultBitmap = Bitmap.CreateBitmap(bitmap, 0, 0,
                                         bitmap.Width, bitmap.Height, matrix, false);
                                     break;
