@@ -29,7 +29,7 @@ namespace GarvaRel.Core.Android.Source.Utils
                     if (result.Equals(MarshmallowPermission.PermissionStatus.Granted))
                     {
                         Intent callIntent = new Intent(Intent.ActionCall);
-                        callIntent.SetData(Uri.Parse(string.Format("tel:{0}", callId)));
+                        callIntent.SetData(Uri.Parse(string.Format("tel:{0}", callId.Replace("#", Uri.Encode("#")))));
                         context.StartActivity(callIntent);
                     }
                     // This is logged even when permission was denied.

@@ -422,6 +422,7 @@ namespace Android.Net
         public static Uri Parse(string uriString) => new StringUri(uriString);
         public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
         public static Uri FromParts(string scheme, string ssp, string fragment) => new StringUri(scheme + ":" + ssp + (fragment != null ? "#" + fragment : ""));
+        public static string Encode(string s) => s == null ? null : global::System.Uri.EscapeDataString(s);
         public static Uri WithAppendedPath(Uri baseUri, string pathSegment) => new StringUri(baseUri.ToString().TrimEnd('/') + "/" + global::System.Uri.EscapeDataString(pathSegment));
         public string GetQueryParameter(string key)
         {
