@@ -46,7 +46,7 @@ namespace GarvaRel.Core.Android.Source.Utils
             if (alertDialog != null)
             {
                 // Does nothing when no dialog is showing, so calling it after Dismiss is harmless.
-                alertDialog.SetMessage(message);
+                (alertDialog.FindViewById(Resource.Id.message_text_view) as TextView).Text = message;
             }
         }
 
