@@ -328,9 +328,12 @@ namespace GarvaRel.Core.Android.Source.Views
             }
             else if (this.mCustomView != null)
             {
+                (this.mCustomView.Parent as ViewGroup)?.RemoveView(this.mCustomView);
                 builder.SetView(this.mCustomView);
             }
 
+            mPositiveButton = null;
+            mNeutralButton = null;
             mAlertDialog = builder.Create();
             mAlertDialog.SetOnKeyListener(this);
             // Custom views can opt out of outside-touch cancellation, which would otherwise fire
@@ -707,6 +710,19 @@ namespace GarvaRel.Core.Android.Source.Views
             fragTransaction.AddToBackStack(null);
             ShowsDialog = true;
             Show(((FragmentActivity)activity).SupportFragmentManager, TAG_NAME);
+        }
+
+        public override void OnStart()
+        {
+            base.OnStart();
+            if (GetPositiveButton() != null)
+            {
+                mPositiveButton.Enabled = mPositivieButtonEnable;
+            }
+            if (GetNeutralButton() != null)
+            {
+                mNeutralButton.Enabled = mNeutralButtonEnable;
+            }
         }
 
         public override void OnResume()
