@@ -508,10 +508,9 @@ namespace GarvaRel.Core.Android.Source.Views
                 SouthWest = southwest;
                 NorthEast = northeast;
                 var map = await WaitForMapAsync();
-                // Fits the bounds into the full device size with 100 px padding, not into this
-                // view's size. The bounds are stored before the wait, so they are kept even if the
-                // wait is cancelled.
-                CameraUpdate cameraUpdate = CameraUpdateFactory.NewLatLngBounds(new LatLngBounds(MapHelper.ConvertToLatLong(southwest), MapHelper.ConvertToLatLong(northeast)), Context.GetDeviceWidth(), Context.GetDeviceHeight(), 100);
+                // Fits the bounds into the map view's size with 100 px padding. The bounds are
+                // stored before the wait, so they are kept even if the wait is cancelled.
+                CameraUpdate cameraUpdate = CameraUpdateFactory.NewLatLngBounds(new LatLngBounds(MapHelper.ConvertToLatLong(southwest), MapHelper.ConvertToLatLong(northeast)), mapView.Width, mapView.Height, 100);
                 map.AnimateCamera(cameraUpdate);
             }
             catch (Exception ex)
@@ -532,9 +531,11 @@ namespace GarvaRel.Core.Android.Source.Views
                 // never loads.
                 MarkersList.Clear();
                 var map = await WaitForMapAsync();
-                // map.Clear removes every shape and marker from the map, but UserMarker and
-                // MapMarker still hold their old references.
+                // map.Clear removes every shape and marker from the map, so UserMarker and
+                // MapMarker are dropped as well.
                 map.Clear();
+                UserMarker = null;
+                MapMarker = null;
                 CircleList.Clear();
                 PolylineList.Clear();
                 PolygonsList.Clear();
