@@ -166,12 +166,13 @@ namespace Android.Gms.Maps
         public event EventHandler<MapClickEventArgs> MapClick;
         public event EventHandler<MapLongClickEventArgs> MapLongClick;
         public event EventHandler<MarkerClickEventArgs> MarkerClick;
+        public event EventHandler<CameraMoveStartedEventArgs> CameraMoveStarted;
         public Marker AddMarker(MarkerOptions options) { var m = new Marker(options); MarkerList.Add(m); return m; }
         public Circle AddCircle(CircleOptions options) { var c = new Circle(options); CircleList.Add(c); return c; }
         public Polygon AddPolygon(PolygonOptions options) { var p = new Polygon(options); PolygonList.Add(p); return p; }
         public Polyline AddPolyline(PolylineOptions options) => new Polyline(options);
         public void Clear() { foreach (var m in MarkerList) m.Removed = true; foreach (var c in CircleList) c.Removed = true; foreach (var p in PolygonList) p.Removed = true; }
-        public void MoveCamera(CameraUpdate update) { CameraPosition = update.Apply(CameraPosition); cameraMove?.OnCameraMove(); }
+        public void MoveCamera(CameraUpdate update) { CameraMoveStarted?.Invoke(this, new CameraMoveStartedEventArgs(OnCameraMoveStartedListener.ReasonDeveloperAnimation)); CameraPosition = update.Apply(CameraPosition); cameraMove?.OnCameraMove(); }
         public void AnimateCamera(CameraUpdate update) => MoveCamera(update);
         public void AnimateCamera(CameraUpdate update, int durationMs, ICancelableCallback callback) { MoveCamera(update); callback?.OnFinish(); }
         public bool SetMapStyle(MapStyleOptions style) { Style = style; return style != null; }
@@ -199,11 +200,13 @@ namespace Android.Gms.Maps
             });
         }
         public interface IOnCameraMoveListener { void OnCameraMove(); }
+        public static class OnCameraMoveStartedListener { public const int ReasonGesture = 1, ReasonApiAnimation = 2, ReasonDeveloperAnimation = 3; }
         public interface IOnMapClickListener { void OnMapClick(LatLng point); }
         public interface IOnMapLongClickListener { void OnMapLongClick(LatLng point); }
         public interface ICancelableCallback { void OnCancel(); void OnFinish(); }
         public class MapClickEventArgs : EventArgs { public MapClickEventArgs(LatLng p) { Point = p; } public LatLng Point { get; } }
         public class MapLongClickEventArgs : EventArgs { public MapLongClickEventArgs(LatLng p) { Point = p; } public LatLng Point { get; } }
+        public class CameraMoveStartedEventArgs : EventArgs { public CameraMoveStartedEventArgs(int reason) { Reason = reason; } public int Reason { get; } }
         public class MarkerClickEventArgs : EventArgs { public MarkerClickEventArgs(bool handled, Marker marker) { Handled = handled; Marker = marker; } public bool Handled { get; set; } public Marker Marker { get; } }
     }
 

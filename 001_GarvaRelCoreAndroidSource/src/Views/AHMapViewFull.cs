@@ -53,6 +53,8 @@ namespace GarvaRel.Core.Android.Source.Views
 
 		bool firstRun = true;
 
+		bool cameraMovedByGesture;
+
 		public AHMapViewFull(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
 		}
@@ -118,6 +120,7 @@ namespace GarvaRel.Core.Android.Source.Views
 
 			// Camera moves only reach OnCameraMove after this listener is set.
 			map.SetOnCameraMoveListener(this);
+			map.CameraMoveStarted += (sender, e) => cameraMovedByGesture = e.Reason == GoogleMap.OnCameraMoveStartedListener.ReasonGesture;
 
 			mapButton.Visibility = viewModel.ShowButtons() ? ViewStates.Visible : ViewStates.Invisible;
 
@@ -127,12 +130,12 @@ namespace GarvaRel.Core.Android.Source.Views
 		}
 
 		/// <summary>
-		/// Any camera move while a position is known drops tracking mode and stops location
+		/// A camera move made by a user gesture while a position is known drops tracking mode and stops location
 		/// updates, so the user's pan is not overridden by the next fix.
 		/// </summary>
 		public void OnCameraMove()
 		{
-			if (UserLocation != null)
+			if (UserLocation != null && cameraMovedByGesture)
 			{
 				mapButton?.ResetTrackingMode();
 				StopListening();
