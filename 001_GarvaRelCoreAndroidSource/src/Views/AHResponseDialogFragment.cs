@@ -148,6 +148,8 @@ namespace GarvaRel.Core.Android.Source.Views
 		public void SetResponseOptions()
 		{
 			OptionsContainer.RemoveAllViews();
+			if (ResponseOptions == null)
+				return;
 
 			var inflater = LayoutInflater.From(context);
 			foreach (var option in ResponseOptions)
