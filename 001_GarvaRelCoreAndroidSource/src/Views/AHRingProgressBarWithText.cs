@@ -1,5 +1,6 @@
 using Android.Content;
 using Android.Graphics;
+using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
@@ -28,6 +29,7 @@ namespace GarvaRel.Core.Android.Source.Views
 		int progressText;
 
 		bool isSpinning;
+		long nextTickMillis;
 
 		public int RingColor { get; set; }
 		public int ProgressColor { get; set; }
@@ -144,9 +146,10 @@ namespace GarvaRel.Core.Android.Source.Views
 			canvas.DrawArc(ringBounds, -90, RateOfProgress * 360, false, progressPaint);
 			DrawText(canvas);
 
-			// Drawing drives the animation: while spinning, each OnDraw posts the next invalidate.
-			if (isSpinning)
+			// Drawing drives the animation: while spinning, each OnDraw that is due posts the next invalidate.
+			if (isSpinning && SystemClock.UptimeMillis() >= nextTickMillis)
 			{
+				nextTickMillis = SystemClock.UptimeMillis() + delayMillis;
 				StartSpinning();
 			}
 		}
@@ -266,6 +269,7 @@ namespace GarvaRel.Core.Android.Source.Views
 			}
 
 			isSpinning = true;
+			nextTickMillis = 0;
 			Invalidate();
 		}
 
