@@ -311,8 +311,8 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
         }
 
         /// <summary>
-        /// The button is disabled only while the network banner is shown. Any other state
-        /// re-enables it, even when SetupHeader had disabled it for an ended or unauthorized alert.
+        /// The button is disabled while the network banner is shown. Any other state re-enables
+        /// it, unless the alert has ended or is unauthorized for this user.
         /// </summary>
         public void OnConnectivityChanged(ViewStates networkBannerVisibility)
         {
@@ -323,10 +323,10 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
                     break;
                 case ViewStates.Invisible:
                 case ViewStates.Gone:
-                    EnableEndButton(true);
+                    EnableEndButton(publishEvent == null || (publishEvent.Status != UserEventStatus.Failed && !publishEvent.HasEnded));
                     break;
                 default:
-                    EnableEndButton(true);
+                    EnableEndButton(publishEvent == null || (publishEvent.Status != UserEventStatus.Failed && !publishEvent.HasEnded));
                     break;
             }
 
@@ -459,7 +459,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
         }
 
         /// <summary>
-        /// Makes the first occurrence of the toggle text clickable. Clicking it restores the full
+        /// Makes the last occurrence of the toggle text clickable. Clicking it restores the full
         /// text from Tag and runs the truncation again with the opposite state, swapping between
         /// "more" and "less".
         /// </summary>
@@ -489,8 +489,8 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
                         MakeTextViewResizable(textView, maxLine, textTobeAppend, !isExpanded);
                     });
 
-                builder.SetSpan(onClick, text.IndexOf(textTobeAppend),
-                        text.IndexOf(textTobeAppend) + textTobeAppend.Length, 0);
+                builder.SetSpan(onClick, text.LastIndexOf(textTobeAppend),
+                        text.LastIndexOf(textTobeAppend) + textTobeAppend.Length, 0);
             }
             return builder;
         }
