@@ -52,7 +52,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
         /// <summary>
         /// Inflation and click wiring run only when convertView is null. A recycled view keeps the
-        /// holder, view model and handlers of the media it was first built for, while the image,
+        /// holder, view model and handlers, while the view model's media, the image,
         /// text, buttons and background below are set on every call.
         /// </summary>
         private View CreateMedia(View convertView, int position)
@@ -82,15 +82,16 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
 
                 holder.RetryBtn.Click += (sender, e) =>
                 {
-                    Logger.Verbose("Creating new media task: " + mediaInfo.FileName);
+                    var currentMedia = holder.ViewModel.InfoMedia;
+                    Logger.Verbose("Creating new media task: " + currentMedia.FileName);
                     try
                     {
                         // A new processing task is created only for media not yet processed, and
                         // its progress observer is subscribed before the view model retries.
-                        if (!mediaInfo.IsProcessed)
+                        if (!currentMedia.IsProcessed)
                         {
-                            mediaInfo.InitMediaTask();
-                            mediaInfo.ProcessingTask.Subscribe(new MediaProcessingProgressObserver("retry observer"));
+                            currentMedia.InitMediaTask();
+                            currentMedia.ProcessingTask.Subscribe(new MediaProcessingProgressObserver("retry observer"));
                         }
                         holder.ViewModel.RetryAction();
                     }
@@ -105,6 +106,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
                 convertView.Tag = holder;
             }
             holder = (ViewHolder)convertView.Tag;
+            holder.ViewModel.InfoMedia = eventReport.Report.Media[position];
             var url = holder.ViewModel.MediaURL;
             holder.Image.SetImageURI(global::Android.Net.Uri.Parse(url));
             holder.ExplanationText.Text = holder.ViewModel.Explanation;
