@@ -295,9 +295,10 @@ namespace GarvaRel.Core.Android.Source.Views
                 biometricAuthenticationSwitch.Enabled = true;
                 onOffGeoInfoSwitchButton.Clickable = true;
                 onOffGeoInfoSwitchButton.Enabled = true;
-                // A new handler is added on every UpdateViews call, so after n refreshes one check
-                // change runs MarkUserPreferenceFlagAsync n times.
-                onOffGeoInfoSwitchButton.CheckedChange += async (sender, e) => await viewModel.MarkUserPreferenceFlagAsync(e.IsChecked);
+                // The handler is removed before it is added, so only one is attached however many
+                // times UpdateViews runs.
+                onOffGeoInfoSwitchButton.CheckedChange -= OnGeoInfoCheckedChange;
+                onOffGeoInfoSwitchButton.CheckedChange += OnGeoInfoCheckedChange;
                 // When an admin enforces location tracking, the user cannot change the silent-ping
                 // switch.
                 if (LocationTrackingViewModel.Instance.IsLocationTrackingAdminEnforced)
@@ -318,6 +319,11 @@ namespace GarvaRel.Core.Android.Source.Views
 
             Logger.Verbose($"@@@ OrganizationDetailView : View loaded @@@");
             SetUpBiometricViews();
+        }
+
+        private async void OnGeoInfoCheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
+        {
+            await viewModel.MarkUserPreferenceFlagAsync(e.IsChecked);
         }
 
         /// <summary>
