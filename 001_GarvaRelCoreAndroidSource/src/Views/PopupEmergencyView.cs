@@ -139,6 +139,14 @@ namespace GarvaRel.Core.Android.Source.Views
             Dismiss();
         }
 
+        public override void OnCancel(IDialogInterface dialog)
+        {
+            if (viewModel != null)
+                viewModel.Cancel();
+
+            base.OnCancel(dialog);
+        }
+
         /// <summary>
         /// The counter starts only after the location permission task completes. Callers get no
         /// task to await.
