@@ -129,8 +129,12 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
                     }
                     else
                     {
+                        var mediaId = viewModel.AttachmentFromAlert.MainMediaId;
                         var size = await GetFileSize();
-                        attachmentSize.Text = $"{size} KB";
+                        if (Tag.Equals(mediaId))
+                        {
+                            attachmentSize.Text = $"{size} KB";
+                        }
                     }
                 }
             }
