@@ -87,14 +87,20 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
             centerText.Text = model.CenterText;
 
 			// LeftImage may carry a ".png" suffix, but the resource lookup needs the bare name. An
-			// unknown name returns 0 and leaves the image and arrow as they were.
-			var drawableId = this.Resources.GetIdentifier(model.LeftImage.Replace(".png", ""), "drawable", Context.PackageName);
+			// unknown or missing name gives 0, which hides the image and shows the arrow.
+			var drawableId = string.IsNullOrEmpty(model.LeftImage) ? 0 : this.Resources.GetIdentifier(model.LeftImage.Replace(".png", ""), "drawable", Context.PackageName);
 			if(drawableId != 0)
 			{
 				Drawable drawable = ContextCompat.GetDrawable(Context, drawableId);
 				leftImage.Visibility = ViewStates.Visible;
 				leftImage.SetImageDrawable(drawable);
                 rightImageDisclosure.Visibility = ViewStates.Gone;
+			}
+			else
+			{
+				leftImage.SetImageDrawable(null);
+				leftImage.Visibility = ViewStates.Gone;
+				rightImageDisclosure.Visibility = ViewStates.Visible;
 			}
 
             // The divider is hidden only on the Url row when the screen also shows a map.
