@@ -187,7 +187,7 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
 
             attachmentIcon.Visibility = headerModel.HasAttachment ? ViewStates.Visible : ViewStates.Gone;
 
-            if (sendingImage.IsShown)
+            if (sendingImage.Visibility != ViewStates.Visible)
             {
                 sendingImage.ClearAnimation();
             }
