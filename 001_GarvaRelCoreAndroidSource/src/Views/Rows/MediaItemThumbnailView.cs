@@ -98,6 +98,10 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
 			{ 
 				var path = await getThumbnailFileNameAsync();
 				var bitmap = await DiContainer.Default.Resolve<IFileSystemAndroidHelper>().LoadBitmapAsync(path);
+				if (id != thumbnailId)
+				{
+					return;
+				}
 
 				(Context as Activity).RunOnUiThread(() => thumbnailImage.SetImageBitmap(bitmap));
 
@@ -121,7 +125,10 @@ namespace GarvaRel.Core.Android.Source.Views.Rows
 			{
 				// Runs on success and failure alike, so the image view is made visible again even
 				// when no new bitmap was set.
-				StopSpinner();
+				if (id == thumbnailId)
+				{
+					StopSpinner();
+				}
 			}
 		}
 
