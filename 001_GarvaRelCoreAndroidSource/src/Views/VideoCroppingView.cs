@@ -242,6 +242,7 @@ namespace GarvaRel.Core.Android.Source.Views
         void CreateThumbnails(Uri uri)
         {
             var thumbnailsNumber = thumbnailIds.Length;
+            currentThumbnailIndex = 0;
             // Dividing by count - 1 puts the first frame at 0 and the last at the end. For 60000
             // ms the step is 12000: 0, 12, 24, 36, 48 and 60 s.
             var eachThumbMs = mDuration / (thumbnailsNumber - 1);
