@@ -75,10 +75,10 @@ namespace GarvaRel.Core.Android.Source.Views.ViewsAdapters
                 string key = item.OriginalPath;
                 MediaList.RemoveAt(position);
                 // The processing task and cached bitmap are released only when no remaining item's
-                // Path equals the removed key.
+                // OriginalPath equals the removed key.
                 foreach (var media in MediaList)
                 {
-                    if(media.Path.Equals(key))
+                    if(media.OriginalPath == key)
                     {
                         return;
                     }
