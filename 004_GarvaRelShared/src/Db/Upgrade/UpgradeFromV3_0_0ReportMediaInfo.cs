@@ -53,9 +53,15 @@ namespace GarvaRel.Shared.Db.Upgrade
                     try
                     {
                         // Using dedicated type because of FreezeFileUri attribute ignored in base type
-                        var fields = await dao.ExecuteScalarAsync<DeprecatedReportMediaInfoFields>(
-                            "select NativeUriString, NativeThumbnailURL, NativeAbsolutePath from report_media_info where Id =? ",
-                            reportMediaInfo.Id);
+                        var fields = new DeprecatedReportMediaInfoFields
+                        {
+                            NativeAbsolutePath = await dao.ExecuteScalarAsync<string>(
+                                "select NativeAbsolutePath from report_media_info where Id =? ",
+                                reportMediaInfo.Id),
+                            NativeThumbnailURL = await dao.ExecuteScalarAsync<string>(
+                                "select NativeThumbnailURL from report_media_info where Id =? ",
+                                reportMediaInfo.Id)
+                        };
 
                         reportMediaInfo.Path = BuildPath(fields.NativeAbsolutePath);
                         reportMediaInfo.ThumbnailPath = BuildPath(fields.NativeThumbnailURL);
