@@ -91,11 +91,18 @@ namespace GarvaRel.Shared.ErrorManagement
             }
             else
             {
-                apiError = JsonConvert.DeserializeObject<IWSAPIErrorModel>(jsonString);
+                try
+                {
+                    apiError = JsonConvert.DeserializeObject<IWSAPIErrorModel>(jsonString);
+                }
+                catch (JsonException)
+                {
+                    apiError = null;
+                }
             }
 
             // Non-empty JSON without an "Errors" array goes to the non-standard parser.
-            if (apiError.APIErrorsList == null && !string.IsNullOrEmpty(jsonString))
+            if ((apiError == null || apiError.APIErrorsList == null) && !string.IsNullOrEmpty(jsonString))
             {
                 return ProcessNonStandardAPIError(jsonString);
             }
@@ -105,7 +112,7 @@ namespace GarvaRel.Shared.ErrorManagement
 
         private void Initialize(IWSAPIErrorModel apiErrorModel)
         {
-            foreach (var error in apiErrorModel.APIErrorsList)
+            foreach (var error in apiErrorModel.APIErrorsList ?? new List<IWSAPIError>())
             {
                 FinalAPIErrorsList.Add(error);
                 LogError(error);
