@@ -68,9 +68,9 @@ namespace GarvaRel.Shared.FileManager
 
             if (response is HttpResponseMessage)
             {
-                // OpenWrite does not truncate. The existing-file delete in the two-argument
-                // CopyFileAsync avoids this; this method has no such step.
-                using (var writer = File.OpenWrite(filePath))
+                // File.Create truncates an existing file, so no trailing bytes of a longer
+                // old file remain.
+                using (var writer = File.Create(filePath))
                 {
                     await (response as HttpResponseMessage).Content.CopyToAsync(writer);
                     isCopied = true;
