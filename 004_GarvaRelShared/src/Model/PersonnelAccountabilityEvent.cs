@@ -57,10 +57,10 @@ namespace GarvaRel.Shared.Model
             get
             {
                 var remindersLastUpdate = default( DateTime );
-                if ( Reminders != null )
+                if ( Reminders != null && Reminders.Count > 0 )
                 {
-                    // Max throws on an empty list, so a non-null Reminders must hold at least one
-                    // entry.
+                    // Max throws on an empty list, so it is only called when Reminders holds at
+                    // least one entry.
                     remindersLastUpdate = Reminders.Max( r => r.When );
                 }
 
