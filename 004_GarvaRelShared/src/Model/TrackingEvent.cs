@@ -36,17 +36,17 @@ namespace GarvaRel.Shared.Model
         {
             var result = base.CompareTo( other );
             // On a tie with another tracking event, a stopped event sorts first; if both are
-            // stopped, this one still wins.
+            // stopped, they remain tied.
             if ( result == 0 )
             {
                 var trackingEvent = ( other as TrackingEvent );
                 if ( trackingEvent != null )
                 {
-                    if ( TrackingEventType == TrackingEventType.TrackingStopped )
+                    if ( TrackingEventType == TrackingEventType.TrackingStopped && trackingEvent.TrackingEventType != TrackingEventType.TrackingStopped )
                     {
                         result = -1;
                     }
-                    else if ( trackingEvent.TrackingEventType == TrackingEventType.TrackingStopped )
+                    else if ( trackingEvent.TrackingEventType == TrackingEventType.TrackingStopped && TrackingEventType != TrackingEventType.TrackingStopped )
                     {
                         result = 1;
                     }
