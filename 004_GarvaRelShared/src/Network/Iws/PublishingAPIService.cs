@@ -118,10 +118,9 @@ Func<Error, Task<bool>> executeOnError, CancellationToken token = default(Cancel
         }
 
         /// <summary>
-        /// Handoff field: PublishAsync stores the scenario here because ProcessAPIRequest only
-        /// forwards string arguments and a token to the delegate. Two overlapping publishes on the
-        /// same instance share this field, so the second assignment can change what the first one
-        /// sends.
+        /// Handoff field: PublishAsync stores the last scenario here. ProcessAPIRequest only
+        /// forwards string arguments and a token to the delegate, so each publish captures its own
+        /// scenario for the server call instead of reading this shared field.
         /// </summary>
         Scenario scenarioToBePublished { get; set; }
 
@@ -132,7 +131,7 @@ Func<Error, Task<bool>> executeOnError, CancellationToken token = default(Cancel
         public async Task<RemoteIWSAPIResponse<AlertData>> PublishAsync(Scenario scenario, Func<Error, Task<bool>> executeOnError, CancellationToken token = default(CancellationToken))
         {
             scenarioToBePublished = scenario;
-            return await ProcessAPIRequest(Settings.Instance.PrimaryOrganizationId, PublishUsingAPIAsync, executeOnError, OrganizationConnection.Instance.PrimaryOrganization.Code, null, null, null, null, token);
+            return await ProcessAPIRequest(Settings.Instance.PrimaryOrganizationId, (orgCode, arg2, arg3, arg4, arg5, cancellationToken) => apiserver.PublishUsingAPIAsync(orgCode, scenario), executeOnError, OrganizationConnection.Instance.PrimaryOrganization.Code, null, null, null, null, token);
         }
 
         async Task<RemoteIWSAPIResponse<AlertData>> PublishUsingAPIAsync(string orgCode, string arg2 = null, string arg3 = null, string arg4 = null, string arg5 = null, CancellationToken cancellationToken = default(CancellationToken))
