@@ -14,12 +14,13 @@ namespace GarvaRel.Shared.Network
     {
         private AuthorizedPssServer server;
         private string remotepssUrl = "";
+        private readonly Task initTask;
 
         public OrganizationService(OrganizationUser user, string pssUrl, int orgId = -1)
         {
-            // The async setup is not awaited, so server may still be null when a method is first
-            // called. Any exception it raises is not seen by the caller.
-            GetPssUrl(user, pssUrl, orgId);
+            // The async setup is awaited by each method before server is used, so any exception
+            // it raises reaches the caller.
+            initTask = GetPssUrl(user, pssUrl, orgId);
         }
 
         private async Task GetPssUrl(OrganizationUser user, string pssUrl, int orgId)
@@ -68,6 +69,8 @@ namespace GarvaRel.Shared.Network
 
             Logger.Info("Get Configuration Sent");
 
+            await initTask;
+
             var response = await server.GetAsync<RemoteMobileConfiguration>(
                 "/api/configurations/{checkpoint}", -1, parameters, token);
 
@@ -88,6 +91,7 @@ namespace GarvaRel.Shared.Network
         {
             // The device address is Base64-encoded before being put in the URL path.
             var parameters = new Dictionary<string, object> { { "deviceAddress", TextUtils.Base64Encode(deviceAddress) } };
+            await initTask;
             var response = await server.GetAsync<RegisterDeviceAddressResult>("/api/users/registerdeviceaddress/{deviceAddress}", -1, parameters, token);
 
             if (!response.IsOkResponse())
@@ -100,6 +104,7 @@ namespace GarvaRel.Shared.Network
         {
             Logger.Info($"In method: UnregisterDeviceAddressAsync with deviceAddress: {deviceAddress}, orgId: {orgId}");
             var parameters = new Dictionary<string, object> { { "deviceAddress", TextUtils.Base64Encode(deviceAddress) } };
+            await initTask;
             var response = await server.GetAsync<RegisterDeviceAddressResult>("/api/users/unregisterdeviceaddress/{deviceAddress}", orgId, parameters, token);
 
             if (!response.IsOkResponse())
@@ -121,6 +126,7 @@ namespace GarvaRel.Shared.Network
 
         public async Task<FileInfo> DownloadResourceAsync(int orgId, String id, ResourceType resourceType, CancellationToken token)
         {
+            await initTask;
             var fileDownloadResult = await server.DownloadFileAsync(GetResourcePath(id, resourceType), orgId, null, token);
             return fileDownloadResult;
         }
@@ -129,6 +135,7 @@ namespace GarvaRel.Shared.Network
         {
             // The logo is saved under "<userId>-<logoId>", so a second download of the same logo
             // for the same user reuses that name.
+            await initTask;
             var fileDownloadResult = await server.DownloadFileAsync("/api/multimedia/{mediaid}", orgId, new Dictionary<string, object> { { "mediaid", logoId } }, token);
 
             var filename = DiContainer.Default.Resolve<IFileManager>().SaveFile(fileDownloadResult.DownloadedFileName, this.server.User.UserId + "-" + logoId);
