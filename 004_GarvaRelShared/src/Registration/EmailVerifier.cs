@@ -176,7 +176,7 @@ namespace GarvaRel.Shared.Registration
         private async Task<VerifiedEmail> VerifyEmail()
         {
             CheckOnEmail verifyEmailResponse = null;
-            while (verifyEmailResponse == null)
+            while (verifyEmailResponse == null || string.IsNullOrEmpty(verifyEmailResponse.SignedAccessKey))
             {
                 try
                 {
@@ -211,9 +211,9 @@ namespace GarvaRel.Shared.Registration
                     Logger.Info($"User did not verify email, waiting for {EmailVerificationInterval.TotalSeconds} seconds before trying again.");
                 }
                 WaitingforVerification?.Invoke(this, VerificationStatus.Started);
-                // Blocks the calling thread for up to 20 seconds unless VerifyNow or Cancel sets
+                // Waits off the calling thread for up to 20 seconds unless VerifyNow or Cancel sets
                 // the event.
-                resetEvent.WaitOne(EmailVerificationInterval);
+                await Task.Run(() => resetEvent.WaitOne(EmailVerificationInterval));
                 WaitingforVerification?.Invoke(this, VerificationStatus.Stopped);
                 // Throws OperationCanceledException after Cancel or Pause, so the finally block in
                 // Verify still runs.
