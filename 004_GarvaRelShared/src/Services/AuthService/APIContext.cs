@@ -470,6 +470,7 @@ namespace GarvaRel.Shared.Services.AuthService
             // it posts the code to the token endpoint. They must be set before OAuthLogin.
             CustomOAuth2Authenticator.Tenant = orgCode;
             CustomOAuth2Authenticator.OrgId = orgId;
+            this.UnRegisterOAuthCallBacks();
             this.authenticator = this.CreateAuthenticator(orgId);
             this.RegisterOAuthCallBacks();
             DiContainer.Default.Resolve<IEnvironment>().OAuthLogin(this.authenticator);
