@@ -108,7 +108,16 @@ namespace GarvaRel.Shared.Services.AuthService
                 // The verifier must come from the same authenticator instance that built the
                 // initial URL, or the server rejects the exchange.
                 body.Add("code_verifier", this._codeVerifier);
-                var authAccount = await this.CustomRequestAccessTokenAsync(body);
+                Dictionary<string, string> authAccount;
+                try
+                {
+                    authAccount = await this.CustomRequestAccessTokenAsync(body);
+                }
+                catch (Exception ex)
+                {
+                    base.OnError(ex);
+                    return;
+                }
 
                 if (authAccount != null)
                 {
