@@ -168,7 +168,7 @@ namespace GarvaRel.Shared.Services.AuthService
 
             //// resetting this going forward to help determine non biometric login otherwise it will default to true 
             //// and if fallback authentication is required during username and password authentication, it will fail.
-            OrganizationConnection.Configurations[orgId].IsUserAuthenticatedViaBiometric = false;
+            GetOrganization(orgId).IsUserAuthenticatedViaBiometric = false;
 
             return await this.AuthenticateIfNeededAsync(orgId, orgCode);
         }
@@ -183,20 +183,21 @@ namespace GarvaRel.Shared.Services.AuthService
         private async Task<Error> AuthenticateUserUsingDerivedCredentialsAsync(int orgId, string orgCode, Func<int, Task<bool>> checkFallbackAuthenticationPrefAsync)
         {
             Logger.Info("Authenticate using derived credentials");
+            var org = GetOrganization(orgId);
             var apiAuthenticationStatus = await this.context.AuthenticateAPIUserAsync(orgId, orgCode);
             // Fallback is offered after a certificate failure, or after a cancel outside fallback
             // mode. This keeps a cancel inside password fallback from asking again.
             if (apiAuthenticationStatus == Error.CertificateAuthenticationFails ||
-                (apiAuthenticationStatus == Error.IWSAPICancelled && !OrganizationConnection.Configurations[orgId].IsUserAuthenticationInFallbackMode))
+                (apiAuthenticationStatus == Error.IWSAPICancelled && !org.IsUserAuthenticationInFallbackMode))
             {
                 // A null fallback callback makes the await throw here.
                 if (await checkFallbackAuthenticationPrefAsync?.Invoke(orgId))
                 {
                     // Fallback mode is set only for the time of the password login, so that flow
                     // can tell it is a fallback.
-                    OrganizationConnection.Configurations[orgId].IsUserAuthenticationInFallbackMode = true;
+                    org.IsUserAuthenticationInFallbackMode = true;
                     apiAuthenticationStatus = await this.AuthenticateUserUsingUsernamePasswordAsync(orgId, orgCode);
-                    OrganizationConnection.Configurations[orgId].IsUserAuthenticationInFallbackMode = false;
+                    org.IsUserAuthenticationInFallbackMode = false;
                 }
                 else
                 {
@@ -205,8 +206,14 @@ namespace GarvaRel.Shared.Services.AuthService
             }
 
             // This is cleared on every exit, so fallback mode never outlasts this call.
-            OrganizationConnection.Configurations[orgId].IsUserAuthenticationInFallbackMode = false;
+            org.IsUserAuthenticationInFallbackMode = false;
             return apiAuthenticationStatus;
+        }
+
+        private static Organization GetOrganization(int orgId)
+        {
+            Organization org;
+            return OrganizationConnection.Configurations.TryGetValue(orgId, out org) ? org : OrganizationConnection.Instance.PrimaryOrganization;
         }
     }
 }
