@@ -100,7 +100,7 @@ namespace GarvaRel.Shared.Services
 				if (reauthStatus == Error.IWSAPIAuthenticationSuccess)
 				{
 					//While error status code is success not required to check response validation,response status code success is bypassed in api
-					var accessTokenFromDB = await context.GetAccessTokenFromDBAsync(Settings.Instance.PrimaryOrganizationId, OrganizationConnection.Instance.PrimaryOrganization.Code);
+					var accessTokenFromDB = await context.GetAccessTokenFromDBAsync(orgId, currentConnectedOrgCode);
 					validation = new Validation(accessTokenFromDB, true);
 					result = await request(arg1, token);
 				}
@@ -150,7 +150,7 @@ namespace GarvaRel.Shared.Services
 				if (reauthStatus == Error.IWSAPIAuthenticationSuccess)
 				{
 					//While error status code is success not required to check response validation
-					var accessTokenFromDB = await context.GetAccessTokenFromDBAsync(Settings.Instance.PrimaryOrganizationId, OrganizationConnection.Instance.PrimaryOrganization.Code);
+					var accessTokenFromDB = await context.GetAccessTokenFromDBAsync(orgId, currentConnectedOrgCode);
 					validation = new Validation(accessTokenFromDB, true);
 					result = await request(arg1, token);
 				}
