@@ -511,10 +511,10 @@ namespace GarvaRel.Shared.Services
                         continue;
                     }
 
-                    // The lookup is made against the published rawEvents rather than tmpRawEvents.
-                    // An alert inserted earlier in this same batch is therefore not found, and a
-                    // second copy with the same RemoteId gets inserted.
-                    var oldAlert = rawEvents.OfType<Alert>().FirstOrDefault(a => a.RemoteId == alert.RemoteId);
+                    // The lookup is made against tmpRawEvents rather than the published rawEvents.
+                    // An alert inserted earlier in this same batch is therefore found, and is
+                    // updated instead of being inserted a second time.
+                    var oldAlert = tmpRawEvents.OfType<Alert>().FirstOrDefault(a => a.RemoteId == alert.RemoteId);
                     if (oldAlert != null)
                     {
                         await UpdateAlert(tmpRawEvents, oldAlert, alert);
@@ -613,7 +613,7 @@ namespace GarvaRel.Shared.Services
         {
             // New attachments are merged in only when the counts differ. Matching is by
             // MainMediaId, and existing entries are kept.
-            if (alertAttachments.Count != newAlert.AlertAttachments.Count)
+            if (newAlert.AlertAttachments != null && alertAttachments.Count != newAlert.AlertAttachments.Count)
             {
                 foreach (var newAttachment in newAlert.AlertAttachments)
                 {
