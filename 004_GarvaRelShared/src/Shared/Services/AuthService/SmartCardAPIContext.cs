@@ -57,7 +57,7 @@ namespace Shared.Services.AuthService
 
                 // Takes the parameter name between "?" and "=". For "?token=abc", start is 1 and
                 // length is 6 - 1 = 5, which gives "token".
-                var queryUri = uri.Query.Substring(uri.Query.IndexOf("?") + 1, uri.Query.IndexOf("=") - 1);
+                var queryUri = uri.Query.IndexOf("=") > 0 ? uri.Query.Substring(uri.Query.IndexOf("?") + 1, uri.Query.IndexOf("=") - 1) : string.Empty;
                 if (queryUri.ToUpper().Equals("TOKEN"))
                 {
                     // Everything after the first "=" is taken as the token. The token is saved
@@ -115,10 +115,11 @@ namespace Shared.Services.AuthService
             // token for this organization.
             await DeleteAccessTokenFromDBAsync(orgId, orgCode); //Deleting the existing access token from DB
             Uri endPoint = GetAccessTokenEndPoint(orgId);
-            // If the organization is not connected, this returns without setting a result on
-            // authStatusTask.
+            // If the organization is not connected, this finishes authStatusTask with
+            // CertificateAuthenticationFails and returns.
             if (endPoint == null)
             {
+                authStatusTask.TrySetResult(Error.CertificateAuthenticationFails);
                 return;
             }
             // The endpoint already ends in "?", so the query parameters are appended directly.
