@@ -207,7 +207,14 @@ namespace GarvaRel.Shared.UserTasks
                 }
                 trackingEvent.LastReportedLocationTime = DateTime.UtcNow;
                 trackingEvent.LastRecoredLocation = lp;
-                await updateEvent();
+                try
+                {
+                    await updateEvent();
+                }
+                catch (Exception ex)
+                {
+                    Logger.Warn("User Location Tracking update failure: " + ex);
+                }
             }
         }
 
