@@ -39,7 +39,9 @@ namespace GarvaRel.Shared.Utils
         {
             var totalTimeoutTokenSource = CancellationTokenSource.CreateLinkedTokenSource(token, superCancellationTokenSource.Token);
             totalTimeoutTokenSource.CancelAfter(timeToWait);
-            return Lock(totalTimeoutTokenSource.Token);
+            var lockTask = Lock(totalTimeoutTokenSource.Token);
+            lockTask.ContinueWith(_ => totalTimeoutTokenSource.Dispose(), TaskScheduler.Default);
+            return lockTask;
         }
 
         public Task<IDisposable> Lock(CancellationToken token = default(CancellationToken))
@@ -55,9 +57,11 @@ namespace GarvaRel.Shared.Utils
                     // On cancellation the waiter is removed from the queue, so Release never
                     // grants the lock to it.
                     linkedToken.Token.Register(()=>CancelWaitForLock(tcs));
+                    tcs.Task.ContinueWith(_ => linkedToken.Dispose(), TaskScheduler.Default);
                     return tcs.Task;
                 }
                 
+                linkedToken.Dispose();
                 locked = true;
                 return Task.FromResult(((IDisposable) new Lock(Release)));
             }
