@@ -27,8 +27,8 @@ namespace GarvaRel.Shared.Utils
         private static readonly object padlock = new object();
 
         /// <summary>
-        /// This flag is the only guard against two items running at once. It is a plain bool with
-        /// no lock, so two calls that both see it as false can each start ExecuteProcess.
+        /// This flag is the only guard against two items running at once. ExecuteNextOperation
+        /// checks and sets it under padlock, so only one call can start ExecuteProcess.
         /// </summary>
         public bool executionProcessInprogress = false;
 
@@ -45,6 +45,7 @@ namespace GarvaRel.Shared.Utils
         public AppState currentAppState = AppState.Kill;
         private Organization organization;
         private TaskCompletionSource<bool> authStatusTask;
+        private readonly ConcurrentQueue<TaskCompletionSource<bool>> authStatusTasks = new ConcurrentQueue<TaskCompletionSource<bool>>();
 
         public ChangeConfigurationManager()
         {
@@ -112,13 +113,14 @@ namespace GarvaRel.Shared.Utils
                 return;
             }
 
-            // Stored for CheckSendLocationWithResponseAsync, which reads this field rather than
-            // the command. A later call overwrites it before an earlier queued item runs.
+            // Also carried on the command; ExecuteProcess restores this field from the command
+            // before CheckSendLocationWithResponseAsync runs.
             this.organization = organization;
 
             // Start : Send Location with response setting
             var locationCmd = new ReadChangeInConfigurationSetting();
             locationCmd.RequestType = "sendlocationwithresponse";
+            locationCmd.Organization = organization;
             QueueOperation(locationCmd);
             // End : Send Location with response setting
 
@@ -204,9 +206,10 @@ namespace GarvaRel.Shared.Utils
         /// <returns></returns>
         public Task<bool> CreateQueueOperationForUserAuthFailure(int orgId)
         {
-            // Each call replaces the shared completion source. If an earlier failure item is still
-            // queued, its result goes to the newest task, and the earlier task never completes.
-            authStatusTask = new TaskCompletionSource<bool>();
+            // Each call gets its own completion source, queued in the same order as its failure
+            // item, so each result goes to the matching task.
+            var authStatus = new TaskCompletionSource<bool>();
+            authStatusTasks.Enqueue(authStatus);
             var operation = new ReadChangeInConfigurationSetting()
             {
                 OrganizationId = orgId,
@@ -219,7 +222,7 @@ namespace GarvaRel.Shared.Utils
             }
             // Completes only after the queued failure dialog has run. In the background, it waits
             // until something starts the queue.
-            return authStatusTask.Task;
+            return authStatus.Task;
         }
 
         /// <summary>
@@ -347,6 +350,7 @@ namespace GarvaRel.Shared.Utils
                     if (cmd == null)
                     {
                         Logger.Verbose("####### ChangeConfigurationManager ExecuteProcess() CMD IS NULL #######");
+                        executionProcessInprogress = false;
                         return;
                     }
                     var shouldRetry = false;
@@ -387,6 +391,7 @@ namespace GarvaRel.Shared.Utils
 
                         // Start : Send Location with response setting
                         case "sendlocationwithresponse":
+                            organization = cmd.Organization;
                             await CheckSendLocationWithResponseAsync();
                             break;
                         // End : Send Location with response setting
@@ -411,16 +416,19 @@ namespace GarvaRel.Shared.Utils
                             HandleKeyMappingService(false);
                             break;
                         default:
+                            executionProcessInprogress = false;
                             break;
                     }
                 }
                 else
                 {
                     Logger.Verbose("####### ChangeConfigurationManager ExecuteProcess() QUEUE EMPTY #######");
+                    executionProcessInprogress = false;
                 }
             }
             catch(Exception ex)
             {
+                executionProcessInprogress = false;
                 Logger.Error("Exception occurred in ExecuteProcess method.\n" + ex.Message);
             }
         }
@@ -442,10 +450,15 @@ namespace GarvaRel.Shared.Utils
             Logger.Info("*****ChangeConfigurationManager: ExecuteNextOperation");
             // If a handler is running, the call is dropped rather than queued. That handler's
             // finally block picks up the next item.
-            if (!executionProcessInprogress)
+            lock (padlock)
             {
-                await Task.Run(() => { ExecuteProcess(); });
+                if (executionProcessInprogress)
+                {
+                    return;
+                }
+                executionProcessInprogress = true;
             }
+            await Task.Run(() => { ExecuteProcess(); });
         }
 
         /// <summary>
@@ -609,6 +622,7 @@ namespace GarvaRel.Shared.Utils
             try
             {
                 executionProcessInprogress = true;
+                authStatusTasks.TryDequeue(out authStatusTask);
                 var result = await DiContainer.Default
                     .Resolve<IUserAuthenticationIntimationUi>()
                     .ShowAuthFailureDialogAsync(orgId);
