@@ -21,7 +21,7 @@ namespace GarvaRel.Shared.Utils
 
         public void SetInstance(TInstance instance)
         {
-            source.SetResult(instance);
+            source.TrySetResult(instance);
         }
     }
 }
