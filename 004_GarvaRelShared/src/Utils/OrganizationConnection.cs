@@ -700,7 +700,7 @@ namespace GarvaRel.Shared.Utils
 
         /// <summary>
         /// This is async void because it is a key callback. Failures from CheckinCheckoutAsync are
-        /// caught inside it, but a failure from SendEmergencyAsync escapes unobserved.
+        /// caught inside it, and a failure from SendEmergencyAsync is caught and logged.
         /// </summary>
         private async void OnTwoClickDetection(KeyType keyType)
         {
@@ -725,6 +725,8 @@ namespace GarvaRel.Shared.Utils
                 // result of the send task.
                 if (PrimaryOrganization.IsEmergencyEnabled && !ChangeConfigurationManager.Instance.IsDialogShowingForSecurity)
                 {
+                    try
+                    {
                     var (result, eventStatus) = await SendEmergencyAsync();
                     var localNotification = DiContainer.Default.Resolve<ILocalNotification>();
                     if(eventStatus == UserEventStatus.Completed)
@@ -736,6 +738,11 @@ namespace GarvaRel.Shared.Utils
                     {
                         localNotification.ShowLocalNotification(result, TextResources.emergency_using_top_key_notification_title, TextResources.emergency_notification_failure_message,
                           EventType.Emergency);
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error("Send Emergency From Key Failed :" + ex.Message);
                     }
                 }
                 else
