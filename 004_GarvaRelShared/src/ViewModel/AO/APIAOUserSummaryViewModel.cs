@@ -177,7 +177,7 @@ namespace GarvaRel.Shared.ViewModel.AO
 
                         // More users remain, so the flag is cleared before recursing; otherwise
                         // the reentrancy guard would return immediately.
-                        if (selectedStatus.UsersCount > eventUserListModel.TotalRecords)
+                        if (selectedStatus.UsersCount > eventUserListModel.TotalRecords && response.Result.UserList.Count > 0)
                         {
                             isLoadingMoreRecords = true;
                             isUserListFetching = false;
@@ -218,6 +218,12 @@ namespace GarvaRel.Shared.ViewModel.AO
                 {
                     OnErrorHandler?.Invoke(response.ErrorStatusCode);
                 }
+                if (cancellationToken.IsCancellationRequested)
+                {
+                    ResetCancellationToken();
+                }
+                isUserListFetching = false;
+                StopLoadingSpinner?.Invoke();
             }
         }
 
