@@ -93,6 +93,8 @@ namespace GarvaRel.Shared.ViewModel
         public async void CheckAndAutoEnrollUserForCollaboration()
         {
             await semaphoreAutoEnroll.WaitAsync();
+            try
+            {
             if (!OrganizationConnection.Instance.IsCollaborationAutoEnrolmentStarted)
             {
                 var collaborationViewModel = new CollaborationViewModel(null, null);
@@ -109,9 +111,12 @@ namespace GarvaRel.Shared.ViewModel
             {
                 OrganizationConnection.Instance.IsCollaborationAutoEnrolmentStarted = false;
             }
-            // Not in a finally block, so an exception above leaves the semaphore held and blocks
-            // later calls.
-            semaphoreAutoEnroll.Release();
+            }
+            finally
+            {
+                // In a finally block, so the semaphore is released even when an exception occurs above.
+                semaphoreAutoEnroll.Release();
+            }
         }
     }
 }
