@@ -162,7 +162,7 @@ namespace GarvaRel.Shared.ViewModel
 
                 report.Media = LsMediaInfo;
 
-                // Fire-and-forget: PostEvent swallows its own errors, so reportSent and
+                // Fire-and-forget: PostEvent handles its own errors, so reportSent and
                 // CompleteAction follow even if the upload later fails.
                 Task.Run(async () =>
                 {
@@ -198,7 +198,7 @@ namespace GarvaRel.Shared.ViewModel
             }
             catch
             {
-
+                ErrorHandler.Handle(Errors.UnknownError("Error on post event"));
             }
 
         }
