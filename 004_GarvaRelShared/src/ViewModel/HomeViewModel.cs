@@ -79,8 +79,8 @@ namespace GarvaRel.Shared.ViewModel
             events = OrganizationConnection.Instance.Events;
             UpdateAllEvents ();
 
-			// The timer starts right away, before OnResume; it calls ReloadList on a thread-pool
-			// thread.
+			// The timer starts right away, before OnResume; its thread-pool callback runs
+			// ReloadList on the UI thread.
 			timer = new Timer (RefreshCells, null, DelayTimeMs, DelayTimeMs);
             Settings.Instance.ShouldReadAppConfiguration = false;
             EmergencyNumberResolver.Resolve();
@@ -321,7 +321,7 @@ namespace GarvaRel.Shared.ViewModel
 
 		void RefreshCells (object state)
 		{
-			ReloadList ();
+			RunOnUiThread(() => ReloadList ());
 		}
 
 		void UpdateAllEvents()
