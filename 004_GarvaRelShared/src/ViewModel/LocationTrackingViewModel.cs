@@ -540,6 +540,10 @@ namespace GarvaRel.Shared.ViewModel
                         {
                             prioritySchedule = scheduleToBeStarted;
                         }
+                        if (prioritySchedule != null)
+                        {
+                            ActiveSchedule = prioritySchedule;
+                        }
                     }
                 }
                 // The running state is checked again because the chosen schedule can have been
@@ -599,11 +603,11 @@ namespace GarvaRel.Shared.ViewModel
         /// </summary>
         private void StopSchedule()
         {
-            // The queue is built while ActiveSchedule is still set, because CreateOpertionQueue
-            // branches on it. Clearing it afterwards also turns IsLocationTrackingEnabledForVPS
-            // off through PrepareTrackingForActiveSchedule.
-            CreateOpertionQueue();
+            // ActiveSchedule is cleared before the queue is built, because CreateOpertionQueue
+            // branches on it. IsLocationTrackingEnabledForVPS is turned off afterwards
+            // through PrepareTrackingForActiveSchedule.
             ActiveSchedule = null;
+            CreateOpertionQueue();
             PrepareTrackingForActiveSchedule(ActiveSchedule);
         }
 
