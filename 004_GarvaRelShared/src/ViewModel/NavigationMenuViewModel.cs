@@ -148,9 +148,9 @@ namespace GarvaRel.Shared.ViewModel
                 myOrgMenus.Add(new MenuEntry(strings.my_profile, () => { this.openMyProfileAction(); }, accessibility.menu_my_profile_auto));
             }
 
-            // Subscriptions share the My Profile condition, so both entries appear or disappear
-            // together.
-            if (IsMyProfileEnabled)
+            // Subscriptions share the My Profile condition and also need a subscriptions action
+            // to be shown.
+            if (IsMyProfileEnabled && this.openSubscriptionsAction != null)
             {
                 myOrgMenus.Add(new MenuEntry(strings.subscriptions, () => { this.openSubscriptionsAction(); }, accessibility.menu_subscriptions_auto));
             }
