@@ -60,11 +60,13 @@ namespace GarvaRel.Shared.ViewModel
         }
 
         /// <summary>
-        /// Reloads the list after a deletion but keeps the position, which may now be past the end.
+        /// Reloads the list after a deletion and moves the position back onto the last entry when it is past the end.
         /// </summary>
         public async Task DeleteConfirmed()
         {
             await LoadOrgList();
+            if (this.position > Organizations.Length - 1)
+                this.position = Math.Max(0, Organizations.Length - 1);
             RefreshData();
             RefreshView();
         }
@@ -72,10 +74,9 @@ namespace GarvaRel.Shared.ViewModel
         private void RefreshData()
         {
             ActionBarButtonUpEnabled = this.position != 0;
-            // Down is disabled on the last entry. An empty list throws when the title reads
-            // Organization.
-            ActionBarButtonDownEnabled = this.position == Organizations.Length - 1 ? false : true;
-            ActionBarTitle = Organization.Name;
+            // Down is disabled on the last entry. An empty list leaves the title empty.
+            ActionBarButtonDownEnabled = this.position >= Organizations.Length - 1 ? false : true;
+            ActionBarTitle = Organizations.Length > 0 ? Organization.Name : string.Empty;
         }
 
         private async Task LoadOrgList()
