@@ -51,9 +51,8 @@ namespace GarvaRel.Shared.ViewModel
             if (Settings.Instance.EmailUnderVerification != null)
             {
                 // A pending email verification goes straight to the add-organization flow.
-                // onAddOrganization is optional in the constructor but is invoked here without a
-                // check.
-                onAddOrganization();
+                // onAddOrganization is optional in the constructor and is invoked only when set.
+                onAddOrganization?.Invoke();
                 return;
             }
         }
