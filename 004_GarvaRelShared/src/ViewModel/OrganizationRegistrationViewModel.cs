@@ -102,8 +102,8 @@ namespace GarvaRel.Shared.ViewModel
                 {
                     string userId = "";
                     // The user id is read before disconnecting, because disconnecting may remove
-                    // this configuration; it is only looked up for a positive id.
-                    if(orgIdTodisconnectBeforeConnect > 0)
+                    // this configuration; it is only looked up for a positive id with a loaded configuration.
+                    if(orgIdTodisconnectBeforeConnect > 0 && OrganizationConnection.Configurations != null && OrganizationConnection.Configurations.ContainsKey(orgIdTodisconnectBeforeConnect))
                     {
                         userId = OrganizationConnection.Configurations[orgIdTodisconnectBeforeConnect].User.UserId;
                     }
