@@ -162,8 +162,8 @@ namespace GarvaRel.Shared.ViewModel
 
         /// <summary>
         /// The flag stops the Bluetooth state handler from being added twice.
-        /// UnregisterEventHandlers does not clear it, so a later RegisterEventHandlers call adds
-        /// nothing.
+        /// UnregisterEventHandlers clears it, so a later RegisterEventHandlers call adds the
+        /// handler again.
         /// </summary>
         public void RegisterEventHandlers()
         {
@@ -179,6 +179,7 @@ namespace GarvaRel.Shared.ViewModel
         {
             deviceBluetoothState.UnregisterEventHandlers();
             deviceBluetoothState.OnDeviceBluetoothStateChanged -= BluetoothStateChangedEventHandler;
+            IsEventHandlerRegistered = false;
         }
 
         /// <summary>
