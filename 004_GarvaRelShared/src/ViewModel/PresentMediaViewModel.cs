@@ -22,10 +22,10 @@ namespace GarvaRel.Shared.ViewModel
         /// </summary>
         public static Dictionary<string, MediaInfo.MediaStatus> downloadableMediaDictionary = new Dictionary<string, MediaInfo.MediaStatus>();
         /// <summary>
-        /// One source for the instance; once cancelled it stays cancelled, so later
-        /// OpenMediaFromAlert calls on this instance see a cancelled token.
+        /// One source for the instance; it is replaced after each cancellation, so later
+        /// OpenMediaFromAlert calls on this instance get a fresh token.
         /// </summary>
-        private readonly CancellationTokenSource token;
+        private CancellationTokenSource token;
 
         private Action<bool> UpdateUIAction;
         private Action InitializeDownloading;
@@ -95,6 +95,7 @@ namespace GarvaRel.Shared.ViewModel
             // Only the open-from-alert path passes this token; the save-to-device download is not
             // cancelled by it.
             token.Cancel();
+            token = new CancellationTokenSource();
         }
 
         /// <summary>
@@ -171,6 +172,10 @@ namespace GarvaRel.Shared.ViewModel
                     // report progress through RefreshUI.
                     var status = await CopyFileAsync(file.MainMediaFullFileName, fileName);
                     await HandleFileCopyStatusAsync(organizationId, remoteId, mediaId, fileName, status);
+                }
+                else
+                {
+                    await ShowErrorMessageAsync(organizationId, remoteId, mediaId, fileName);
                 }
             }
             catch (OperationCanceledException)
