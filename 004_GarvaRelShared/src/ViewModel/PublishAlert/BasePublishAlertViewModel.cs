@@ -233,6 +233,7 @@ namespace GarvaRel.Shared.ViewModel.PublishAlert
                         await ErrorHandler.HandleAsync(resultSet.ErrorStatusCode);
                     }
                 }
+                TempResponseList = null;
                 OpenHome?.Invoke();
             }
         }
