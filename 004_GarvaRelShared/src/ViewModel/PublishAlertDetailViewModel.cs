@@ -278,10 +278,18 @@ namespace GarvaRel.Shared.ViewModel
                 displayMessage = strings.alert_sending;
             }
 
-            using (await CreateBusyIndicator(displayMessage))
+            try
             {
-                response = await alertReportingService.GetAlertReportSummaryAsync(ev.OrganizationId, AlertId,
-                    ExecuteOnError, tokenSource.Token);
+                using (await CreateBusyIndicator(displayMessage))
+                {
+                    response = await alertReportingService.GetAlertReportSummaryAsync(ev.OrganizationId, AlertId,
+                        ExecuteOnError, tokenSource.Token);
+                }
+            }
+            catch
+            {
+                IsFetchingData = false;
+                throw;
             }
 
             if (response.IsResponseSuccess())
@@ -303,8 +311,8 @@ namespace GarvaRel.Shared.ViewModel
                 Cancel();
                 OnErrorHandler?.Invoke(response.ErrorStatusCode);
             }
-            // Reached after both success and failure, but not when the request throws, which would
-            // leave the flag set.
+            // Reached after both success and failure; when the request throws, the flag is reset
+            // in the catch above.
             IsFetchingData = false;
         }
 
