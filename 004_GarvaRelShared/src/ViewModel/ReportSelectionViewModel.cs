@@ -19,12 +19,22 @@ namespace GarvaRel.Shared.ViewModel
 
         public void RefreshCategories(Action onFinish)
         {
-            // Fire-and-forget: an exception from the refresh is not caught here, and onFinish is
-            // then never called; onFinish runs on the thread-pool thread, not the caller's thread.
+            // Fire-and-forget: an exception from the refresh is reported through ErrorHandler, and
+            // onFinish is always called; onFinish runs on the thread-pool thread, not the caller's thread.
             _ = Task.Run(async () =>
             {
-                await OrganizationConnection.Instance.RefreshCategoriesAsync(Settings.Instance.PrimaryOrganizationId);
-                onFinish();
+                try
+                {
+                    await OrganizationConnection.Instance.RefreshCategoriesAsync(Settings.Instance.PrimaryOrganizationId);
+                }
+                catch (Exception exception)
+                {
+                    ErrorHandler.Handle(exception, Error.MobileNotifierGenericAlertsFetch);
+                }
+                finally
+                {
+                    onFinish();
+                }
             });
         }
 
