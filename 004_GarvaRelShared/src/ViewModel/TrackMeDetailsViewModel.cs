@@ -50,9 +50,9 @@ namespace GarvaRel.Shared.ViewModel
 
         public void UpdateEvent(IEvent ev)
         {
-            // Only the base field is set; the trackingEvent field read by the properties keeps the
-            // original event.
+            // Both the base field and the trackingEvent field read by the properties are set.
             this.ev = ev as TrackingEvent;
+            trackingEvent = ev as TrackingEvent;
         }
     }
 }
