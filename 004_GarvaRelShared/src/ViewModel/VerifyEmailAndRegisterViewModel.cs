@@ -210,9 +210,9 @@ namespace GarvaRel.Shared.ViewModel
         public void Pause()
         {
             emailVerifier.Pause();
-            // Pause also cancels the shared token, with the same effect as Cancel on later
-            // registrations.
+            // Pause cancels the calls in progress, then gives later registrations a fresh token.
             tokenSource.Cancel();
+            tokenSource = new CancellationTokenSource();
         }
 
         private async Task<VerifiedEmail> VerifyEmail()
