@@ -81,7 +81,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
             {
                 isConnecting = true;
             }
-            SupportFragmentManager.BeginTransaction().Add(Resource.Id.main_container, bLEConnectingFragment, "BLEConnectingFragment").Commit();
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.main_container, bLEConnectingFragment, "BLEConnectingFragment").Commit();
         }
 
         protected override void OnPause()
