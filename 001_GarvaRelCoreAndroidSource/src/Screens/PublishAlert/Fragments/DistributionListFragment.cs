@@ -122,7 +122,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
         public override void OnSaveInstanceState(Bundle outState)
         {
             base.OnSaveInstanceState(outState);
-            if (outState != null)
+            if (outState != null && viewModel != null)
             {
                 // Group objects cannot go into the bundle, so states are keyed by group Id and
                 // serialized as JSON.
