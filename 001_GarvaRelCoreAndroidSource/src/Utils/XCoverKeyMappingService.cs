@@ -45,12 +45,15 @@ namespace GarvaRel.Core.Android.Source.Utils
         void RegisterForegroundService()
         {
             Logger.Info("####### XCoverKeyMapping :: KeyMappingService RegisterForegroundService is Called ########");
-            var channel = new NotificationChannel("garvarel.key.mapping.service.channelId", "KeyMappingServiceChannel", NotificationImportance.Default)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
-                Description = "Key Mapping Service Channel"
-            };
-            var manager = (NotificationManager)GetSystemService(NotificationService);
-            manager.CreateNotificationChannel(channel);
+                var channel = new NotificationChannel("garvarel.key.mapping.service.channelId", "KeyMappingServiceChannel", NotificationImportance.Default)
+                {
+                    Description = "Key Mapping Service Channel"
+                };
+                var manager = (NotificationManager)GetSystemService(NotificationService);
+                manager.CreateNotificationChannel(channel);
+            }
             var notification = new AndroidX.Core.App.NotificationCompat.Builder(this, "garvarel.key.mapping.service.channelId")
                 .SetContentTitle(ResourceManager.app_name)
                 .SetContentText("Key Mapping Service")
