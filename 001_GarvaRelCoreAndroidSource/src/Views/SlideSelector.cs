@@ -63,6 +63,10 @@ namespace GarvaRel.Core.Android.Source.Views
             {
                 currentSection = sections.Length - 1;
             }
+            if (currentSection < 0)
+            {
+                currentSection = 0;
+            }
             if (e.Action == MotionEventActions.Down || e.Action == MotionEventActions.Move)
             {
                 if (selectionIndexer == null)
