@@ -804,9 +804,8 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert.Fragments
                     MakeTextViewResizable(textView, maxLine, textTobeAppend, !isExpanded);
                 });
 
-                // The span covers the first occurrence of the expand text, so a message that
-                // itself contains that word would get the link at that earlier spot.
-                ss.SetSpan(clickable, text.IndexOf(textTobeAppend), text.IndexOf(textTobeAppend) + textTobeAppend.Length, 0);
+                // The span covers the last occurrence of the expand text, the one appended at the end.
+                ss.SetSpan(clickable, text.LastIndexOf(textTobeAppend), text.LastIndexOf(textTobeAppend) + textTobeAppend.Length, 0);
             }
             return ss;
         }
