@@ -125,6 +125,8 @@ namespace GarvaRel.Shared.ViewModel
             // The semaphore makes concurrent calls check the started flag one at a time, so
             // auto-enrollment is attempted at most once per view model.
             await semaphoreAutoEnroll.WaitAsync();
+            try
+            {
             if (!isAutoEnrollmentStarted)
             {
                 isAutoEnrollmentStarted = true;
@@ -144,7 +146,11 @@ namespace GarvaRel.Shared.ViewModel
             {
                 OrganizationConnection.Instance.IsCollaborationAutoEnrolmentStarted = false;
             }
-            semaphoreAutoEnroll.Release();
+            }
+            finally
+            {
+                semaphoreAutoEnroll.Release();
+            }
         }
         
         void CheckIfWaitingForEventFromPush()
