@@ -323,13 +323,16 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
 
              // Creating a channel that already exists with the same id is harmless, so this can
              // run on every registration.
-             NotificationChannel chan = new NotificationChannel("garvarel.ble.button.service.channelId", "AlertButtonChannel", NotificationImportance.Default)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
-                Description = "Foreground Alert Button Service Channel"
-            };
+                NotificationChannel chan = new NotificationChannel("garvarel.ble.button.service.channelId", "AlertButtonChannel", NotificationImportance.Default)
+                {
+                    Description = "Foreground Alert Button Service Channel"
+                };
 
-            NotificationManager manager = (NotificationManager)this.GetSystemService(Context.NotificationService);
-            manager.CreateNotificationChannel(chan);
+                NotificationManager manager = (NotificationManager)this.GetSystemService(Context.NotificationService);
+                manager.CreateNotificationChannel(chan);
+            }
 
 
             var notification = new AndroidX.Core.App.NotificationCompat.Builder(this, "garvarel.ble.button.service.channelId")
