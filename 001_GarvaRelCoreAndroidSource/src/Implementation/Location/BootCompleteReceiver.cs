@@ -197,7 +197,14 @@ namespace GarvaRel.Core.Android.Source.Implementation.Location
                 }
                 activeTrackingEvent.LastReportedLocationTime = DateTime.UtcNow;
                 activeTrackingEvent.LastRecoredLocation = location;
-                await DiContainer.Default.Resolve<IDao>().InsertOrReplace(activeTrackingEvent);
+                try
+                {
+                    await DiContainer.Default.Resolve<IDao>().InsertOrReplace(activeTrackingEvent);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Warn("User Location Tracking update failure: " + ex);
+                }
             }
         }
 
