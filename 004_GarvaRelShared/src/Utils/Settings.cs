@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.IsolatedStorage;
+using System.Linq.Expressions;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json;

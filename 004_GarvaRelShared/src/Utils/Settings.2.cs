@@ -1,5 +1,0 @@
-using System.Linq.Expressions;
-
-namespace GarvaRel.Shared.Utils
-{
-}
