@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using GarvaRel.Shared.Db;
 using System.Linq;
+using System.Linq.Expressions;
 using GeoJSON.Net.Feature;
 using GarvaRel.Shared.Utils;
 using GarvaRel.Shared.Network;
