@@ -29,7 +29,7 @@ using Xunit;
 namespace GarvaRel.Tests.Jobs
 {
     /// <summary>
-    /// J13 pair a Bluetooth alert button, the hardware keys, J22 app shortcuts, and the boot and locale
+    /// Pairing a Bluetooth alert button, the hardware keys, app shortcuts, and the boot and locale
     /// receivers, driven as a user and as the device would.
     /// </summary>
     [Collection("App")]

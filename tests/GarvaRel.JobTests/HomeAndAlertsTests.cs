@@ -29,7 +29,7 @@ using Xunit;
 namespace GarvaRel.Tests.Jobs
 {
     /// <summary>
-    /// J4 home list, J5 alert details (read, respond, acknowledge, map, attachments), push messages and
+    /// The home list, alert details (read, respond, acknowledge, map, attachments), push messages and
     /// personnel accountability as a recipient, driven as the registered staff user from the home screen.
     /// </summary>
     [Collection("App")]
@@ -173,7 +173,7 @@ namespace GarvaRel.Tests.Jobs
         static T Db<T>(System.Linq.Expressions.Expression<Func<T, bool>> where) where T : class, new()
             => System.Threading.Tasks.Task.Run(() => DiContainer.Default.Resolve<IDao>().Find(where)).GetAwaiter().GetResult();
 
-        // ---------- J4 ----------
+        // ---------- home list ----------
 
         [Fact]
         public void HomeList_ShowsPolledAlertsNewestFirst_AndStoresATrackingTaskAsASchedule()
@@ -231,7 +231,7 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
-        // ---------- J5 ----------
+        // ---------- alert details ----------
 
         [Fact]
         public void AlertDetails_OpeningMarksRead_AndAResponseReachesTheServerWithTheLocation()
@@ -341,7 +341,7 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
-        // ---------- J16, recipient ----------
+        // ---------- accountability, recipient ----------
 
         [Fact]
         public void Accountability_StatusAnswerReachesTheServer_AndRelatedMessagesOpen()

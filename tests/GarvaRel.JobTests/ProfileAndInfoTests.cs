@@ -94,7 +94,7 @@ namespace GarvaRel.Tests.Jobs
             return profile;
         }
 
-        // ---------- J14 self-service profile ----------
+        // ---------- self-service profile ----------
 
         [Fact]
         public void Profile_IsFetchedAndShown_AndAValidEditIsSavedWithPut()
@@ -136,7 +136,7 @@ namespace GarvaRel.Tests.Jobs
             Front<HomeActivity>();
         }
 
-        // ---------- J15 subscriptions ----------
+        // ---------- subscriptions ----------
 
         [Fact]
         public void Subscriptions_AreListed_AndSubscribingReachesTheServer()
@@ -189,7 +189,7 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
-        // ---------- J17 collaboration ----------
+        // ---------- collaboration ----------
 
         [Fact]
         public void Collaboration_FetchesIdsKeyAndConfiguration_AndItsTabLoadsThePage()
@@ -211,7 +211,7 @@ namespace GarvaRel.Tests.Jobs
             Click(home.FindViewById(Resource.Id.alertsButton));
         }
 
-        // ---------- J18 about ----------
+        // ---------- about ----------
 
         [Fact]
         public void About_ShowsVersionDeviceAndLink_AndFiveTapsOnTheVersionToggleScreenCaptureBlocking()
@@ -248,7 +248,7 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
-        // ---------- J19 FAQ ----------
+        // ---------- FAQ ----------
 
         [Fact]
         public void Faq_ListsTheQuestionsWithTheBrandsOwnAnswers()
@@ -265,7 +265,7 @@ namespace GarvaRel.Tests.Jobs
             BackHome();
         }
 
-        // ---------- J20 feedback, admin log, terms ----------
+        // ---------- feedback, admin log, terms ----------
 
         [Fact]
         public void Drawer_FeedbackAndAdminLogMailTheOrgsDebugAddress_AndTermsOpenInTheBrowser()
@@ -296,7 +296,7 @@ namespace GarvaRel.Tests.Jobs
             Front<HomeActivity>();
         }
 
-        // ---------- J23 version expiry ----------
+        // ---------- version expiry ----------
 
         [Fact]
         public void VersionExpiry_ServerWarningShowsTheReminderOnHome_AndLaterSnoozesIt()
@@ -357,7 +357,7 @@ namespace GarvaRel.Tests.Jobs
             });
         }
 
-        // ---------- J24 diagnostics ----------
+        // ---------- diagnostics ----------
 
         [Fact]
         public void Diagnostics_TheOverlayButtonListsTheRecordedServerCalls_AndOpensOne()

@@ -255,7 +255,7 @@ namespace GarvaRel.Tests.Jobs
             Assert.True(AndroidHost.WaitFor(() => Db<Alert>(a => a.RemoteId == staff.TaskId)?.HasEnded == true, 30000));
         }
 
-        // ---------- J6 sign-in ----------
+        // ---------- sign-in ----------
 
         [Fact]
         public void SignIn_IsTheBrowsersCodeFlowWithPkce_AndARejectedTokenIsRefreshed()
@@ -297,7 +297,7 @@ namespace GarvaRel.Tests.Jobs
             });
         }
 
-        // ---------- J6 publish ----------
+        // ---------- publish ----------
 
         [Fact]
         public void PublishedTemplateWithAnEditedTitleIsRecorded_AndReachesTheMobilePoll()
@@ -349,7 +349,7 @@ namespace GarvaRel.Tests.Jobs
             });
         }
 
-        // ---------- J7 follow and end ----------
+        // ---------- follow and end ----------
 
         [Fact]
         public void SentAlertSummaryCountsTheResponses_AndEndAlertEndsIt()
@@ -387,7 +387,7 @@ namespace GarvaRel.Tests.Jobs
             });
         }
 
-        // ---------- J16 accountability officer ----------
+        // ---------- accountability officer ----------
 
         [Fact]
         public void OfficerSeesTheEventsSummaryAndUsers_AndSetsAUsersStatus()

@@ -26,7 +26,7 @@ using Xunit.Sdk;
 
 namespace GarvaRel.Tests.Jobs
 {
-    /// <summary>The start (issue 8) and registration with an organization (issue 9, J1, J2).</summary>
+    /// <summary>The start and registration with an organization.</summary>
     [Collection("App")]
     public class StartAndRegistrationTests
     {
@@ -146,7 +146,7 @@ namespace GarvaRel.Tests.Jobs
     }
 
     /// <summary>
-    /// Managing organizations (issue 9, J3, J21): a second organization added by its code, its details, log out,
+    /// Managing organizations: a second organization added by its code, its details, log out,
     /// switching the primary one, disconnecting it, and disconnecting the last one. Ends with the first organization
     /// primary and home in front.
     /// </summary>

@@ -24,7 +24,7 @@ namespace GarvaRel.Tests.Core
     public class AndroidHostCollection { }
 
     /// <summary>
-    /// Trimming the video of a report (J8) with 001's VideoCroppingView: its start, end and play
+    /// Trimming the video of a report with 001's VideoCroppingView: its start, end and play
     /// bars, dragged as the user would on the stand-in device.
     /// </summary>
     [Collection("Android host")]
@@ -125,7 +125,7 @@ namespace GarvaRel.Tests.Core
     }
 
     /// <summary>
-    /// The detail screen of an event (J5, J9): DetailsViewFactory builds the view of the event's
+    /// The detail screen of an event: DetailsViewFactory builds the view of the event's
     /// type, and EventDetailsActivity keeps a view only while the events it shows have that type.
     /// </summary>
     [Collection("Android host")]

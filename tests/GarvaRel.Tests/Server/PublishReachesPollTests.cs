@@ -28,7 +28,7 @@ using IwsResponseOption = GarvaRel.Shared.Network.DataTransfer.Iws.ResponseOptio
 namespace GarvaRel.Tests.Server
 {
     /// <summary>
-    /// Jobs J2, J6, J4, J5 and J7 against the server stand-in, through the app's own client classes:
+    /// Jobs against the server stand-in, through the app's own client classes:
     /// register and verify a device by e-mail, publish as operator through the management API, receive
     /// the alert in the device's poll, respond, and read the response back in the alert summary.
     /// </summary>
@@ -148,7 +148,7 @@ namespace GarvaRel.Tests.Server
             Assert.Equal(safe.OptionId, after.Result.DeliveryTasks.Single(t => t.DeliveryTaskId == task.DeliveryTaskId).StatusResponseId);
         }
 
-        /// <summary>J23: the server's expiry answers for a version it marks reach the app's check in PssServer.</summary>
+        /// <summary>The server's expiry answers for a version it marks reach the app's check in PssServer.</summary>
         [Fact]
         public async Task VersionTheServerMarksPostsItsExpiryDateAndAnExpiredVersionIsRefused()
         {
