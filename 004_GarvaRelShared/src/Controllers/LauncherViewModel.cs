@@ -300,7 +300,7 @@ namespace GarvaRel.Shared.Controllers
             // User clicked on an email verification link (Android only for now)
             if (startupOptions.EmailClicked && !startupOptions.AppStart)
             {
-                (onEmailClicked as Action).Invoke();
+                onEmailClicked.Invoke();
                 return;
             }
 

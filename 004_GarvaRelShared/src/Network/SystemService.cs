@@ -17,7 +17,7 @@ namespace GarvaRel.Shared.Network
 		{
 			var body = BuildBody(crashType, crashString);
 			// Reports always go to the primary organization's regional server.
-			var res = await server.PostAsync<bool>("api/system/log", (int)Shared.Utils.Settings.Instance.PrimaryOrganizationId, null, body, token);
+			var res = await server.PostAsync<bool>("api/system/log", Shared.Utils.Settings.Instance.PrimaryOrganizationId, null, body, token);
 			if (!res.IsOkResponse())
 			{
 				Logger.Warn("Send Crash Report Failed - " + res.StatusCodeString);

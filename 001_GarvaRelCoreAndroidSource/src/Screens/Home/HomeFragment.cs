@@ -231,7 +231,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
         {
             var intent = new Intent(this.Activity, typeof(SwitchOrganizationActivity));
             StartActivity(intent);
-            (this.Activity as Activity).Finish();
+            this.Activity.Finish();
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
         public AHTextView connectivityChanged()
         {
             if (networkWarning == null)
-                networkWarning = (this.Activity as Activity).CurrentFocus.FindViewById<AHTextView>(Resource.Id.warning);
+                networkWarning = this.Activity.CurrentFocus.FindViewById<AHTextView>(Resource.Id.warning);
                         
             return networkWarning;
         }
@@ -559,7 +559,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
 
         public void ScrollToTop()
         {
-            (this.Activity as Activity).RunOnUiThread(() => { listView?.SmoothScrollToPosition(0); });
+            this.Activity.RunOnUiThread(() => { listView?.SmoothScrollToPosition(0); });
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
             // this throws.
             string content = string.Format(Res.strings.ble_unpair_confirmation_message, PairedDeviceViewModel.Instance.ConnectedBLEDevice.DeviceAddress);       
 
-            dialog.ShowTwoButtonDialog(this.Activity as Context, Res.strings.ble_unpair_confirmation_title, content, Res.strings.cancel, Res.strings.ble_unpair_button_text, UnpairingConfirmed, true, null, null);
+            dialog.ShowTwoButtonDialog(this.Activity, Res.strings.ble_unpair_confirmation_title, content, Res.strings.cancel, Res.strings.ble_unpair_button_text, UnpairingConfirmed, true, null, null);
         }
 
         private async void UnpairingConfirmed()

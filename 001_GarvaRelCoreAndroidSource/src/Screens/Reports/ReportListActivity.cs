@@ -57,8 +57,8 @@ namespace GarvaRel.Core.Android.Source.Screens.Reports
             toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
             SetUpActionBar(toolbar, Res.strings.reports, true, false);
 
-            PullDownHeight = (int)Resources.GetDimensionPixelSize(Resource.Dimension.total_pull_down_height);
-            PullRefreshingHeight = (int)Resources.GetDimensionPixelSize(Resource.Dimension.pull_refreshing_height);
+            PullDownHeight = Resources.GetDimensionPixelSize(Resource.Dimension.total_pull_down_height);
+            PullRefreshingHeight = Resources.GetDimensionPixelSize(Resource.Dimension.pull_refreshing_height);
 
             CategoriesListView = FindViewById<ListView>(Resource.Id.reportsListView);
             CategoriesContainer = FindViewById(Resource.Id.categorysContaner);

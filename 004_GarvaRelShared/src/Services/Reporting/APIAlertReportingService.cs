@@ -206,7 +206,7 @@ namespace GarvaRel.Shared.Services.Reporting
 
                             foreach (var u in users.Children<JObject>())
                             {
-                                var jsonObject = (JObject)u;
+                                var jsonObject = u;
                                 var respondedUser = new RespondedUser();
                                 foreach (var prop in jsonObject.Properties())
                                 {
