@@ -247,7 +247,7 @@ namespace AndroidX.Fragment.App
             {
                 switch (CurrentState)
                 {
-                    case State.None: OnAttach((Context)Activity); OnAttach((Android.App.Activity)Activity); CurrentState = State.Attached; break;
+                    case State.None: OnAttach((Context)Activity); OnAttach(Activity); CurrentState = State.Attached; break;
                     case State.Attached: OnCreate(null); CurrentState = State.Created; break;
                     case State.Created:
                         View = CreateView(container);

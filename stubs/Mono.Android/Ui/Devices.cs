@@ -614,7 +614,7 @@ namespace Android.Media
                 case MetadataKey.Duration:
                     int m = Box(b, "mvhd"); if (m < 0) return null;
                     bool v1 = b[m] == 1;
-                    long ts = U32(b, m + (v1 ? 20 : 12)), du = v1 ? (long)((U32(b, m + 24) << 32) | U32(b, m + 28)) : U32(b, m + 16);
+                    long ts = U32(b, m + (v1 ? 20 : 12)), du = v1 ? ((U32(b, m + 24) << 32) | U32(b, m + 28)) : U32(b, m + 16);
                     return ts == 0 ? null : (du * 1000 / ts).ToString();
                 case MetadataKey.VideoWidth: case MetadataKey.VideoHeight:
                     var (w, h) = Size(b); return (keyCode == MetadataKey.VideoWidth ? w : h).ToString();

@@ -375,7 +375,7 @@ namespace Javax.Crypto
             var p = parts.Length > 2 && parts[2].Equals("NoPadding", StringComparison.OrdinalIgnoreCase) ? PaddingMode.None : PaddingMode.PKCS7;
             return new Cipher(b, p);
         }
-        public void Init(CipherMode opmode, Java.Security.IKey key) => Init(opmode, key, (Java.Security.Spec.IAlgorithmParameterSpec)null);
+        public void Init(CipherMode opmode, Java.Security.IKey key) => Init(opmode, key, null);
         public void Init(CipherMode opmode, Java.Security.IKey key, Java.Security.Spec.IAlgorithmParameterSpec spec)
         {
             mode = opmode; this.key = key.GetEncoded();

@@ -40,7 +40,7 @@ namespace Android.Content
                     "l" => v.GetInt64(),
                     "f" => v.GetSingle(),
                     "set" => v.EnumerateArray().Select(x => x.GetString()).ToList(),
-                    _ => (object)v.GetString(),
+                    _ => v.GetString(),
                 };
             }
         }
