@@ -10,6 +10,7 @@ using GarvaRel.Core.Android.Source.FileSystem;
 using GarvaRel.Shared;
 using GarvaRel.Shared.FileManager;
 using GarvaRel.Shared.Interface;
+using GarvaRel.Shared.Model;
 using Uri = Android.Net.Uri;
 
 namespace GarvaRel.Core.Android.Source
@@ -108,9 +109,9 @@ namespace GarvaRel.Core.Android.Source
             // still move elsewhere in the picker.
             Uri uri = Uri.Parse("content://com.android.externalstorage.documents/tree/home:");
             intent.PutExtra(DocumentsContract.ExtraInitialUri, uri);
-            // 112 is the request code; the activity result handler must check for the same value
+            // REQUEST_OPEN_DOCUMENT_TREE (112) is the request code; the activity result handler must check for the same value
             // to receive the chosen tree.
-            Xamarin.Essentials.Platform.CurrentActivity.StartActivityForResult(intent, 112);
+            Xamarin.Essentials.Platform.CurrentActivity.StartActivityForResult(intent, Constants.REQUEST_OPEN_DOCUMENT_TREE);
         }
     }
 }

@@ -3,6 +3,7 @@ using Android.Content;
 using Android.OS;
 using AndroidX.Core.App;
 using GarvaRel.Shared;
+using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
 using Shared.Utils;
 using System;
@@ -63,7 +64,7 @@ namespace GarvaRel.Core.Android.Source.Utils
                 .SetCategory("service")
                 .SetPriority((int)NotificationPriority.High)
                 .Build();
-            StartForeground(70001, notification);
+            StartForeground(Constants.KEY_MAPPING_SERVICE_RUNNING_NOTIFICATION_ID, notification);
             isServiceRunning = true;
         }
 

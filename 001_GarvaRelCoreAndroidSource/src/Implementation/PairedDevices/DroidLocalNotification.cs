@@ -123,7 +123,7 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices
                 // extras.
                 PendingIntent pendingIntent = PendingIntent.GetActivity(Application.Context, 80000, popupIntent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
                 notificationCompatBuilder.SetContentIntent(pendingIntent);
-                ((NotificationManager)Application.Context.ApplicationContext.GetSystemService(Context.NotificationService)).Notify(80000, notificationCompatBuilder.Build());
+                ((NotificationManager)Application.Context.ApplicationContext.GetSystemService(Context.NotificationService)).Notify(BLEConstants.BLE_BUTTON_STATE_NOTIFICATION_ID, notificationCompatBuilder.Build());
             }
             finally
             {

@@ -11,6 +11,7 @@ using AndroidX.DrawerLayout.Widget;
 using AndroidX.Fragment.App;
 using GarvaRel.Core.Android.Source.Utils;
 using GarvaRel.Core.Android.Source.Views;
+using GarvaRel.Core.Android.Source.Views.CollaborationViews;
 using Google.Android.Material.Navigation;
 using Shared.Utils;
 using static Android.Views.MotionEvent;
@@ -711,7 +712,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
         protected override void OnActivityResult(int requestCode, Result resultCode, global::Android.Content.Intent data)
         {
             // Called by barcode generator
-            if (requestCode == 1010)
+            if (requestCode == CollaborationView.CHOOSE_FILE_REQUESTCODE)
             {
                 // This assumes fragment is already set, since there is no null check here.
                 fragment.OnActivityResult(requestCode, resultCode, data);

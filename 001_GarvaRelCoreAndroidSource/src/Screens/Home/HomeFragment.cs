@@ -806,7 +806,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
             {
                 var intent = new Intent(this.Activity, typeof(EmergencyActivity));
                 intent.PutExtra("com.garvarel.panic.EXTRA_EVENT_ID", eventId);
-                StartActivityForResult(intent, 111);
+                StartActivityForResult(intent, EmergencyActivity.RequestEmergency);
             }
             DiContainer.Default.Resolve<IAppCenter>().SendAnalyticsEvent("Emergency_Sent");
         }
@@ -817,7 +817,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
             // result with data opens the event details. Missing extras pass as -1.
             if (requestCode == ExternalAppServicesUtils.MailSentRequestCode)
                 return;
-            else if (requestCode == 1010)
+            else if (requestCode == CollaborationView.CHOOSE_FILE_REQUESTCODE)
             {
                 collaborationView.OnActivityResult(requestCode, resultCode, data);
             }

@@ -190,7 +190,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
             {
                 // Request code 1001 is the video pick path. A duration of 0 or less is treated as
                 // an empty gallery result.
-                if (requestCode == 1001)
+                if (requestCode == (int)MediaLauncher.MediaId.PickVideoId)
                 {
                     var duration = MediaUtils.VideoDurationInMs(activity, data.Data);
                     if (duration > 0)
