@@ -180,10 +180,10 @@ namespace GarvaRel.Shared.ViewModel
         public async Task SetSilentPingUserSelection(bool switchState, Action<bool> SilentSwitchHandling)
         {
             Logger.Verbose("SetSilentPingUserSelection");
-            var gH = new GeolocatorWrapper();
+            var geolocator = new GeolocatorWrapper();
             // Turning tracking on while device location services are off resets both running flags
             // and reports the switch as off.
-            if (!gH.IsGeolocationEnabled && switchState)
+            if (!geolocator.IsGeolocationEnabled && switchState)
             {
                 await ShowLocationServicesDisabledDialog(Res.strings.cancel);
                 organization.LocationTrackingRunning = false;
