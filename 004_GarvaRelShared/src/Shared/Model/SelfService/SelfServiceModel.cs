@@ -294,14 +294,14 @@ namespace Shared.Model.SelfService
             foreach (var item in selfServiceCache)
             {
                 var dname = item.Key;
-                var d2Dict = item.Value;
-                if (d2Dict != null && d2Dict.Count > 0 && d2Dict.ContainsKey(commonname.ToUpper()))
+                var deviceOrAttributes = item.Value;
+                if (deviceOrAttributes != null && deviceOrAttributes.Count > 0 && deviceOrAttributes.ContainsKey(commonname.ToUpper()))
                 {
-                    var d2 = d2Dict[commonname.ToUpper()];
+                    var deviceOrAttribute = deviceOrAttributes[commonname.ToUpper()];
                     switch (dname)
                     {
                         case "ATTRIBUTE":
-                            if (d2.AttributeType == "Picklist")
+                            if (deviceOrAttribute.AttributeType == "Picklist")
                             {
                                 profileItem.FieldType = FieldType.PICKER;
                             }
@@ -309,11 +309,11 @@ namespace Shared.Model.SelfService
                             {
                                 profileItem.FieldType = FieldType.TEXT;
                             }
-                            validator = new AttributeValidator(d2);
+                            validator = new AttributeValidator(deviceOrAttribute);
                             break;
                         case "EMAIL":
                             profileItem.FieldType = FieldType.EMAIL;
-                            validator = new EmailValidator(d2);
+                            validator = new EmailValidator(deviceOrAttribute);
                             break;
                         case "PHONE":
                             profileItem.FieldType = FieldType.PHONE;
@@ -325,11 +325,11 @@ namespace Shared.Model.SelfService
                                 devValue = split[0];
                                 extn = split[1];
                             }
-                            validator = new PhoneValidator(d2);
+                            validator = new PhoneValidator(deviceOrAttribute);
                             break;
                         case "TEXT-MESSAGING":
                             profileItem.FieldType = FieldType.SMS;
-                            validator = new PhoneValidator(d2);
+                            validator = new PhoneValidator(deviceOrAttribute);
                             break;
                         // For an unknown group name, FieldType and validator keep earlier values,
                         // but the item is still filled in below.
@@ -338,7 +338,7 @@ namespace Shared.Model.SelfService
                             break;
                     }
                     profileItem.CommonName = commonname;
-                    profileItem.DisplayName = d2.DisplayName;
+                    profileItem.DisplayName = deviceOrAttribute.DisplayName;
                     profileItem.HintText = $"{Res.strings.enter} {profileItem.DisplayName}";
                     // Every picklist attribute gets the preferred-language header and hint,
                     // whatever its DisplayName.
@@ -349,16 +349,16 @@ namespace Shared.Model.SelfService
                     }
                     // The mandatory marker is added after the picker override, so picker labels
                     // also get " *".
-                    if (d2.IsMandatory)
+                    if (deviceOrAttribute.IsMandatory)
                     {
                         profileItem.DisplayName = profileItem.DisplayName + " *";
                     }
-                    profileItem.IsEditable = d2.IsEditable;
-                    profileItem.IsMandatory = d2.IsMandatory;
+                    profileItem.IsEditable = deviceOrAttribute.IsEditable;
+                    profileItem.IsMandatory = deviceOrAttribute.IsMandatory;
                     profileItem.Value = devValue;
                     profileItem.Extn = extn;
                     profileItem.validator = validator;
-                    profileItem.PickerValues = d2.AttributeValues;
+                    profileItem.PickerValues = deviceOrAttribute.AttributeValues;
                 }
             }
             return profileItem;
