@@ -112,10 +112,10 @@ namespace GarvaRel.Shared.Utils
                                 // and remote event id.
                                 if (PAalert.PersonnelAccountabilityInfo.Target.ToLower().Trim().Equals("opr"))
                                 {
-                                    var ao = await dao.Find<EventUserStatuses>(a => a.OrgCode == activeOrganization.Code && a.EventID == PAalert.PersonnelAccountabilityInfo.RemoteId);
-                                    if (ao != null)
+                                    var userStatuses = await dao.Find<EventUserStatuses>(a => a.OrgCode == activeOrganization.Code && a.EventID == PAalert.PersonnelAccountabilityInfo.RemoteId);
+                                    if (userStatuses != null)
                                     {
-                                        await dao.Delete(ao);
+                                        await dao.Delete(userStatuses);
                                         Logger.Info("deleted ended AO event status details:" + PAalert.PersonnelAccountabilityInfo.RemoteId);
                                     }
                                 }
