@@ -48,7 +48,7 @@ namespace GarvaRel.XNative.Views.CellViews
         protected AHTextView updateStatus;
         protected ImageView sendingImageView;
         protected ImageView failedImageView;
-        protected long mventTimeStamp;
+        protected long eventTimeStamp;
         protected bool isUserEvent;
         protected View unreadAlertIndicator;
         protected ViewGroup markersContainer;
