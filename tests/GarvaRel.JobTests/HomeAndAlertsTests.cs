@@ -6,6 +6,7 @@ using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading;
 using Android.App;
+using Android.Gms.Maps;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
@@ -19,6 +20,7 @@ using GarvaRel.Core.Android.Source.Screens.Home;
 using GarvaRel.Core.Android.Source.Screens.Map;
 using GarvaRel.Core.Android.Source.Screens.Media;
 using GarvaRel.Core.Android.Source.Screens.PaAlert;
+using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Core.Android.Source.Views.Rows;
 using GarvaRel.Server;
 using GarvaRel.Shared.Interface;
@@ -286,6 +288,32 @@ namespace GarvaRel.Tests.Jobs
             var details = OpenFromList(task);
             AndroidHost.Run(() => Find<DisclosureRowView>(details).Single().FindViewById(Resource.Id.disclosureContainer).PerformClick());
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is AlertMapActivity), Program.Describe(AndroidHost.FrontActivity));
+            BackHome();
+        }
+
+        [Fact]
+        public void AlertMap_FollowModeKeepsFollowingTheUserFromFixToFix()
+        {
+            var zone = Deliver("Flood zone", a => a.GeoJson =
+                "{\"type\":\"FeatureCollection\",\"features\":[{\"type\":\"Feature\",\"properties\":{},\"geometry\":{\"type\":\"Polygon\",\"coordinates\":[[[4.88,52.36],[4.90,52.36],[4.90,52.38],[4.88,52.36]]]}}]}");
+            var task = StaffDelivery(zone).TaskId;
+            Arrive(zone);
+            var details = OpenFromList(task);
+            AndroidHost.Run(() => Find<DisclosureRowView>(details).Single().FindViewById(Resource.Id.disclosureContainer).PerformClick());
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is AlertMapActivity), Program.Describe(AndroidHost.FrontActivity));
+            var screen = AndroidHost.FrontActivity;
+            var map = Find<MapView>(screen).Single().Map;
+            var buttons = Find<MapButtonsView>(screen).Single();
+            Assert.True(AndroidHost.WaitFor(() => map.Polygons.Count == 1), "zone not drawn");
+
+            // The user turns following on: each fix recentres the map on the user's marker, and following stays on.
+            Func<double, bool> followed = lat => Math.Abs(map.CameraPosition.Target.Latitude - lat) < 1e-6 && map.Markers.Any(m => Math.Abs(m.Position.Latitude - lat) < 1e-6);
+            AndroidHost.Gps.SetFix(52.365, 4.885);
+            AndroidHost.Run(() => buttons.FindViewById(Resource.Id.trackMeButton).PerformClick());
+            Assert.True(AndroidHost.WaitFor(() => { AndroidHost.Gps.SetFix(52.365, 4.885); return followed(52.365); }), "first fix not followed");
+            AndroidHost.Gps.SetFix(52.372, 4.893);
+            Assert.True(AndroidHost.WaitFor(() => followed(52.372)), "second fix not followed, camera at " + map.CameraPosition.Target.Latitude);
+            Assert.Equal(TrackType.Follow, buttons.TrackingType);
             BackHome();
         }
 
