@@ -13,6 +13,7 @@ using Exception = System.Exception;
 using ILocationListener = Android.Gms.Location.ILocationListener;
 using LocationRequest = Android.Gms.Location.LocationRequest;
 using GarvaRel.Shared;
+using GarvaRel.Shared.Model;
 using Plugin.Geolocator.Abstractions;
 using Shared.Utils;
 using Res;
@@ -163,7 +164,7 @@ namespace GarvaRel.Core.Android.Source.Utils
                 .Build();
             // The notification id must be non-zero for StartForeground; 90000 identifies this
             // service's notification.
-            StartForeground(90000, notification);
+            StartForeground(Constants.LOCATION_MONITOR_SERVICE_RUNNING_NOTIFICATION_ID, notification);
             isServiceRunning = true;
         }
 

@@ -8,6 +8,7 @@ using Android.OS;
 using Android.Runtime;
 using AndroidX.LocalBroadcastManager.Content;
 using GarvaRel.Shared;
+using GarvaRel.Shared.Model;
 using GarvaRel.Shared.ViewModel;
 using GarvaRel.Shared.Utils;
 
@@ -347,7 +348,7 @@ namespace GarvaRel.Core.Android.Source.Implementation.PairedDevices.Service
             
             // The notification id must be non-zero for StartForeground. Using the same fixed id
             // each time replaces the existing notification.
-            StartForeground(60000, notification);
+            StartForeground(BLEConstants.SERVICE_RUNNING_NOTIFICATION_ID, notification);
 
             isServiceRunning = true;
         }
