@@ -121,7 +121,7 @@ namespace GarvaRel.Core.Android.Source.Utils
         /// <summary>
         /// Allows videos up to 60 seconds. An unreadable duration returns -1, which also passes.
         /// </summary>
-        public static bool IsDurationViable(Context context, global::Android.Net.Uri uri) => VideoDurationInMs(context, uri) <= 60000;
+        public static bool IsDurationViable(Context context, global::Android.Net.Uri uri) => VideoDurationInMs(context, uri) <= Constants.MAXIMUM_VIDEO_LENGTH_MS;
 
         /// <summary>
         /// Builds a thumbnail of at most 400x400 in the "Thumbnail" folder. Images are used

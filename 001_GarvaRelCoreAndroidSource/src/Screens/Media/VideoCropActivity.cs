@@ -145,7 +145,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
         {
             // 60000 ms is one minute; anything longer shows the too-long warning, while a video of
             // exactly 60000 ms does not.
-            if (mDuration > 60000)
+            if (mDuration > VideoCroppingView.MaximumVideoLengthMilliseconds)
             {
                 messageLayout.Visibility = ViewStates.Visible;
             }
@@ -241,7 +241,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Media
 
         void CheckDuration()
         {
-            if (mDuration > 60000)
+            if (mDuration > VideoCroppingView.MaximumVideoLengthMilliseconds)
             {
                 messageLayout.Visibility = ViewStates.Visible;
             }
