@@ -47,12 +47,12 @@ namespace GarvaRel.Core.Android.Source.Screens
                                 // three button dialogs with true.
                                 AHInfoDialogFragment.newInstance(false).
                                     ShowOneButtonDialog((BaseActivity)view.ContextObject, model.Title, model.Message,
-                                    model.ButtonLabels[0], () => { tcs.SetResult(0); }, model.OnClose != null ? () => { tcs.SetResult(DialogModel.CloseIconPressed); } : (Action)null);
+                                    model.ButtonLabels[0], () => { tcs.SetResult(0); }, model.OnClose != null ? () => { tcs.SetResult(DialogModel.CloseIconPressed); } : null);
                                 break;
                             case 2:
                                 AHInfoDialogFragment.newInstance(true).
                                     ShowTwoButtonDialog((BaseActivity)view.ContextObject, model.Title, model.Message,
-                                    model.ButtonLabels[0], model.ButtonLabels[1], ()=> { tcs.SetResult(0); }, ()=> { tcs.SetResult(1); }, model.OnClose != null ? () => { tcs.SetResult(DialogModel.CloseIconPressed); } : (Action)null);
+                                    model.ButtonLabels[0], model.ButtonLabels[1], ()=> { tcs.SetResult(0); }, ()=> { tcs.SetResult(1); }, model.OnClose != null ? () => { tcs.SetResult(DialogModel.CloseIconPressed); } : null);
                                 break;
                             case 3:
                                 // The third label and result are passed before the second, so each
@@ -62,7 +62,7 @@ namespace GarvaRel.Core.Android.Source.Screens
                                      model.ButtonLabels[0], () => { tcs.SetResult(0); }, 
                                      model.ButtonLabels[2], () => { tcs.SetResult(2); }, 
                                      model.ButtonLabels[1], () => { tcs.SetResult(1); },
-                                     model.OnClose != null ? () => { tcs.SetResult(DialogModel.CloseIconPressed); } : (Action)null);
+                                     model.OnClose != null ? () => { tcs.SetResult(DialogModel.CloseIconPressed); } : null);
                                 break;
                             default:
                                 // Only one to three buttons are supported; any other count ends in

@@ -349,8 +349,8 @@ namespace GarvaRel.Core.Android.Source.Utils
 
             if (outHeight > height || outWidth > width)
             {
-                var heightRatio = (int)Math.Round((float)outHeight / (float)height);
-                var widthRatio = (int)Math.Round((float)outWidth / (float)width);
+                var heightRatio = (int)Math.Round((float)outHeight / height);
+                var widthRatio = (int)Math.Round((float)outWidth / width);
                 // Uses the larger ratio so the decoded bitmap is no bigger than needed. For
                 // example, 4000x3000 into 400x400 gives max(8, 10), which is 10.
                 initialSampleSize = Math.Max(heightRatio, widthRatio);
@@ -408,8 +408,8 @@ namespace GarvaRel.Core.Android.Source.Utils
             var inSampleSize = 1;
             if (outHeight > desiredHeight || outWidth > desiredWidth)
             {
-                var heightRatio = (int)Math.Round((float)outHeight / (float)desiredHeight);
-                var widthRatio = (int)Math.Round((float)outWidth / (float)desiredWidth);
+                var heightRatio = (int)Math.Round((float)outHeight / desiredHeight);
+                var widthRatio = (int)Math.Round((float)outWidth / desiredWidth);
                 inSampleSize = Math.Min(heightRatio, widthRatio);
             }
 

@@ -247,7 +247,7 @@ namespace GarvaRel.Core.Android.Source.Views
 				);
 		}
 
-		float RateOfProgress => (float)progress / (float)max;
+		float RateOfProgress => (float)progress / max;
 
 		void DrawText(Canvas canvas)
 		{

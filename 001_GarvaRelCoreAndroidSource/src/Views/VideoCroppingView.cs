@@ -253,7 +253,7 @@ namespace GarvaRel.Core.Android.Source.Views
                 {
                     // Whole seconds, split into minutes and seconds for GetFrame. For 72000 ms
                     // this gives 72 s, then 1 min 12 s; leftover milliseconds are dropped.
-                    var singleFrameMs = (int)(eachThumbMs * i) / 1000;
+                    var singleFrameMs = eachThumbMs * i / 1000;
                     var minutes = 0;
                     if (singleFrameMs > 59)
                     {

@@ -79,7 +79,7 @@ namespace GarvaRel.Shared.Utils
                 {
                     var first = waiters.First();
                     waiters.RemoveFirst();
-                    first.SetResult(((IDisposable) new Lock(Release)));
+                    first.SetResult(new Lock(Release));
                 }
                 else
                 {

@@ -156,7 +156,7 @@ namespace GarvaRel.Core.Android.Source.Views.EventDetailsViews
                     break;
             }
 
-            ((Activity)(Context as BaseActivity)).Finish();
+            (Context as BaseActivity).Finish();
 
         }
 
