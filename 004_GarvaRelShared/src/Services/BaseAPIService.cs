@@ -133,8 +133,8 @@ namespace GarvaRel.Shared.Services
 				// declining gives IWSAPICancelled.
 				if (reauthStatus == Error.CertificateAuthenticationFails)
 				{
-					var executeOnErrorResp2 = executeOnError != null ? await executeOnError(reauthStatus) : true;
-					if (executeOnErrorResp2)
+					var fallbackAccepted = executeOnError != null ? await executeOnError(reauthStatus) : true;
+					if (fallbackAccepted)
 					{
 						// The fallback flag must be set before AuthenticateIfNeededAsync and
 						// cleared right after, or later logins for this org would also skip the
@@ -228,16 +228,16 @@ namespace GarvaRel.Shared.Services
 			{
 				// Here a false answer from the first callback skips the card login, so
 				// reauthStatus stays UnknownGeneric.
-				var ans = executeOnError != null ? await executeOnError(result.ErrorStatusCode) : true;
-				if (ans)
+				var authenticateAgain = executeOnError != null ? await executeOnError(result.ErrorStatusCode) : true;
+				if (authenticateAgain)
 				{
 					//User authentication strategy is passwords or errors else cases
 					reauthStatus = await context.AuthenticateAPIUserAsync(orgId, orgCode);
 				}
 				if (reauthStatus == Error.CertificateAuthenticationFails)
 				{
-					var ans2 = executeOnError != null ? await executeOnError(reauthStatus) : true;
-					if (ans2)
+					var fallbackAccepted = executeOnError != null ? await executeOnError(reauthStatus) : true;
+					if (fallbackAccepted)
 					{
 						OrganizationConnection.Configurations[orgId].IsUserAuthenticationInFallbackMode = true;
 						reauthStatus = await AuthenticateIfNeededAsync(orgId, orgCode);

@@ -590,8 +590,8 @@ namespace GarvaRel.Shared.Services.AuthService
             if (responseBody.ErrorStatusCode == Error.UnknownGeneric && responseBody.Result != null)
             {
                 var accessToken = responseBody.Result["access_token"];
-                var refreshToken1 = responseBody.Result["refresh_token"];
-                await this.DecodeAndSaveTokens(orgId, connectedOrgCode, accessToken, refreshToken1);
+                var newRefreshToken = responseBody.Result["refresh_token"];
+                await this.DecodeAndSaveTokens(orgId, connectedOrgCode, accessToken, newRefreshToken);
             }
 
             // This returns the raw response code, so success shows up as UnknownGeneric and not
