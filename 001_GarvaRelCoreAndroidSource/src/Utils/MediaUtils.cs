@@ -307,8 +307,7 @@ namespace GarvaRel.Core.Android.Source.Utils
         public static async Task<Bitmap> RescaleBitmapAsync(string path, float density)
         {
             var fileSystemAndroidHelper = DiContainer.Default.Resolve<IFileSystemAndroidHelper>();
-            var tmp = path;
-            var bitmap = await fileSystemAndroidHelper.LoadBitmapAsync(tmp);
+            var bitmap = await fileSystemAndroidHelper.LoadBitmapAsync(path);
             var width = (int)Math.Ceiling(bitmap.Width * density);
             var height = (int)Math.Ceiling(bitmap.Height * density);
 
@@ -339,9 +338,8 @@ namespace GarvaRel.Core.Android.Source.Utils
         public static Bitmap CreateResizedBitmap(string path, int width, int height)
         {
             var opts = new BitmapFactory.Options { InJustDecodeBounds = true };
-            var tmp = path;
             var fileSystemAndroidHelper = DiContainer.Default.Resolve<IFileSystemAndroidHelper>();
-            fileSystemAndroidHelper.LoadBitmap(tmp, opts);
+            fileSystemAndroidHelper.LoadBitmap(path, opts);
             var outHeight = opts.OutHeight;
             var outWidth = opts.OutWidth;
 
@@ -363,7 +361,7 @@ namespace GarvaRel.Core.Android.Source.Utils
             };
 
             Bitmap resultBitmap = null;
-            var initialSizeBitmap = fileSystemAndroidHelper.LoadBitmap(tmp, opts);
+            var initialSizeBitmap = fileSystemAndroidHelper.LoadBitmap(path, opts);
             try
             {
                 var pass1scale = new float[9];
