@@ -349,6 +349,39 @@ namespace GarvaRel.Tests.Jobs
             });
         }
 
+        [Fact]
+        public void ClearingTheOnlyResponseOptionLeftAfterADeleteShowsTheErrorAndTurnsDoneOff()
+        {
+            AsOperator(() =>
+            {
+                // Home → publishing → the "Weather warning" template (no responses) → edit response options.
+                var home = Front<HomeActivity>();
+                AndroidHost.Run(() => home.FindViewById(Resource.Id.publishingButton).PerformClick());
+                Tap("Weather warning");
+                Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is PublishAlertActivity
+                    && GarvaRel.App.Program.Describe(AndroidHost.FrontActivity).Contains("All staff"), 20000), GarvaRel.App.Program.Describe(AndroidHost.FrontActivity));
+                var publish = AndroidHost.FrontActivity;
+                AndroidHost.Run(() => publish.FindViewById(Resource.Id.responseOptionsEditButton).PerformClick());
+                var edit = Front<EditResponseOptionsActivity>();
+                var rows = edit.FindViewById<ViewGroup>(Resource.Id.resposeOptionContainer);
+                EditText Option(int i) => rows.GetChildAt(i).FindViewById<EditText>(Resource.Id.editText);
+
+                // Two options typed, the second deleted: one row is left.
+                foreach (var text in new[] { "Stay indoors", "Leave now" })
+                {
+                    AndroidHost.Run(() => edit.FindViewById(Resource.Id.btnAddResponseOption).PerformClick());
+                    AndroidHost.Run(() => Option(rows.ChildCount - 1).Text = text);
+                }
+                AndroidHost.Run(() => rows.GetChildAt(1).FindViewById(Resource.Id.deleteButton).PerformClick());
+                Assert.True(AndroidHost.WaitFor(() => rows.ChildCount == 1 && Option(0).Text == "Stay indoors", 5000), GarvaRel.App.Program.Describe(edit));
+
+                // Its text cleared: the empty-option error shows and Done is off.
+                AndroidHost.Run(() => Option(0).Text = "");
+                Assert.True(AndroidHost.WaitFor(() => Text(edit, Res.strings.response_option_connot_be_empty) != null, 5000), GarvaRel.App.Program.Describe(edit));
+                Assert.True(AndroidHost.WaitFor(() => edit.Menu?.FindItem(Resource.Id.action_done_button)?.IsEnabled == false, 5000), "Done still enabled");
+            });
+        }
+
         // ---------- follow and end ----------
 
         [Fact]
