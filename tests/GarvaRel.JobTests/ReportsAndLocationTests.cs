@@ -339,5 +339,21 @@ namespace GarvaRel.Tests.Jobs
             Wait(() => Rows<EmergencyEvent>().Any(e => e.ReportId == report.Id), "no EmergencyEvent row");
             AndroidHost.PressBack();
         }
+
+        [Fact]
+        public void BackOnTheEmergencyCountdownStopsItAndSendsNoPanic()
+        {
+            var panics = Events("Panic").Count;
+            Click(Home, Resource.Id.emergencyButton);
+            PopupEmergencyView countdown = null;
+            Wait(() => (countdown = Home.SupportFragmentManager.FindFragmentByTag("BlackBerryCustomScreen") as PopupEmergencyView) != null
+                && countdown.View?.FindViewById<TextView>(Resource.Id.countDownText).Text is { Length: > 0 }, "no countdown");
+            AndroidHost.PressBack();
+            Wait(() => !countdown.IsAdded, "the countdown still up");
+            // Past the countdown's end: nothing is sent.
+            AndroidHost.WaitFor(() => false, (EmergencyPopupViewModel.CountdownSeconds + 2) * 1000);
+            Assert.Equal(panics, Events("Panic").Count);
+            Assert.IsType<HomeActivity>(AndroidHost.FrontActivity);
+        }
     }
 }
