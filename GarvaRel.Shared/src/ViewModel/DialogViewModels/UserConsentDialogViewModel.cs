@@ -36,7 +36,8 @@ namespace GarvaRel.Shared.ViewModel.DialogViewModels
             {
                 var buttons = organization.UserChoice ? new[] { strings.DENY, strings.OK } : new[] { strings.OK };
                 var pressed = await ShowDialogAsync(strings.location_access_sending_with_alert_response_title, strings.location_access_sending_with_alert_response_message, buttons);
-                allow = !organization.UserChoice || pressed == DialogModel.SecondButtonPressed;
+                // A two-button dialog returns 0 for its right button (the second label, OK).
+                allow = !organization.UserChoice || pressed == DialogModel.FirstButtonPressed;
             }
             organization.UserLocationPreference = allow;
             await DiContainer.Default.Resolve<IDao>().Update(organization);
