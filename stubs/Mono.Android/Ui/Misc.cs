@@ -117,7 +117,9 @@ namespace Android.Webkit
         public Dictionary<string, Java.Lang.Object> JavascriptInterfaces { get; } = new Dictionary<string, Java.Lang.Object>();
         /// <summary>Scripts evaluated, in order.</summary>
         public List<string> EvaluatedScripts { get; } = new List<string>();
-        public void LoadUrl(string url) { Url = url; var c = WebViewClient; AndroidHost.Post(null, () => c?.OnPageFinished(this, url), 0); }
+        /// <summary>What a loaded page's script does, given by whoever plays the page (this view runs no script); it runs once the page has loaded.</summary>
+        public static Action<WebView, string> PageScript;
+        public void LoadUrl(string url) { Url = url; var c = WebViewClient; AndroidHost.Post(null, () => { c?.OnPageFinished(this, url); PageScript?.Invoke(this, url); }, 0); }
         public void LoadData(string data, string mimeType, string encoding) => LoadUrl("data:" + mimeType + "," + data);
         public void SetWebViewClient(WebViewClient client) => WebViewClient = client;
         public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
