@@ -44,11 +44,15 @@ namespace GarvaRel.Tests.Jobs
             Server = StandIn.Start("http://127.0.0.1:0");
             DataDir = Path.Combine(Path.GetTempPath(), "garvarel-app-" + Guid.NewGuid().ToString("N"));
             // The collaboration page's script: once loaded, it registers the user and hands the app the
-            // registration id through its bridge, which ends an auto-enrolment that home started.
+            // registration id through its bridge (which ends an auto-enrolment that home started), then
+            // tells the app it is ready.
             Android.Webkit.WebView.PageScript = (page, url) =>
             {
                 if (url.Contains("/collaboration/") && page.JavascriptInterfaces.TryGetValue("GarvaRelApp", out var bridge))
+                {
                     bridge.GetType().GetMethod("UpdateRegId").Invoke(bridge, new object[] { "reg-" + StaffEmail });
+                    bridge.GetType().GetMethod("CollabInitCompleted").Invoke(bridge, null);
+                }
             };
             Program.Start(DataDir, Server.Url);
             AndroidHost.WaitFor(() => !(AndroidHost.FrontActivity is LauncherActivity), 30000);

@@ -48,18 +48,10 @@ namespace GarvaRel.Tests.Jobs
 
         static AlertDialog ShowingDialog() => AndroidHost.Dialogs.LastOrDefault(d => d.IsShowing) as AlertDialog;
 
-        /// <summary>What the collaboration page's script does once loaded: tells the app through its bridge.</summary>
-        static void CollaborationPageLoaded(Activity home)
-        {
-            var bridge = home.FindViewById<Android.Webkit.WebView>(Resource.Id.collaborationWebview).JavascriptInterfaces["GarvaRelApp"];
-            AndroidHost.Run(() => bridge.GetType().GetMethod("CollabInitCompleted").Invoke(bridge, null));
-        }
-
         /// <summary>Manage organization → add organization → the operator's e-mail, verified, confirmed; it becomes primary.</summary>
         void AddOperator()
         {
             var home = AndroidHost.FrontActivity;
-            CollaborationPageLoaded(home);
             AndroidHost.Run(() => home.FindViewById(Resource.Id.manageOrganization).PerformClick());
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is SwitchOrganizationActivity, 10000));
             AndroidHost.FrontActivity.PerformOptionsItem(Resource.Id.action_add_organization);
@@ -95,7 +87,6 @@ namespace GarvaRel.Tests.Jobs
         static OrganizationDetailsActivity OpenOrganization(bool operatorUser)
         {
             var home = AndroidHost.FrontActivity;
-            CollaborationPageLoaded(home);
             AndroidHost.Run(() => home.FindViewById(Resource.Id.manageOrganization).PerformClick());
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is SwitchOrganizationActivity && AndroidHost.FrontActivity.FindViewById<ListView>(Resource.Id.listView).Adapter?.Count > 1, 10000));
             var list = AndroidHost.FrontActivity.FindViewById<ListView>(Resource.Id.listView);

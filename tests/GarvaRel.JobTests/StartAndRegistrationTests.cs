@@ -166,9 +166,6 @@ namespace GarvaRel.Tests.Jobs
         static SwitchOrganizationActivity ManageOrganizations()
         {
             var home = AppFixture.Screen<HomeActivity>();
-            var page = home.FindViewById<Android.Webkit.WebView>(Resource.Id.collaborationWebview);
-            if (page != null && page.JavascriptInterfaces.TryGetValue("GarvaRelApp", out var bridge))
-                AndroidHost.Run(() => bridge.GetType().GetMethod("CollabInitCompleted").Invoke(bridge, null));
             AndroidHost.Run(() => home.FindViewById(Resource.Id.manageOrganization).PerformClick());
             var screen = AppFixture.Screen<SwitchOrganizationActivity>();
             Assert.True(AndroidHost.WaitFor(() => screen.FindViewById<ListView>(Resource.Id.listView).Adapter?.Count > 0));
