@@ -212,6 +212,24 @@ namespace GarvaRel.Tests.Jobs
         }
 
         [Fact]
+        public void HomeList_ReleasedBetweenTheFilterAndTheRefreshingHeightSettlesAtTheFilterHeight()
+        {
+            BackHome();
+            var home = Home;
+            var list = home.FindViewById<RecyclerView>(Resource.Id.listView);
+            int filter = home.Resources.GetDimensionPixelSize(Resource.Dimension.filter_height);
+            int refreshing = home.Resources.GetDimensionPixelSize(Resource.Dimension.pull_refreshing_height);
+            int y = 300 + (filter + refreshing) / 2 - ((RelativeLayout.LayoutParams)list.LayoutParameters).TopMargin;
+            AndroidHost.Run(() =>
+            {
+                home.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 200, 300, 0));
+                home.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, 200, y, 0));
+                home.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 200, y, 0));
+            });
+            Assert.Equal(filter, ((RelativeLayout.LayoutParams)list.LayoutParameters).TopMargin);
+        }
+
+        [Fact]
         public void OrganizationRefresh_FetchesConfigurationAndCategoriesFromTheServer()
         {
             lock (State.Lock)

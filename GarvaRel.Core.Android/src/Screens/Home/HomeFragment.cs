@@ -612,7 +612,7 @@ namespace GarvaRel.Core.Android.Source.Screens.Home
                         }
                         else if (currentMargin > filterHeight)
                         {
-                            displaceViews(currentMargin - filterHeight);
+                            displaceViews(initTopMargin - filterHeight);
                         }
                         break;
                 }
