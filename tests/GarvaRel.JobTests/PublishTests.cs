@@ -203,6 +203,7 @@ namespace GarvaRel.Tests.Jobs
             AndroidHost.Run(() => home.FindViewById(Resource.Id.publishingButton).PerformClick());
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is ScenariosListActivity s
                 && s.FindViewById<ListView>(Resource.Id.scenarioListView).ChildCount == 2, 20000), GarvaRel.App.Program.Describe(AndroidHost.FrontActivity));
+            Assert.Equal(Resource.Mipmap.CP_Background, AndroidHost.FrontActivity.FindViewById<ImageView>(Resource.Id.backgroundImage).ImageResource);
             Tap("Fire drill");
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.FrontActivity is PublishAlertActivity
                 && GarvaRel.App.Program.Describe(AndroidHost.FrontActivity).Contains("All staff"), 20000), GarvaRel.App.Program.Describe(AndroidHost.FrontActivity));

@@ -33,8 +33,8 @@ namespace GarvaRel.Core.Android.Source.Screens.PublishAlert
             // The view model reports results through these three callbacks, so the views they
             // touch have to be assigned before LoadList runs.
             viewModel = new ScenariosListViewModel(OnDataListReady, OnError, OpenLogInScreen);
-            UtilsHelper.ApplyThemeImage(Resource.Mipmap.CP_Background, FindViewById<ImageView>(Resource.Id.backgroundImage));
             SetContentView(Resource.Layout.activity_scenario_list);
+            UtilsHelper.ApplyThemeImage(Resource.Mipmap.CP_Background, FindViewById<ImageView>(Resource.Id.backgroundImage));
             this.Register(viewModel);
             networkWarning = FindViewById<AHTextView>(Resource.Id.warning);
             toolbar = (Toolbar)FindViewById(Resource.Id.toolbar);
