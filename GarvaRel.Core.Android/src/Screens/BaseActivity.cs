@@ -766,14 +766,14 @@ namespace GarvaRel.Core.Android.Source.Screens
         Action<bool> LeftAction;
         
         /// <summary>
-        /// Returns true when the location access is granted. Below API 28 it always returns true,
-        /// with no check. API 28 checks foreground location only, and API 29 the requested kind.
+        /// Returns true when the location access is granted. Below API 23 it always returns true,
+        /// with no check. API 23 to 28 check foreground location only, and API 29 the requested kind.
         /// Above API 29 the Essentials checks are used.
         /// </summary>
         public async Task<bool> CheckLocationPermissionAsync(MarshmallowPermission.Permission permission = MarshmallowPermission.Permission.Location)
         {
             MarshmallowPermission.PermissionStatus locationPermission = MarshmallowPermission.PermissionStatus.Denied;
-            if (Build.VERSION.SdkInt == BuildVersionCodes.P)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M && Build.VERSION.SdkInt <= BuildVersionCodes.P)
             {
                 locationPermission = await CheckLocationPermissionAPI28();
             }

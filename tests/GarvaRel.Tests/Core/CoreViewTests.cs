@@ -131,7 +131,7 @@ namespace GarvaRel.Tests.Core
     [Collection("Android host")]
     public class DetailViewTests
     {
-        sealed class HostActivity : BaseActivity
+        internal sealed class HostActivity : BaseActivity
         {
             protected override void ManageOnCreate(Bundle bundle) { }
             protected override void ManageThemeChange() { }
@@ -169,6 +169,37 @@ namespace GarvaRel.Tests.Core
             {
                 if (registered != null)
                     DiContainer.Default.DeRegister(registered);
+            }
+        }
+    }
+
+    /// <summary>
+    /// From API 23 location is a permission the user grants at run time, so the check reports it
+    /// granted only once the user has granted it.
+    /// </summary>
+    [Collection("Android host")]
+    public class LocationPermissionTests
+    {
+        [Fact]
+        public async System.Threading.Tasks.Task OnAnAPI26DeviceLocationCountsAsGrantedOnlyOnceTheUserGrantedIt()
+        {
+            string[] location = { "android.permission.ACCESS_FINE_LOCATION", "android.permission.ACCESS_COARSE_LOCATION" };
+            var sdk = Build.VERSION.SdkInt;
+            Build.VERSION.SdkInt = BuildVersionCodes.O;
+            try
+            {
+                BaseActivity activity = null;
+                AndroidHost.Run(() => activity = new DetailViewTests.HostActivity());
+                Array.ForEach(location, p => AndroidHost.GrantedPermissions.Remove(p));
+                Assert.False(await activity.CheckLocationPermissionAsync());
+
+                Array.ForEach(location, p => AndroidHost.GrantedPermissions.Add(p));
+                Assert.True(await activity.CheckLocationPermissionAsync());
+            }
+            finally
+            {
+                Build.VERSION.SdkInt = sdk;
+                Array.ForEach(location, p => AndroidHost.GrantedPermissions.Remove(p));
             }
         }
     }
