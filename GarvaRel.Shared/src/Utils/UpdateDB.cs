@@ -238,7 +238,7 @@ namespace GarvaRel.Shared.Utils
 
                         if ((await dao.FindAll<AlertAttachmentFile>(o => o.AlertRemoteId != alert.RemoteId && o.ThumbnailId == alertAttachment.ThumbnailId)).Count() == 0)
                         {
-                            File.Delete(alertAttachment.ThumbnailId);
+                            File.Delete(alertAttachment.ThumbnailMediaFullFileName);
                         }
                     }
                     await dao.DeleteAll<AlertAttachmentFile>(o => o.AlertRemoteId == alert.RemoteId && o.OrganizationId == alert.OrganizationId);

@@ -113,6 +113,30 @@ namespace GarvaRel.Tests.Shared
             }
         }
 
+        /// <summary>Purging an alert deletes the files of its downloaded media and thumbnails, then its attachment rows.</summary>
+        [Fact]
+        public async Task Purging_an_alert_deletes_its_media_and_thumbnail_files_and_its_attachment_rows()
+        {
+            var folder = NewFolder();
+            using (Use<global::Shared.Interface.IEnvironment>(new TestEnvironment(folder)))
+            using (Use<IDao>(new Dao()))
+            using (Use<IFileManager>(new GarvaRel.Core.Android.Source.VanillaAndroidFileManager()))
+            {
+                await new DbInit().InitAsync();
+                var dao = DiContainer.Default.Resolve<IDao>();
+                var attachment = new AlertAttachmentFile { OrganizationId = 7, AlertRemoteId = "a1", MainMediaId = "m1", ThumbnailId = "t1", MainFileNameLocal = "m1.png", ThumbnailFileNameLocal = "t1.png" };
+                await dao.Insert(attachment);
+                File.WriteAllText(Path.Combine(folder, "m1.png"), "media");
+                File.WriteAllText(Path.Combine(folder, "t1.png"), "thumbnail");
+
+                await UpdateDB.PurgeAttachmentsFromAlert(new Alert { OrganizationId = 7, RemoteId = "a1", AlertAttachments = new List<AlertAttachmentFile> { attachment } });
+
+                Assert.False(File.Exists(Path.Combine(folder, "m1.png")));
+                Assert.False(File.Exists(Path.Combine(folder, "t1.png")));
+                Assert.Empty(await dao.LoadAll<AlertAttachmentFile>());
+            }
+        }
+
         /// <summary>The old app's database as its reader gives it: empty, with or without a move still to do.</summary>
         class OldAppDb : GarvaRel.Shared.Db.Upgrade.IOldDb
         {
@@ -236,6 +260,20 @@ namespace GarvaRel.Tests.Shared
             IwsBaseUrl = "http://127.0.0.1:9/iws",
             User = new OrganizationUser { OperatorUserName = "operator1" },
         };
+
+        /// <summary>A sign-in the user refuses comes back to the redirect address with an error instead of a code: the login ends with it.</summary>
+        [Fact]
+        public void A_sign_in_redirected_back_with_an_error_ends_the_login_with_that_error()
+        {
+            var authenticator = new CustomOAuth2Authenticator("client", null, "openid", new Uri("http://127.0.0.1:9/authorize"),
+                new Uri("http://127.0.0.1:9/callback"), new Uri("http://127.0.0.1:9/token"));
+            string error = null;
+            authenticator.Error += (sender, e) => error = e.Message;
+
+            authenticator.OnPageLoading(new Uri("http://127.0.0.1:9/callback?error=access_denied"));
+
+            Assert.Equal("access_denied", error);
+        }
 
         [Fact]
         public async Task An_operator_login_through_the_sdk_sends_the_credentials_and_returns_the_session()

@@ -96,8 +96,7 @@ namespace GarvaRel.Shared.Services.AuthService
         /// <param name="fragment">Fragment.</param>
         protected async override void OnRedirectPageLoaded(Uri url, IDictionary<string, string> query, IDictionary<string, string> fragment)
         {
-            // Redirects without a "code" parameter are ignored, so no result is raised for them
-            // here.
+            // Redirects without a "code" parameter go to the base class, which raises the error.
             if (query.ContainsKey("code"))
             {
                 var body = new Dictionary<string, string>();
@@ -129,6 +128,10 @@ namespace GarvaRel.Shared.Services.AuthService
                 {
                     base.OnError("Expected Access Token in response, but did not receive one.");
                 }
+            }
+            else
+            {
+                base.OnRedirectPageLoaded(url, query, fragment);
             }
         }
 
