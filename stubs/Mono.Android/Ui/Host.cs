@@ -236,7 +236,8 @@ namespace Android.App
             if (delayMillis <= 0) { Run(work, false); return; }
             var d = new Delayed { Owner = owner, Work = work, Due = DateTime.UtcNow.AddMilliseconds(delayMillis) };
             lock (delayed) delayed.Add(d);
-            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => RunDelayed(d));
+            // The timer may wake a little before the wall clock reaches the due time; a handler never runs early.
+            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => { while (DateTime.UtcNow < d.Due) Thread.Sleep(1); RunDelayed(d); });
         }
         static void RunDelayed(Delayed d)
         {
