@@ -67,7 +67,7 @@ namespace GarvaRel.Core.Android.Source.Views
         /// <summary>
         /// The map on resume load.
         /// </summary>
-        private readonly CancellationTokenSource mapLoadedWait = new CancellationTokenSource();
+        private CancellationTokenSource mapLoadedWait = new CancellationTokenSource();
 
         /// <summary>
         /// The futureMap.
@@ -201,8 +201,7 @@ namespace GarvaRel.Core.Android.Source.Views
                 mapView.SetPadding((int)Context.ConvertDpToPixel(smallPadding),
                     (int)Context.ConvertDpToPixel(smallPadding), (int)Context.ConvertDpToPixel(smallPadding), 0);
             }
-               // All awaits on the map share this token, so one cancel fails every pending and
-               // future wait.
+               // All awaits on the map share this token, so one cancel fails every pending wait.
                futureMap = new FutureInstance<GoogleMap>(mapLoadedWait.Token);            
 
         }
@@ -628,8 +627,8 @@ namespace GarvaRel.Core.Android.Source.Views
         public virtual async void OnResume()
         {
             mapView.OnResume();
-            // After 5 seconds without a ready map the shared token is cancelled for good; this
-            // view then cannot load its map again.
+            // After 5 seconds without a ready map the waits so far are cancelled; a new wait
+            // then takes the map once it is ready.
             if (futureMap.IsReady == false)
             {
                 Logger.Verbose("Getting Map From GoogleMaps");
@@ -638,6 +637,8 @@ namespace GarvaRel.Core.Android.Source.Views
                 if (futureMap.IsReady == false)
                 {
                     mapLoadedWait.Cancel();
+                    mapLoadedWait = new CancellationTokenSource();
+                    futureMap = new FutureInstance<GoogleMap>(mapLoadedWait.Token);
                 }
             }
         }

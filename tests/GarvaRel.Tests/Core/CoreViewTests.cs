@@ -137,11 +137,12 @@ namespace GarvaRel.Tests.Core
             protected override void ManageThemeChange() { }
         }
 
-        [Fact]
-        public void CheckInsAndCheckOutsOpenTheirOwnDetailViewAndAConnectionNone()
+        /// <summary>
+        /// Runs the test with an environment: the views log through the Logger, which reads it;
+        /// one registered here is taken away again.
+        /// </summary>
+        internal static async System.Threading.Tasks.Task WithEnvironment(Action test)
         {
-            // The views log through the Logger, which reads the environment; a test that finds
-            // none registers one and takes it away again.
             IEnvironment registered = null;
             try { DiContainer.Default.Resolve<IEnvironment>(); }
             catch (InvalidOperationException)
@@ -151,6 +152,20 @@ namespace GarvaRel.Tests.Core
             }
 
             try
+            {
+                await System.Threading.Tasks.Task.Run(test);
+            }
+            finally
+            {
+                if (registered != null)
+                    DiContainer.Default.DeRegister(registered);
+            }
+        }
+
+        [Fact]
+        public System.Threading.Tasks.Task CheckInsAndCheckOutsOpenTheirOwnDetailViewAndAConnectionNone()
+        {
+            return WithEnvironment(() =>
             {
                 AndroidHost.Run(() =>
                 {
@@ -164,12 +179,7 @@ namespace GarvaRel.Tests.Core
                     Assert.Equal(EventType.Checkout, checkOut.EventType);
                     Assert.Null(DetailsViewFactory.GetViewForEvent(activity, new ConnectedToOrganizationEvent()));
                 });
-            }
-            finally
-            {
-                if (registered != null)
-                    DiContainer.Default.DeRegister(registered);
-            }
+            });
         }
     }
 
@@ -201,6 +211,33 @@ namespace GarvaRel.Tests.Core
                 Build.VERSION.SdkInt = sdk;
                 Array.ForEach(location, p => AndroidHost.GrantedPermissions.Remove(p));
             }
+        }
+    }
+
+    /// <summary>
+    /// A map that becomes ready only after the view's five-second wait still takes the drawing
+    /// asked of it afterwards.
+    /// </summary>
+    [Collection("Android host")]
+    public class MapViewTests
+    {
+        [Fact]
+        public System.Threading.Tasks.Task AMapReadyOnlyAfterTheFiveSecondWaitStillTakesLaterDrawing()
+        {
+            return DetailViewTests.WithEnvironment(() =>
+            {
+                AHMapView view = null;
+                AndroidHost.Run(() =>
+                {
+                    view = new AHMapView(new DetailViewTests.HostActivity(), EventType.Alert);
+                    view.OnResume();
+                });
+                System.Threading.Thread.Sleep(TimeSpan.FromSeconds(6));
+                AndroidHost.Run(() => view.OnCreate(null));
+
+                view.DrawCircle(new Android.Gms.Maps.Model.LatLng(52.37, 4.89), 100).GetAwaiter().GetResult();
+                Assert.True(AndroidHost.WaitFor(() => view.FindViewById<Android.Gms.Maps.MapView>(Resource.Id.mapView).Map.Circles.Count == 1, 5000));
+            });
         }
     }
 }
