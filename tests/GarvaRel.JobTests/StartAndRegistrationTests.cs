@@ -16,6 +16,7 @@ using GarvaRel.Core.Android.Source.Screens.OrganizationsDetails;
 using GarvaRel.Core.Android.Source.Screens.PublishAlert;
 using GarvaRel.Core.Android.Source.Screens.Registration;
 using GarvaRel.Core.Android.Source.Screens.SwitchOrganization;
+using GarvaRel.Core.Android.Source.Views;
 using GarvaRel.Shared.Interface;
 using GarvaRel.Shared.Model;
 using GarvaRel.Shared.Utils;
@@ -238,6 +239,21 @@ namespace GarvaRel.Tests.Jobs
             var shown = AppFixture.Screen<OrganizationsInfoActivity>();
             Assert.True(AndroidHost.WaitFor(() => shown.FindViewById<TextView>(Resource.Id.organizationTitleText).Text == second.Name), Program.Describe(shown));
             Assert.Equal(AppFixture.StaffEmail, shown.FindViewById<TextView>(Resource.Id.emailEntry).Text);
+
+            // Browsed to the other organization and back, the details pulled down fetch the configuration once.
+            var away = shown.Menu.FindItem(Resource.Id.action_up).IsVisible ? Resource.Id.action_up : Resource.Id.action_down;
+            shown.PerformOptionsItem(away);
+            shown.PerformOptionsItem(away == Resource.Id.action_up ? Resource.Id.action_down : Resource.Id.action_up);
+            Assert.True(AndroidHost.WaitFor(() => shown.FindViewById<TextView>(Resource.Id.organizationTitleText).Text == second.Name), Program.Describe(shown));
+            var authKey = OrganizationConnection.Configurations[second.Id].User.AuthToken;
+            Func<int> fetches = () => global::Shared.Utils.DiagnosticsQueue.Instance.GetQueue().ToArray()
+                .Count(r => r.Url.Contains("/api/configurations/") && r.Headers.TryGetValue("authKey", out var key) && key == authKey);
+            int before = fetches();
+            var detailsView = shown.FindViewById<OrganizationDetailsView>(Resource.Id.detailsView);
+            detailsView.PullToRefresh();
+            Assert.True(AndroidHost.WaitFor(() => !detailsView.Refreshing && fetches() > before, 20000));
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal(before + 1, fetches());
             AndroidHost.PressBack();
 
             var row = Row(AppFixture.Screen<SwitchOrganizationActivity>(), First.Name);

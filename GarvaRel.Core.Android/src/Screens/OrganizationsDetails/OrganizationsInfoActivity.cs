@@ -43,6 +43,10 @@ namespace GarvaRel.Core.Android.Source.Screens.OrganizationsDetails
             detailsView = FindViewById<OrganizationDetailsView>(Resource.Id.detailsView);
             // Stays hidden until RefreshAllViews first fills it.
             detailsView.Visibility = global::Android.Views.ViewStates.Invisible;
+            detailsView.Refresh += (s, e) =>
+            {
+                detailsView.StartRefresh(viewModel.Organization, OnRefreshFinished);
+            };
 
             toolbar = (Toolbar)FindViewById(Resource.Id.toolbar);
             SetUpActionBar(toolbar, "", true, false);
@@ -79,10 +83,6 @@ namespace GarvaRel.Core.Android.Source.Screens.OrganizationsDetails
                 detailsView.NavigateToNextActivity = OpenManageOrganization;
                 detailsView.Visibility = global::Android.Views.ViewStates.Visible;
                 detailsView.SetColorSchemeResources(Resource.Color.textColorPrimary);
-                detailsView.Refresh += (s, e) =>
-                {
-                    detailsView.StartRefresh(viewModel.Organization, OnRefreshFinished);
-                };
             });
         }
 
