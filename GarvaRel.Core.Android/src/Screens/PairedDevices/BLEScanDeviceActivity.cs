@@ -194,7 +194,7 @@ namespace GarvaRel.Core.Android.Source.Screens.PairedDevices
             {
                 // The connect activity returns Ok for both success and failure, so the meaning is
                 // in its result extra.
-                if (resultCode == global::Android.App.Result.Ok)
+                if (resultCode == global::Android.App.Result.Ok && data != null && data.GetBooleanExtra("com.garvarel.bluetooth.le.EXTRA_BLE_FORCE_AUTO_CONNECTION_FAIL", false))
                 {
                     // Pairing with button failed. Ask user to retry.
                     AHInfoDialogFragment.newInstance(true).ShowTwoButtonDialog(this, Res.errors.ble_connect_failure_title, Res.errors.ble_connect_failure_message, Res.strings.cancel, Res.strings.retry, deviceListFragment.RetryPairing, true, null, null);
