@@ -482,10 +482,8 @@ namespace GarvaRel.Core.Android.Source.Views
                 }
                 else
                 {
-                    // This branch uses the primary organization's name and number, not the event
-                    // organization's number checked above.
                     SetMessageOnly(string.Format(strings.please_dial_911_or_organization_format,
-                    GarvaRel.Shared.Utils.Settings.Instance.EmergencyNumber, OrganizationConnection.Instance.PrimaryOrganization.Name, OrganizationConnection.Instance.PrimaryOrganization.EmergencyContactNumber));
+                    GarvaRel.Shared.Utils.Settings.Instance.EmergencyNumber, OrganizationConnection.Configurations[emergencyEvent.OrganizationId].Name, number));
                 }
             }
             else
