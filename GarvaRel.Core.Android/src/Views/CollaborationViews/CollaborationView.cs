@@ -426,9 +426,9 @@ namespace GarvaRel.Core.Android.Source.Views.CollaborationViews
             
             RunOnUiThread(() =>
             {
+                this.isBackNavigationButtonPressed = isBackNavigationButtonPressed;
                 if(CrossConnectivity.Current.IsConnected)
                 {
-                    this.isBackNavigationButtonPressed = isBackNavigationButtonPressed;
                     // EvaluateJavascript exists from API 19. Older versions run the script through
                     // a javascript: URL.
                     if((int)Build.VERSION.SdkInt >= 19)
