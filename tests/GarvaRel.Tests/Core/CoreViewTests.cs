@@ -141,7 +141,7 @@ namespace GarvaRel.Tests.Core
         /// Runs the test with an environment: the views log through the Logger, which reads it;
         /// one registered here is taken away again.
         /// </summary>
-        internal static async System.Threading.Tasks.Task WithEnvironment(Action test)
+        internal static void WithEnvironment(Action test)
         {
             IEnvironment registered = null;
             try { DiContainer.Default.Resolve<IEnvironment>(); }
@@ -153,7 +153,7 @@ namespace GarvaRel.Tests.Core
 
             try
             {
-                await System.Threading.Tasks.Task.Run(test);
+                test();
             }
             finally
             {
@@ -163,9 +163,9 @@ namespace GarvaRel.Tests.Core
         }
 
         [Fact]
-        public System.Threading.Tasks.Task CheckInsAndCheckOutsOpenTheirOwnDetailViewAndAConnectionNone()
+        public void CheckInsAndCheckOutsOpenTheirOwnDetailViewAndAConnectionNone()
         {
-            return WithEnvironment(() =>
+            WithEnvironment(() =>
             {
                 AndroidHost.Run(() =>
                 {
@@ -222,9 +222,9 @@ namespace GarvaRel.Tests.Core
     public class MapViewTests
     {
         [Fact]
-        public System.Threading.Tasks.Task AMapReadyOnlyAfterTheFiveSecondWaitStillTakesLaterDrawing()
+        public void AMapReadyOnlyAfterTheFiveSecondWaitStillTakesLaterDrawing()
         {
-            return DetailViewTests.WithEnvironment(() =>
+            DetailViewTests.WithEnvironment(() =>
             {
                 AHMapView view = null;
                 AndroidHost.Run(() =>
